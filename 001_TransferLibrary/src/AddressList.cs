@@ -1,0 +1,9 @@
+namespace TransferLibrary
+{
+    public class AddressList
+    {
+        public int AddressType { get; set; }
+
+        public Address2 Address { get; set; }
+    }
+}

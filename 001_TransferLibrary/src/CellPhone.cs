@@ -1,0 +1,33 @@
+using System.Xml.Serialization;
+
+namespace TransferLibrary
+{
+    public class CellPhone
+    {
+        private string _CountryCode;
+        private string _AreaCode;
+        private string _Code;        
+        
+        public CellPhone()
+        {
+        }
+
+        public string CountryCode
+        {
+            get { return _CountryCode; }
+            set { _CountryCode = value; }
+        }
+
+        public string AreaCode
+        {
+            get { return _AreaCode; }
+            set { _AreaCode = value; }
+        }
+
+        public string Code
+        {
+            get { return _Code; }
+            set { _Code = value; }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TransferLibrary
+{
+    public class House
+    {
+
+    }
+}

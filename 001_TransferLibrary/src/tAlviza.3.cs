@@ -1,0 +1,79 @@
+using ExcelDataReader;
+using System;
+using System.IO;
+using System.Net;
+using BeltaVik;
+
+namespace TransferLibrary
+{
+    public partial class tAlviza
+    {
+        string excelDonustur2()
+        {
+            var html = string.Empty;
+            HttpWebRequest webReq;
+            MemoryStream stream;
+            IExcelDataReader reader;
+            CookieContainer cookieC;
+            WebProxy web;
+
+
+            webReq = (HttpWebRequest)WebRequest.Create("http://" + noa + "/" + nny);
+
+            cookieC = new CookieContainer();
+
+            foreach (var cookie in noc)
+            {
+                // Every cookie is re-scoped to the host in noa, whatever domain it came from.
+                cookieC.Add(new Uri("http://" + noa), new Cookie(cookie.Name, cookie.Value));
+            }
+
+            if (isProxy || Degiskenler.isProxySifreKullan)
+            {
+                web = new WebProxy(proxy, true);
+                if (Degiskenler.isProxySifreKullan)
+                {
+                    web.Credentials = new NetworkCredential(Degiskenler.proxyKullaniciAdi, Degiskenler.proxySifre);
+                }
+
+                webReq.Proxy = web;
+            }
+
+            webReq.CookieContainer = cookieC;
+            webReq.Method = "GET";
+            webReq.Accept = "text/html";
+            webReq.UserAgent = "Mozilla/4.0";
+            webReq.Host = "medcheck.ovgu.de";
+            webReq.Headers.Add("Pragma", "no-cache");
+
+
+
+            // Any download or read error is swallowed, so the caller can't tell failure from
+            // success.
+            try
+            {
+                WebResponse webResponse = webReq.GetResponse();
+                var sr = new StreamReader(webResponse.GetResponseStream());
+                using (stream = new MemoryStream())
+                {
+                    // The response stream can't seek, so the sheet is buffered in memory for the
+                    // reader.
+                    sr.BaseStream.CopyTo(stream);
+                    // Rewind after the copy, or the reader would start at the end of the stream
+                    // and find no data.
+                    stream.Position = 0;
+                    using (reader = ExcelReaderFactory.CreateReader(stream))
+                    {
+                        excelOku2(reader);
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+            // html is never assigned, so this always returns an empty string.
+            return html;
+        }
+    }
+}

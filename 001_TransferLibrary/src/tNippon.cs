@@ -1,0 +1,22 @@
+using Newtonsoft.Json;
+using System.Net.Mime;
+using BeltaVik.Transfer;
+using Aspose.Cells;
+using TransferLibrary;
+
+namespace TransferLibrary
+{
+    public partial class tNippon
+    {
+        #region kukigun class
+        public partial class kuki
+        {
+            public string deger
+            {
+                get { return pdu; }
+                set { pdu = value; }
+            }
+        }
+        #endregion
+    }
+}

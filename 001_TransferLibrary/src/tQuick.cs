@@ -1,0 +1,19 @@
+using System.Security.Cryptography;
+using HtmlAgilityPack;
+using System.IO.Compression;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Xml.XPath;
+using BeltaVik.TTransfer;
+
+namespace TransferLibrary
+{
+    public partial class tQuick
+    {
+        private bool ppt(JToken token, string propertyName)
+        {
+            if (token != null && propertyName != null && token[propertyName] != null) { return true; };
+            return false;
+        }
+    }
+}

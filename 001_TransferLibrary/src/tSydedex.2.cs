@@ -1,0 +1,158 @@
+namespace TransferLibrary
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Linq;
+    using System.ServiceModel;
+    using TransferLibrary.ServicePolice;
+    using ExcelDataReader;
+    using Microsoft.Office.Interop.Excel;
+    using Branslar;
+    public partial class tSydedex
+    {
+        private decimal ParseAmount(string value)
+        {
+            try
+            {
+                // Empty, null and one sentinel value all become the same default before
+                // conversion.
+                if (value == string.Empty || value == null || value == bl.bcz(-1304586706))
+                {
+                    value = bl.bcz(-1304614530);
+                }
+                if (value != bl.bcz(-1304614530))
+                {
+                    value = value.Replace(bl.bcz(-1304614640), string.Empty).Replace(bl.bcz(-1304615321), string.Empty).Trim();
+                }
+            }
+            catch
+            {
+            }
+            // Conversion sits outside the try, so text Convert.ToDecimal cannot read still throws
+            // to the caller.
+            return Convert.ToDecimal(value);
+        }
+
+        private void SendToPool()
+        {
+            this.WriteLog(this.IsOkunan.ToString() + bl.bcz(-1304686143) + this.IsTransfer.ToString() + bl.bcz(-1304686102), string.Empty);
+            PoliceServiceClient client = new PoliceServiceClient(bl.bcz(-1304615196), this.epPolice);
+            // Subscribe before starting the call so the completion is not missed.
+            client.HavuzEkleSPCompleted += new EventHandler<HavuzEkleSPCompletedEventArgs>(this.OnPoolAdded);
+            client.HavuzEkleSPAsync(this.perKullanici, this.perSifre, this.ncf);
+        }
+
+        private void OnPoolAdded(object sender, HavuzEkleSPCompletedEventArgs e)
+        {
+            try
+            {
+                // A failed call rethrows when e.Result is read; the catch swallows it, so that
+                // batch is neither counted nor logged.
+                var result = e.Result;
+                if (result.Count<PoliceSurrogate>() > 0)
+                {
+                    if (result.Where<PoliceSurrogate>(policeSurrogate => policeSurrogate.DepoDurum == HavuzEkleDurum.Kaydedildi).Count<PoliceSurrogate>() > 0)
+                    {
+                        this.IsKaydedilen += result.Where<PoliceSurrogate>(policeSurrogate => policeSurrogate.DepoDurum == HavuzEkleDurum.Kaydedildi).Count<PoliceSurrogate>();
+                        tbar.BarDurum durum = this.barDurum;
+                        // The progress counter advances once per batch that has saved records, not
+                        // once per record.
+                        durum.Durum++;
+                        this.WriteLog(this.IsOkunan.ToString() + bl.bcz(-1304686143) + this.IsKaydedilen.ToString() + bl.bcz(-1304686155), string.Empty);
+                    }
+                    else if (result.Where<PoliceSurrogate>(policeSurrogate => policeSurrogate.DepoDurum == HavuzEkleDurum.Guncellendi).Count<PoliceSurrogate>() > 0)
+                    {
+                        this.WriteLog(this.IsKaydedilen.ToString() + bl.bcz(-1304686143) + result.Where<PoliceSurrogate>(policeSurrogate => policeSurrogate.DepoDurum == HavuzEkleDurum.Guncellendi).Count<PoliceSurrogate>().ToString() + bl.bcz(-1304686238), bl.bcz(-1304586706));
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void WriteLog(string aciklama, string tanim)
+        {
+            PoliceLogSurregate g = new PoliceLogSurregate();
+            g.TabloAdi = bl.bcz(-1304612606);
+            g.FormAdi = this.SirketAdi;
+            g.IslemTarihi = DateTime.Now;
+            g.LogIslemTipiNo = PoliceLogIslemTipi.Transfer;
+            g.LogAciklama = aciklama;
+            g.LogTanim = tanim;
+            g.PerID = this.PerID;
+            PoliceServiceClient client = new PoliceServiceClient(bl.bcz(-1304615196), this.epPolice);
+            // No completion handler is attached, so a failed log write goes unnoticed.
+            client.PoliceLogEkleAsync(this.perKullanici, this.perSifre, g);
+        }
+
+        public string Plaka(string _plaka)
+        {
+            try
+            {
+                string str2;
+                var str = string.Empty;
+                str2 = string.Empty;
+                // Splitting on spaces and rejoining removes every space.
+                if (_plaka.Contains(bl.bcz(-1304614632)))
+                {
+                    List<string> list = new List<string>();
+                    foreach (string str3 in _plaka.Split(new char[] { ' ' }))
+                    {
+                        list.Add(str3);
+                    }
+                    foreach (string str3 in list)
+                    {
+                        str = str + str3;
+                    }
+                    _plaka = str;
+                }
+                bool flag = false;
+                // Throws for plates shorter than three characters; the catch then returns the
+                // plate as processed so far, upper-cased.
+                foreach (char ch in _plaka.Substring(0, 3))
+                {
+                    if (char.IsDigit(ch))
+                    {
+                        str2 = str2 + ch.ToString();
+                    }
+                    else
+                    {
+                        flag = true;
+                    }
+                }
+                // Only digits among the first three characters count here. One digit always gets
+                // the prefix. Two digits get it only when no other character sits among the first
+                // three and they don't already start with it. Three digits lose the first
+                // character.
+                switch (str2.Length)
+                {
+                    case 1:
+                        _plaka = bl.bcz(-1304614530) + _plaka;
+                        break;
+
+                    case 2:
+                        if (!flag & !str2.StartsWith(bl.bcz(-1304614530)))
+                        {
+                            _plaka = bl.bcz(-1304614530) + _plaka;
+                        }
+                        break;
+
+                    case 3:
+                        _plaka = _plaka.Remove(0, 1);
+                        break;
+                }
+            }
+            catch
+            {
+            }
+            return _plaka.ToUpper();
+        }
+
+        private decimal ToAmount(string value)
+        {
+            return this.ParseAmount(value);
+        }
+    }
+}

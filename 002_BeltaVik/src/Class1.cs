@@ -1,0 +1,10 @@
+namespace BeltaVik
+{
+    public class Class1
+    {
+        public Class1()
+        {
+
+        }
+    }
+}
