@@ -77,7 +77,7 @@ namespace BeltaVik
 		DogumTarihi
 	}
 
-	public partial class sTeminat
+	public partial class Teminat
 	{
 		public Teminat teminatAlTrafik(string sKodu)
 		{
@@ -351,19 +351,19 @@ namespace BeltaVik
 				hukuksalkoruma = huku,
 				trafik = odemeplani
 			};
-			dgTeminat.UrunKodu = Urun.Find(x => x.Name == "Maxi") == null ? string.Empty : Urun.Find(x => x.Name == "Maxi").Value;
-			dgTeminat.OdemePlani = OdemePlani.Find(x => x.Name == "Aylık Kredi Kartı") == null
+			dgTeminat.UrunKodu = Urun.Find(x => x.Default == true) == null ? string.Empty : Urun.Find(x => x.Default == true).Value;
+			dgTeminat.OdemePlani = OdemePlani.Find(x => x.Default == true) == null
 				? string.Empty
-				: OdemePlani.Find(x => x.Name == "Aylık Kredi Kartı").Value;
-			dgTeminat.Assistans = Assist.Find(x => x.Name == "Aylık Kredi Kartı") == null
+				: OdemePlani.Find(x => x.Default == true).Value;
+			dgTeminat.Assistans = Assist.Find(x => x.Default == true) == null
 				? string.Empty
-				: Assist.Find(x => x.Name == "Aylık Kredi Kartı").Value;
-			dgTeminat.IMM = Adet.Find(x => x.Name == "Aylık Kredi Kartı") == null
+				: Assist.Find(x => x.Default == true).Value;
+			dgTeminat.IMM = Adet.Find(x => x.Default == true) == null
 				? string.Empty
-				: Adet.Find(x => x.Name == "Aylık Kredi Kartı").Value;
-			dgTeminat.HukuksalKoruma = huku.Find(x => x.Name == "Aylık Kredi Kartı") == null
+				: Adet.Find(x => x.Default == true).Value;
+			dgTeminat.HukuksalKoruma = huku.Find(x => x.Default == true) == null
 				? string.Empty
-				: huku.Find(x => x.Name == "Aylık Kredi Kartı").Value;
+				: huku.Find(x => x.Default == true).Value;
 			return dgTeminat;
 		}
 	}

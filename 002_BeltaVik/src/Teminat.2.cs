@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace BeltaVik
 {
-    public class Teminat
+    public partial class Teminat
     {
         /// <summary>
         /// Sabitler
@@ -19,7 +19,7 @@ namespace BeltaVik
         /// <summary>
         /// Kasko teminat listesi
         /// </summary>
-        public class KaskoTeminat
+        public partial class KaskoTeminat
         {
             /// <summary>
             /// ödeme tipi listesi

@@ -97,6 +97,7 @@ namespace BeltaVik
                     break;
             }
 
+             kaskotem = new KaskoTeminat();
              kaskotem.panel = _Panel;
              kaskotem.urun = _Urun;
 
@@ -171,6 +172,7 @@ namespace BeltaVik
                     _Panel.Add(new Panel { odemeplani = true, digerTem = true });
                     break;
              }
+             kaskotem = new KaskoTeminat();
              kaskotem.panel = _Panel;
              kaskotem.odemeplani = _OdemePlani;
              tem.kaskotem = kaskotem;          

@@ -1,6 +1,6 @@
 namespace BeltaVik
 {
-    public partial class sTeminat
+    public partial class Teminat
     {
         private int _TemID;
         private bool _varsayilan;
