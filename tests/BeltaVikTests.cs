@@ -73,7 +73,7 @@ namespace Tests
             Assert.Equal(-1, Hasar.DurumNo("bilinmez"));
             Assert.Equal("Açık", Hasar.DurumListesi(0));
             Assert.Equal("", Hasar.DurumListesi(-1));
-            Assert.Equal(Hasar.DurumListesi(Hasar.DurumNo("Reddedildi")), "Reddedildi");
+            Assert.Equal("Reddedildi", Hasar.DurumListesi(Hasar.DurumNo("Reddedildi")));
             Assert.Equal(2, Hasar.HasarNedeni("Çarpışma"));
             Assert.Equal(0, Hasar.HasarNedeni("bilinmez"));
         }

@@ -3,12 +3,10 @@ using System.Net.Mail;
 using TransferLibrary.ServicePolice;
 using System.ServiceModel;
 using TransferLibrary.HasarTransfer.DogaHasar;
-using BeltaVik.Data;
 using System.Web;
 using HtmlAgilityPack;
 using System.Web.UI;
 using System.Xml.Serialization;
-using ActiveUp.Net.Mail;
 using Aspose.Cells;
 
 

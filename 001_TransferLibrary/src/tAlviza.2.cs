@@ -1,4 +1,3 @@
-using ActiveUp.Net.Mail;
 using Aspose.Cells;
 using HtmlAgilityPack;
 using System;
@@ -12,8 +11,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Web;
 using BeltaVik;
-using TransferLibrary.Base_Class;
-using TransferLibrary.Services;
 
 namespace TransferLibrary
 {

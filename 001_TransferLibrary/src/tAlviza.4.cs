@@ -6,12 +6,8 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 
 using TransferLibrary.ServicePolice;
-using TransferLibrary.ServiceTarife;
-using TransferLibrary.ServiceTanimlamalar;
-using TransferLibrary.Tanimlamalar;
 
 using ExcelDataReader;
-using tbar = TransferLibrary.TBar;
 
 using System.Linq;
 using HtmlAgilityPack;
@@ -19,8 +15,6 @@ using System.IO.Compression;
 using Newtonsoft.Json;
 using System.Web.Security;
 using System.Security.Cryptography;
-using TransferLibrary.Common;
-using ActiveUp.Net.Mail;
 
 namespace TransferLibrary
 {

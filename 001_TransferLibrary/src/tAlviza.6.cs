@@ -1,4 +1,3 @@
-using ActiveUp.Net.Mail;
 using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using System;
@@ -9,10 +8,8 @@ using System.Linq;
 using System.Net;
 using TransferLibrary.ServicePolice;
 using excel = Microsoft.Office.Interop.Excel;
-using ActiveUp.Net.Pop3;
 using BeltaVik;
 using tbar;
-using tr;
 using System.Globalization;
 using System.Data.Odbc;
 using ExcelDataReader;

@@ -15,9 +15,7 @@ namespace TransferLibrary
     using System.Web;
     using HtmlAgilityPack;
     using BeltaVik;
-    using TransferLibrary.ServiceAcente;
     using TransferLibrary.ServicePolice;
-    using TransferLibrary.ServiceTanimlar;
 
     public partial class tAlviza
     {

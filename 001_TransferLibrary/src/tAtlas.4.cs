@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using System.Net.Security;
 using HtmlAgilityPack;
 using TransferLibrary.ServicePolice;
-using TransferLibrary.ServicePolice.AtlasServiceReference;
 using BeltaVik;
 
 namespace TransferLibrary

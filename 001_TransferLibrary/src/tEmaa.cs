@@ -6,14 +6,12 @@ using System.Globalization;
 using System.Linq;
 using tbar;
 using BeltaVik;
-using mail;
 using System.Web.UI;
 using TransferLibrary.ServicePolice;
 using System.ServiceModel;
 using System.Data;
 using ExcelDataReader;
 using System.IO;
-using ScriptControler;
 
 
 namespace TransferLibrary

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Net.Mime;
-using BeltaVik.Transfer;
 using Aspose.Cells;
 using TransferLibrary;
 

@@ -4,7 +4,6 @@ using System.IO.Compression;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Xml.XPath;
-using BeltaVik.TTransfer;
 
 namespace TransferLibrary
 {

@@ -8,7 +8,6 @@ namespace TransferLibrary
     using TransferLibrary.ServicePolice;
     using ExcelDataReader;
     using Microsoft.Office.Interop.Excel;
-    using Branslar;
     public partial class tSydedex
     {
         private decimal ParseAmount(string value)

@@ -1,0 +1,10 @@
+namespace tbar
+{
+    /// <summary>
+    /// İlerleme sayacı
+    /// </summary>
+    public class BarDurum
+    {
+        public int Durum;
+    }
+}

@@ -1,0 +1,10 @@
+namespace TransferLibrary
+{
+    /// <summary>
+    /// Riziko aracı
+    /// </summary>
+    public class Vehicle
+    {
+        public string Plate { get; set; }
+    }
+}

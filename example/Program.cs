@@ -1,0 +1,58 @@
+// The calling program's part: runs one transfer class against the pool service and prints what it returns.
+//   Example.exe gnc <pool address> <file.xls(x)>
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.ServiceModel;
+using System.Threading;
+using TransferLibrary;
+using TransferLibrary.ServicePolice;
+
+namespace Example
+{
+    public static class Program
+    {
+        // The agency's branch table and the policies already in its pool, as the calling program holds them.
+        static readonly List<Branslar.Brans> BransTablosu = new List<Branslar.Brans>
+        {
+            new Branslar.Brans { BransNo = 16, BransAdi = "Trafik", KoduKZ = "310", SirketKodu = "0046", UrunKodu = "310" },
+            new Branslar.Brans { BransNo = 2, BransAdi = "Kasko", KoduKZ = "320", SirketKodu = "0046", UrunKodu = "320" },
+        };
+        static readonly List<HavuzKontrol> HavuzdakiPoliceler = new List<HavuzKontrol>
+        {
+            new HavuzKontrol { PoliceNo = "HAVUZDA-1", ZeyilNo = "0", YenilemeNo = "0" },
+        };
+
+        public static int Main(string[] args)
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            Branslar.branslar.AddRange(BransTablosu);
+            if (args.Length < 3)
+            {
+                Console.Error.WriteLine("usage: Example.exe gnc <pool address> <file.xls(x)>");
+                return 2;
+            }
+            var havuz = new EndpointAddress(args[1]);
+            List<PoliceSurrogate> policeler;
+            Func<int> kaydedilen;
+            switch (args[0])
+            {
+                case "gnc":
+                    var gnc = new tGnc { dosyaYolu = args[2], epPolice = havuz, perKullanici = "ornek", perSifre = "ornek",
+                                         SirketAdi = "GNC", acenteKodu = "ORNEK", KontrolList = HavuzdakiPoliceler };
+                    policeler = gnc.TransferAl();
+                    kaydedilen = () => gnc.IsKaydedilen;
+                    break;
+                default:
+                    Console.Error.WriteLine("unknown transfer class: " + args[0]);
+                    return 2;
+            }
+            foreach (var p in policeler)
+                Console.WriteLine($"{p.SirketKodu} {p.PoliceNo}/{p.ZeyilNo} {p.BransNo} {p.TanzimTarihi:d} {p.SigortaliAdi} {p.SigortaliSoyadi} {p.Plaka} net {p.NetPrim} brüt {p.BrutPrim}");
+            Console.WriteLine(policeler.Count + " policies read");
+            for (int i = 0; i < 100 && kaydedilen() < policeler.Count; i++) Thread.Sleep(100);
+            Console.WriteLine(kaydedilen() + " saved by the pool");
+            return 0;
+        }
+    }
+}
