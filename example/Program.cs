@@ -1,8 +1,11 @@
 // The calling program's part: runs one transfer class against the pool service and prints what it returns.
 //   Example.exe gnc <pool address> <file.xls(x)>
+//   Example.exe zurich <pool address> <file.xml>
+//   Example.exe zurich <pool address> <proxy host:port> <start d.M.yyyy> <end d.M.yyyy>
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Net;
 using System.ServiceModel;
 using System.Threading;
 using TransferLibrary;
@@ -26,10 +29,12 @@ namespace Example
         public static int Main(string[] args)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            // the transfer classes leave their web responses open: allow more than two at a time
+            ServicePointManager.DefaultConnectionLimit = 100;
             Branslar.branslar.AddRange(BransTablosu);
             if (args.Length < 3)
             {
-                Console.Error.WriteLine("usage: Example.exe gnc <pool address> <file.xls(x)>");
+                Console.Error.WriteLine("usage: Example.exe gnc|zurich <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
                 return 2;
             }
             var havuz = new EndpointAddress(args[1]);
@@ -42,6 +47,20 @@ namespace Example
                                          SirketAdi = "GNC", acenteKodu = "ORNEK", KontrolList = HavuzdakiPoliceler };
                     policeler = gnc.TransferAl();
                     kaydedilen = () => gnc.IsKaydedilen;
+                    break;
+                case "zurich":
+                    var zurich = new tZurich { epPolice = havuz, perKullanici = "ornek", perSifre = "ornek", SirketAdi = "Zurich",
+                                               kontrol = HavuzdakiPoliceler, AppID = "ornek" };
+                    if (args.Length > 3)
+                    {
+                        zurich.isProxy = true;
+                        zurich.proxy = args[2];
+                        zurich.baslangicTarihi = args[3];
+                        zurich.bitisTarihi = args[4];
+                    }
+                    else zurich.Dosya = args[2];
+                    policeler = zurich.transfer();
+                    kaydedilen = () => zurich.IsKaydedilen;
                     break;
                 default:
                     Console.Error.WriteLine("unknown transfer class: " + args[0]);

@@ -11,6 +11,8 @@ using System.Text;
 using System.Threading;
 using StubServers;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>Test helpers: tr-TR culture, the pool stand-in in-process, a small .xlsx writer.</summary>
@@ -36,10 +38,30 @@ namespace Tests
             return havuz;
         }
 
+        private static readonly object caKilidi = new object();
+        private static bool caGuvenilir;
+
+        /// <summary>Starts an insurers' stand-in on a free port with its test CA trusted by Mono.</summary>
+        public static InsurerProxy VekilBaslat()
+        {
+            ServicePointManager.DefaultConnectionLimit = 100;
+            lock (caKilidi)
+            {
+                var vekil = new InsurerProxy(Program.CaKlasoru);
+                if (!caGuvenilir) vekil.CayaGuven();
+                caGuvenilir = true;
+                vekil.Baslat();
+                return vekil;
+            }
+        }
+
         public static void Bekle(Func<bool> kosul)
         {
-            for (int i = 0; i < 200 && !kosul(); i++) Thread.Sleep(50);
+            for (int i = 0; i < 400 && !kosul(); i++) Thread.Sleep(50);
         }
+
+        /// <summary>The example's data folder (example/data), which the tests share.</summary>
+        public static readonly string OrnekVeri = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "example", "data");
 
         public static string GeciciDosya(string uzanti) => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + uzanti);
 
