@@ -1,10 +1,12 @@
 // The calling program's part: runs one transfer class against the pool service and prints what it returns.
 //   Example.exe gnc <pool address> <file.xls(x)>
 //   Example.exe zurich <pool address> <file.xml>
+//   Example.exe emaa <pool address> <file.xlsx | file.json>
 //   Example.exe zurich <pool address> <proxy host:port> <start d.M.yyyy> <end d.M.yyyy>
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Net;
 using System.ServiceModel;
 using System.Threading;
@@ -20,6 +22,8 @@ namespace Example
         {
             new Branslar.Brans { BransNo = 16, BransAdi = "Trafik", KoduKZ = "310", SirketKodu = "0046", UrunKodu = "310" },
             new Branslar.Brans { BransNo = 2, BransAdi = "Kasko", KoduKZ = "320", SirketKodu = "0046", UrunKodu = "320" },
+            new Branslar.Brans { BransNo = 2, BransAdi = "Kasko", SirketKodu = "AB", UrunKodu = "K1" },
+            new Branslar.Brans { BransNo = 7, BransAdi = "Dask", SirketKodu = "AB", UrunKodu = "D1" },
         };
         static readonly List<HavuzKontrol> HavuzdakiPoliceler = new List<HavuzKontrol>
         {
@@ -34,7 +38,7 @@ namespace Example
             Branslar.branslar.AddRange(BransTablosu);
             if (args.Length < 3)
             {
-                Console.Error.WriteLine("usage: Example.exe gnc|zurich <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
+                Console.Error.WriteLine("usage: Example.exe gnc|zurich|emaa <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
                 return 2;
             }
             var havuz = new EndpointAddress(args[1]);
@@ -61,6 +65,16 @@ namespace Example
                     else zurich.Dosya = args[2];
                     policeler = zurich.transfer();
                     kaydedilen = () => zurich.IsKaydedilen;
+                    break;
+                case "emaa":
+                    var emaa = new tEmaa { epPolice = havuz, perKullanici = "ornek", perSifre = "ornek", SirketAdi = "Albaraka",
+                                           acentekodu = "ORNEK", kontrol = HavuzdakiPoliceler };
+                    if (args[2].EndsWith(".json", StringComparison.OrdinalIgnoreCase))
+                        emaa.jsonOku(File.ReadAllText(args[2]));
+                    else
+                        emaa.Dosya = args[2];
+                    policeler = emaa.Transfer();
+                    kaydedilen = () => emaa.IsKaydedilen;
                     break;
                 default:
                     Console.Error.WriteLine("unknown transfer class: " + args[0]);

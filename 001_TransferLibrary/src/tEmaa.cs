@@ -195,7 +195,7 @@ namespace TransferLibrary
                 BinaryReader br = new BinaryReader(new FileStream(dosyaYolu, FileMode.Open, FileAccess.Read));
                 int kk1 = (int)new FileInfo(dosyaYolu).Length;
                 MemoryStream stream = new MemoryStream(br.ReadBytes(kk1));
-                IExcelDataReader er = dosyaYolu.Contains(".xlsx") ? ExcelReaderFactory.CreateReader(stream) : ExcelReaderFactory.CreateBinaryReader(stream);
+                IExcelDataReader er = dosyaYolu.ToLowerInvariant().Contains(".xlsx") ? ExcelReaderFactory.CreateReader(stream) : ExcelReaderFactory.CreateBinaryReader(stream);
                 int i = 1;
                 var polNo = string.Empty;
                 var zylNo = string.Empty;
@@ -542,7 +542,7 @@ namespace TransferLibrary
                                         string str = string.Empty;
                                         try
                                         {
-                                            str = row[p1.Kur].ToString();
+                                            str = p1.Kur > 0 ? row[p1.Kur].ToString() : string.Empty;
                                             p.Kur = float.Parse(str.Replace('.', ','));
                                         }
                                         catch
@@ -696,7 +696,6 @@ namespace TransferLibrary
                                                 p.Arac.ModelYili = p.AracModelYili;
                                                 p.Arac.MotorNo = p.AracMotorNo;
                                                 p.Arac.Plaka = p.Plaka;
-                                                p.Arac.RuhsatSahibi = p.SigortaliUnvan;
                                                 p.Arac.SasiNo = p.AracSasiNo;
                                                 p.Arac.TescilKod = p.tescilKod;
                                                 p.Arac.TescilNo = p.tescilNo;
@@ -778,6 +777,7 @@ namespace TransferLibrary
                                             p.SigortaliAdi = s2.Substring(0, s2.LastIndexOf(' '));
                                         }
                                         p.SigortaliUnvan = p.SigortaliAdi.Trim() + " " + p.SigortaliSoyadi.Trim();
+                                        if (p.Arac != null) p.Arac.RuhsatSahibi = p.SigortaliUnvan;
 
                                         if (p.SigortaEttirenTCVergi != string.Empty && p.SigortaEttirenTCVergi != null)
                                         {
@@ -894,7 +894,7 @@ namespace TransferLibrary
                                 {
                                     try
                                     {
-                                        p = lgz.Where(pl => pl.PoliceNo == polNo).FirstOrDefault();
+                                        p = lgz.Where(pl => pl.PoliceNo == polNo && pl.ZeyilNo == zylNo && pl.YenilemeNo == yenNo).FirstOrDefault();
                                         if (p.Taksit == null)
                                         {
                                             p.Taksit = new List<TaksitlerSurregate>();
@@ -1361,7 +1361,7 @@ namespace TransferLibrary
                                         string str = string.Empty;
                                         try
                                         {
-                                            str = item[notitle + p1.Kur].ToString();
+                                            str = p1.Kur > 0 ? item[notitle + p1.Kur].ToString() : string.Empty;
 
                                             p.Kur = float.Parse(str.Replace('.', ','));
                                         }
@@ -1369,7 +1369,7 @@ namespace TransferLibrary
                                         {
                                             p.Kur = 1;
                                         }
-                                        if ((p1.SanalPos > 0 && lheader(item, notitle + p1.SanalPos)) || SanalPos)
+                                        if ((p1.SanalPos > 0 && lheader(item, notitle + p1.SanalPos) && item[notitle + p1.SanalPos].ToString() == "VAR") || SanalPos)
                                         {
                                             p.SanalPos = true;
                                         }
@@ -1582,7 +1582,6 @@ namespace TransferLibrary
                                                 p.Arac.ModelYili = p.AracModelYili;
                                                 p.Arac.MotorNo = p.AracMotorNo;
                                                 p.Arac.Plaka = p.Plaka;
-                                                p.Arac.RuhsatSahibi = p.SigortaliUnvan;
                                                 p.Arac.SasiNo = p.AracSasiNo;
                                                 p.Arac.TescilKod = p.tescilKod;
                                                 p.Arac.TescilNo = p.tescilNo;
@@ -1590,7 +1589,7 @@ namespace TransferLibrary
                                                 p.Arac.ImalatDurumu = string.Empty;
                                                 p.Arac.SilindirHacmi = string.Empty;
                                                 p.Arac.MotorGucu = string.Empty;
-                                                if (p.AracKodu.Length > 5)
+                                                if (p.AracKodu != null && p.AracKodu.Length > 5)
                                                 {
                                                     p.Arac.MarkaKodu = p.AracKodu.Substring(0, 3);
                                                     p.Arac.TipKodu = p.AracKodu.Substring(3);
@@ -1664,6 +1663,7 @@ namespace TransferLibrary
                                             p.SigortaliAdi = s2.Substring(0, s2.LastIndexOf(' '));
                                         }
                                         p.SigortaliUnvan = p.SigortaliAdi + " " + p.SigortaliSoyadi;
+                                        if (p.Arac != null) p.Arac.RuhsatSahibi = p.SigortaliUnvan;
 
                                         if (p.SigortaEttirenTCVergi != string.Empty && p.SigortaEttirenTCVergi != null)
                                         {
@@ -1785,7 +1785,7 @@ namespace TransferLibrary
                                         {
                                             try
                                             {
-                                                p = lgz.Where(pl => pl.PoliceNo == polNo).FirstOrDefault();
+                                                p = lgz.Where(pl => pl.PoliceNo == polNo && pl.ZeyilNo == zylNo && pl.YenilemeNo == yenNo).FirstOrDefault();
                                                 if (p.Taksit == null)
                                                 {
                                                     p.Taksit = new List<TaksitlerSurregate>();
