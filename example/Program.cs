@@ -2,6 +2,7 @@
 //   Example.exe gnc <pool address> <file.xls(x)>
 //   Example.exe zurich <pool address> <file.xml>
 //   Example.exe emaa <pool address> <file.xlsx | file.json>
+//   Example.exe sydedex <pool address> <file.xlsx | file.json>
 //   Example.exe zurich <pool address> <proxy host:port> <start d.M.yyyy> <end d.M.yyyy>
 using System;
 using System.Collections.Generic;
@@ -38,7 +39,7 @@ namespace Example
             Branslar.branslar.AddRange(BransTablosu);
             if (args.Length < 3)
             {
-                Console.Error.WriteLine("usage: Example.exe gnc|zurich|emaa <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
+                Console.Error.WriteLine("usage: Example.exe gnc|zurich|emaa|sydedex <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
                 return 2;
             }
             var havuz = new EndpointAddress(args[1]);
@@ -75,6 +76,16 @@ namespace Example
                         emaa.Dosya = args[2];
                     policeler = emaa.Transfer();
                     kaydedilen = () => emaa.IsKaydedilen;
+                    break;
+                case "sydedex":
+                    var sydedex = new tSydedex { epPolice = havuz, perKullanici = "ornek", perSifre = "ornek", SirketAdi = "Sydedex",
+                                                 acentekodu = "ORNEK", kontrol = HavuzdakiPoliceler };
+                    if (args[2].EndsWith(".json", StringComparison.OrdinalIgnoreCase))
+                        sydedex.jsonOku(File.ReadAllText(args[2]));
+                    else
+                        sydedex.dosyaYolu = args[2];
+                    policeler = sydedex.TransferAl();
+                    kaydedilen = () => sydedex.IsKaydedilen;
                     break;
                 default:
                     Console.Error.WriteLine("unknown transfer class: " + args[0]);

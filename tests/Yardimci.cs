@@ -74,7 +74,7 @@ namespace Tests
             {
                 sheet.Append("<row r=\"" + (r + 1) + "\">");
                 for (int c = 0; c < satirlar[r].Length; c++)
-                    if (satirlar[r][c] != null)
+                    if (!string.IsNullOrEmpty(satirlar[r][c]))
                         sheet.Append("<c r=\"" + Sutun(c) + (r + 1) + "\" t=\"inlineStr\"><is><t>"
                                      + SecurityElement.Escape(satirlar[r][c]) + "</t></is></c>");
                 sheet.Append("</row>");

@@ -39,7 +39,7 @@ namespace TransferLibrary
             PoliceServiceClient client = new PoliceServiceClient(bl.bcz(-1304615196), this.epPolice);
             // Subscribe before starting the call so the completion is not missed.
             client.HavuzEkleSPCompleted += new EventHandler<HavuzEkleSPCompletedEventArgs>(this.OnPoolAdded);
-            client.HavuzEkleSPAsync(this.perKullanici, this.perSifre, this.ncf);
+            client.HavuzEkleSPAsync(this.perKullanici, this.perSifre, this.policeler);
         }
 
         private void OnPoolAdded(object sender, HavuzEkleSPCompletedEventArgs e)

@@ -84,7 +84,7 @@ namespace TransferLibrary
         {
             if (!string.IsNullOrWhiteSpace(dosyaYolu))
             {
-                xlsDosyaYolu = dosyaYolu.Substring(0, dosyaYolu.IndexOf(".xlsx")) + ".xls";
+                xlsDosyaYolu = dosyaYolu.Substring(0, dosyaYolu.IndexOf(".xlsx")) + ".json";
                 Aspose.Cells.Workbook excel = new Aspose.Cells.Workbook(dosyaYolu);
                 excel.Save(xlsDosyaYolu);
                 StreamReader sr = new StreamReader(new FileStream(xlsDosyaYolu, FileMode.Open, FileAccess.Read), Encoding.UTF8);
@@ -93,7 +93,7 @@ namespace TransferLibrary
             }
             if (policeler.Count() > 0)
             {
-                Izle();
+                SendToPool();
             }
             return policeler;
         }
@@ -123,7 +123,7 @@ namespace TransferLibrary
                                 policeno = item.POLICE_NO;
                                 zeyilno = item.ZEYIL_NO;
                                 yenilemeno = item.YENILEME_NO;
-                                kontrol = this.kontrol.Exists(p => p.POLICENO == policeno);
+                                kontrol = this.kontrol.Exists(p => p.PoliceNo == policeno);
                                 if (!kontrol)
                                 {
 
@@ -240,7 +240,6 @@ namespace TransferLibrary
                                         {
                                             police.SKimlikTipi = police.TCVergiNo.Length == 11 ? BelgeTip.T.GetHashCode() : BelgeTip.V.GetHashCode();
                                         }
-                                    }
                                     police.SigortaliUnvan = item.SIGORTALI_UNVANI;
                                     police.SigortaEttirenTCVergi = police.TCVergiNo;
                                     police.SigortaEttirenAdi = police.SigortaliAdi;
@@ -349,6 +348,7 @@ namespace TransferLibrary
                                     policeler.Add(police);
                                     IsTransfer++;
                                     barDurum.Durum++;
+                                    }
                                 }
                                 else if (kontrol)
                                 {
