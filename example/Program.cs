@@ -3,6 +3,7 @@
 //   Example.exe zurich <pool address> <file.xml>
 //   Example.exe emaa <pool address> <file.xlsx | file.json>
 //   Example.exe sydedex <pool address> <file.xlsx | file.json>
+//   Example.exe doga <policy no> <endorsement no>   (Doğa's service address comes from Example.exe.config)
 //   Example.exe zurich <pool address> <proxy host:port> <start d.M.yyyy> <end d.M.yyyy>
 using System;
 using System.Collections.Generic;
@@ -41,6 +42,15 @@ namespace Example
             {
                 Console.Error.WriteLine("usage: Example.exe gnc|zurich|emaa|sydedex <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
                 return 2;
+            }
+            if (args[0] == "doga")
+            {
+                // the company code and the proxy separator are PoliceTransfer's constants; an IP whose host is
+                // this machine's own means "no proxy"
+                var d = new PoliceTransfer().Basla("ornek", "ornek", "127.0.0.1PROXY_AYIRICI8080", "127.0.0.1", "DOGA_SIRKET_KODU", args[1], args[2]);
+                Console.WriteLine(d.PoliceNo == null ? "no such policy"
+                    : $"{d.SirketKodu} {d.PoliceNo}/{d.ZeyilNo} {d.TanzimTarihi:d} {d.SigortaliAdi} {d.SigortaliSoyadi} {d.Plaka} net {d.NetPrim} brüt {d.BrutPrim}, {d.Taksit.Count} instalments");
+                return 0;
             }
             var havuz = new EndpointAddress(args[1]);
             List<PoliceSurrogate> policeler;

@@ -1,6 +1,7 @@
 // Starts the server stand-ins on this machine:
 //   StubServers.exe pool [address]
 //   StubServers.exe insurers <port> [zurich=<store.json>] ...
+//   StubServers.exe doga <address> <store.json>
 using System;
 using System.IO;
 using System.Threading;
@@ -39,8 +40,12 @@ namespace StubServers
                     proxy.Baslat(args.Length > 1 ? int.Parse(args[1]) : 8888);
                     Console.WriteLine("insurers' proxy at 127.0.0.1:" + proxy.Port + ", test CA " + proxy.CaDosyasi);
                     break;
+                case "doga":
+                    new DogaService(File.ReadAllText(args[2])).Start(args[1]);
+                    Console.WriteLine("Doğa service at " + args[1]);
+                    break;
                 default:
-                    Console.Error.WriteLine("usage: StubServers.exe pool [address] | insurers <port> [zurich=<store.json>] ...");
+                    Console.Error.WriteLine("usage: StubServers.exe pool [address] | insurers <port> [zurich=<store.json>] ... | doga <address> <store.json>");
                     return 2;
             }
             Thread.Sleep(Timeout.Infinite);
