@@ -3,6 +3,7 @@
 //   Example.exe zurich <pool address> <file.xml>
 //   Example.exe emaa <pool address> <file.xlsx | file.json>
 //   Example.exe sydedex <pool address> <file.xlsx | file.json>
+//   Example.exe alviza <pool address> <file.xls(x)>
 //   Example.exe doga <policy no> <endorsement no>   (Doğa's service address comes from Example.exe.config)
 //   Example.exe zurich <pool address> <proxy host:port> <start d.M.yyyy> <end d.M.yyyy>
 using System;
@@ -26,6 +27,7 @@ namespace Example
             new Branslar.Brans { BransNo = 2, BransAdi = "Kasko", KoduKZ = "320", SirketKodu = "0046", UrunKodu = "320" },
             new Branslar.Brans { BransNo = 2, BransAdi = "Kasko", SirketKodu = "AB", UrunKodu = "K1" },
             new Branslar.Brans { BransNo = 7, BransAdi = "Dask", SirketKodu = "AB", UrunKodu = "D1" },
+            new Branslar.Brans { BransNo = 2, BransAdi = "Kasko", SirketKodu = "22", UrunKodu = "K1" },
         };
         static readonly List<HavuzKontrol> HavuzdakiPoliceler = new List<HavuzKontrol>
         {
@@ -40,7 +42,7 @@ namespace Example
             Branslar.branslar.AddRange(BransTablosu);
             if (args.Length < 3)
             {
-                Console.Error.WriteLine("usage: Example.exe gnc|zurich|emaa|sydedex <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
+                Console.Error.WriteLine("usage: Example.exe gnc|zurich|emaa|sydedex|alviza <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
                 return 2;
             }
             if (args[0] == "doga")
@@ -96,6 +98,12 @@ namespace Example
                         sydedex.dosyaYolu = args[2];
                     policeler = sydedex.TransferAl();
                     kaydedilen = () => sydedex.IsKaydedilen;
+                    break;
+                case "alviza":
+                    var alviza = new tAlviza { epPolice = havuz, perKullanici = "ornek", perSifre = "ornek", SirketAdi = "Alviza",
+                                               acenKodu = "ORNEK", kontrol = HavuzdakiPoliceler, Dosya = args[2] };
+                    policeler = alviza.Transfer();
+                    kaydedilen = () => alviza.IsKaydedilen;
                     break;
                 default:
                     Console.Error.WriteLine("unknown transfer class: " + args[0]);

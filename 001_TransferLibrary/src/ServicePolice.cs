@@ -30,7 +30,6 @@ namespace TransferLibrary.ServicePolice
         [DataMember] public DateTime BaslangicTarihi { get; set; }
         [DataMember] public DateTime BitisTarihi { get; set; }
         [DataMember] public string Brans { get; set; }
-        [DataMember] public string BransAdi { get; set; }
         [DataMember] public int BransNo { get; set; }
         [DataMember] public decimal BrutPrim { get; set; }
         [DataMember] public decimal BrutPrimTL { get; set; }

@@ -17,18 +17,18 @@ namespace TransferLibrary
     public partial class tAlviza
     {
         /// <summary>
-        /// First step: loads the form page with the cookies in noc and returns its HTML. The
-        /// Referer is fixed here and does not depend on nnz.
+        /// First step: loads the form page with the cookies in cerezler and returns its HTML. The
+        /// Referer is fixed here and does not depend on sonAdres.
         /// </summary>
         private string act1()
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=0&g=5&ididk=" + nny);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=0&g=5&ididk=" + oturumNo);
 
-            // Each request gets a new container holding only the cookies in noc. Cookies the
+            // Each request gets a new container holding only the cookies in cerezler. Cookies the
             // server sets in this response go into this local container and are dropped when the
-            // method returns, so the next step sends noc again as it is.
+            // method returns, so the next step sends cerezler again as it is.
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 // Add(Uri, Cookie) takes the cookie's domain from the Uri because the cookie is
                 // created with a name and value only.
@@ -52,7 +52,7 @@ namespace TransferLibrary
             }
             request.CookieContainer = container;
             request.Method = "GET";
-            request.Referer = "http://umzug-portal.example/index.php?go=0&g=5&ididk=" + nny + "&bereichid=14";
+            request.Referer = "http://umzug-portal.example/index.php?go=0&g=5&ididk=" + oturumNo + "&bereichid=14";
 
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
@@ -75,22 +75,22 @@ namespace TransferLibrary
             return readhtml1;
         }
         /// <summary>
-        /// Posts the form body shown below with nnz as the Referer. act7, act8 and act14 post the
+        /// Posts the form body shown below with sonAdres as the Referer. act7, act8 and act14 post the
         /// same body with the same Referer, and act10 posts it with a fixed Referer.
         /// </summary>
         private string act2()
         {
 
-            // The body is fixed text apart from nny, which is inserted without encoding. Any '&',
-            // '=' or space in nny would split or corrupt the form fields. The non-ASCII text is
+            // The body is fixed text apart from oturumNo, which is inserted without encoding. Any '&',
+            // '=' or space in oturumNo would split or corrupt the form fields. The non-ASCII text is
             // already percent-encoded, so the body is pure ASCII and its byte and character counts
             // match.
-            string postData = "go=0&g=5&ididk=" + nny + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzhund1=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
+            string postData = "go=0&g=5&ididk=" + oturumNo + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzhund1=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
             byte[] postBytes = Encoding.UTF8.GetBytes(postData);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php");
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -109,7 +109,7 @@ namespace TransferLibrary
             // stream is open.
             request.ContentLength = postBytes.Length;
             request.CookieContainer = container;
-            request.Referer = nnz;
+            request.Referer = sonAdres;
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
 
@@ -138,12 +138,12 @@ namespace TransferLibrary
             // Every '.' in baslangicTarihi becomes '/'; for example "a.b.c" is sent as "a/b/c".
             // The value is not URL-encoded, so it must not contain '&' or '=', or the form fields
             // that follow it shift.
-            string postData = "go=0&g=5&ididk=" + nny + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=" + baslangicTarihi.Replace('.', '/') + "&umzgmonat=13&umzgjahr=2015&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
+            string postData = "go=0&g=5&ididk=" + oturumNo + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=" + baslangicTarihi.Replace('.', '/') + "&umzgmonat=13&umzgjahr=2015&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
             byte[] postBytes = Encoding.UTF8.GetBytes(postData);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php");
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -159,7 +159,7 @@ namespace TransferLibrary
             request.Method = "POST";
             request.ContentLength = postBytes.Length;
             request.CookieContainer = container;
-            request.Referer = "http://umzug-portal.example/index.php?go=0&g=5&ididk=" + nny + "&bereichid=14";
+            request.Referer = "http://umzug-portal.example/index.php?go=0&g=5&ididk=" + oturumNo + "&bereichid=14";
 
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
@@ -179,19 +179,19 @@ namespace TransferLibrary
             return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
-        /// Posts the form with bitisTarihi as the umzgbald field and nnz as the Referer.
+        /// Posts the form with bitisTarihi as the umzgbald field and sonAdres as the Referer.
         /// </summary>
         private string act4()
         {
 
             // bitisTarihi goes into umzgbald after the same '.'-to-'/' replacement and is also
             // sent unencoded. This body has no umzgtag field.
-            string postData = "go=0&g=5&ididk=" + nny + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=" + bitisTarihi.Replace('.', '/') + "&umzgmonat=13&umzgjahr=2015&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
+            string postData = "go=0&g=5&ididk=" + oturumNo + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=" + bitisTarihi.Replace('.', '/') + "&umzgmonat=13&umzgjahr=2015&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
             byte[] postBytes = Encoding.UTF8.GetBytes(postData);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php");
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -207,7 +207,7 @@ namespace TransferLibrary
             request.Method = "POST";
             request.ContentLength = postBytes.Length;
             request.CookieContainer = container;
-            request.Referer = nnz;
+            request.Referer = sonAdres;
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
 
@@ -226,8 +226,8 @@ namespace TransferLibrary
             return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
-        /// Builds a token from the current time, sends it as a second ididk value after nny, and
-        /// then records the requested URL in nnz. Steps that run later and read nnz send this URL
+        /// Builds a token from the current time, sends it as a second ididk value after oturumNo, and
+        /// then records the requested URL in sonAdres. Steps that run later and read sonAdres send this URL
         /// as their Referer, so the order of calls decides what each request claims as its previous
         /// page.
         /// </summary>
@@ -271,10 +271,10 @@ namespace TransferLibrary
             link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + gun);
 
 
-            string url = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + nny + "&weitergeben=2&ididk=" + link2;
+            string url = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&weitergeben=2&ididk=" + link2;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -289,7 +289,7 @@ namespace TransferLibrary
             }
             request.CookieContainer = container;
             request.Method = "GET";
-            request.Referer = nnz;
+            request.Referer = sonAdres;
             request.Accept = "text/html, application/xhtml+xml, image/jxr, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "umzug-portal.example";
@@ -306,21 +306,21 @@ namespace TransferLibrary
             abc = System.Environment.NewLine;
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
-            // nnz is only updated after the response body has been read. If GetResponse throws,
-            // nnz keeps its previous value.
-            nnz = url;
+            // sonAdres is only updated after the response body has been read. If GetResponse throws,
+            // sonAdres keeps its previous value.
+            sonAdres = url;
             return content;
         }
         /// <summary>
-        /// Reloads the form page with the same URL as act1 but sends nnz as the Referer. This page
+        /// Reloads the form page with the same URL as act1 but sends sonAdres as the Referer. This page
         /// is read with the default UTF-8 decoding.
         /// </summary>
         private string act6()
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=0&g=5&ididk=" + nny);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=0&g=5&ididk=" + oturumNo);
 
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -337,7 +337,7 @@ namespace TransferLibrary
             }
             request.CookieContainer = container;
             request.Method = "GET";
-            request.Referer = nnz;
+            request.Referer = sonAdres;
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "umzug-portal.example";
@@ -353,17 +353,17 @@ namespace TransferLibrary
             return content;
         }
         /// <summary>
-        /// Posts the same body as act2 with nnz as the Referer.
+        /// Posts the same body as act2 with sonAdres as the Referer.
         /// </summary>
         private string act7()
         {
 
-            string postData = "go=0&g=5&ididk=" + nny + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
+            string postData = "go=0&g=5&ididk=" + oturumNo + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
             byte[] postBytes = Encoding.UTF8.GetBytes(postData);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php");
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -379,7 +379,7 @@ namespace TransferLibrary
             request.Method = "POST";
             request.ContentLength = postBytes.Length;
             request.CookieContainer = container;
-            request.Referer = nnz;
+            request.Referer = sonAdres;
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
 
@@ -398,17 +398,17 @@ namespace TransferLibrary
             return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
-        /// Posts the same body as act2 with nnz as the Referer.
+        /// Posts the same body as act2 with sonAdres as the Referer.
         /// </summary>
         private string act8()
         {
 
-            string postData = "go=0&g=5&ididk=" + nny + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
+            string postData = "go=0&g=5&ididk=" + oturumNo + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
             byte[] postBytes = Encoding.UTF8.GetBytes(postData);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php");
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -424,7 +424,7 @@ namespace TransferLibrary
             request.Method = "POST";
             request.ContentLength = postBytes.Length;
             request.CookieContainer = container;
-            request.Referer = nnz;
+            request.Referer = sonAdres;
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
 
@@ -470,13 +470,13 @@ namespace TransferLibrary
 
             link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + gun);
 
-            // This query sends link2 first and nny second under the same ididk name, the reverse
-            // of act5 and act11. Unlike those two methods, this one does not update nnz.
-            string url2 = "http://umzug-portal.example/index.php?go=3&ididk=" + link2 + "&weitergeben=2&ididk=" + nny + "&&g=22";
+            // This query sends link2 first and oturumNo second under the same ididk name, the reverse
+            // of act5 and act11. Unlike those two methods, this one does not update sonAdres.
+            string url2 = "http://umzug-portal.example/index.php?go=3&ididk=" + link2 + "&weitergeben=2&ididk=" + oturumNo + "&&g=22";
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url2);
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -491,7 +491,7 @@ namespace TransferLibrary
             }
             request.CookieContainer = container;
             request.Method = "GET";
-            request.Referer = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + nny + "&bereichid=14";
+            request.Referer = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&bereichid=14";
             request.Accept = "text/html, application/xhtml+xml, image/jxr, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "umzug-portal.example";
@@ -510,17 +510,17 @@ namespace TransferLibrary
             return content;
         }
         /// <summary>
-        /// Posts the same body as act2 with a fixed g=22 Referer instead of nnz.
+        /// Posts the same body as act2 with a fixed g=22 Referer instead of sonAdres.
         /// </summary>
         private string act10()
         {
 
-            string postData = "go=0&g=5&ididk=" + nny + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
+            string postData = "go=0&g=5&ididk=" + oturumNo + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
             byte[] postBytes = Encoding.UTF8.GetBytes(postData);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php");
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -536,7 +536,7 @@ namespace TransferLibrary
             request.Method = "POST";
             request.ContentLength = postBytes.Length;
             request.CookieContainer = container;
-            request.Referer = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + nny + "&bereichid=14";
+            request.Referer = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&bereichid=14";
 
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
@@ -557,7 +557,7 @@ namespace TransferLibrary
             return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
-        /// Same token and URL shape as act5 but with a fixed Referer. Afterwards nnz holds this
+        /// Same token and URL shape as act5 but with a fixed Referer. Afterwards sonAdres holds this
         /// URL, so act12 and act13 send it as their Referer.
         /// </summary>
         private string act11()
@@ -587,10 +587,10 @@ namespace TransferLibrary
             // Rebuilds the token from a new reading of the clock, so link2 differs from the value
             // act5 or act9 left behind.
             link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + gun);
-            string url3 = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + nny + "&weitergeben=2&ididk=" + link2;
+            string url3 = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&weitergeben=2&ididk=" + link2;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url3);
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -605,7 +605,7 @@ namespace TransferLibrary
             }
             request.CookieContainer = container;
             request.Method = "GET";
-            request.Referer = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + nny + "&bereichid=14";
+            request.Referer = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&bereichid=14";
             request.Accept = "text/html, application/xhtml+xml, image/jxr, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "umzug-portal.example";
@@ -620,19 +620,19 @@ namespace TransferLibrary
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
-            nnz = url3;
+            sonAdres = url3;
             return content;
         }
         /// <summary>
-        /// Requests the same URL as act1 with nnz as the Referer. No Accept-Encoding header is sent
+        /// Requests the same URL as act1 with sonAdres as the Referer. No Accept-Encoding header is sent
         /// on this request.
         /// </summary>
         private string act12()
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=0&g=5&ididk=" + nny);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=0&g=5&ididk=" + oturumNo);
 
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -649,7 +649,7 @@ namespace TransferLibrary
             }
             request.CookieContainer = container;
             request.Method = "GET";
-            request.Referer = nnz;
+            request.Referer = sonAdres;
             request.Accept = "text/html, application/xhtml+xml, image/jxr, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "umzug-portal.example";
@@ -665,14 +665,14 @@ namespace TransferLibrary
             return content;
         }
         /// <summary>
-        /// Requests the g=22 page without a time token and with nnz as the Referer.
+        /// Requests the g=22 page without a time token and with sonAdres as the Referer.
         /// </summary>
         private string act13()
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=0&g=22&ididk=" + nny + "&weitergeben=2");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&weitergeben=2");
 
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -689,7 +689,7 @@ namespace TransferLibrary
             }
             request.CookieContainer = container;
             request.Method = "GET";
-            request.Referer = nnz;
+            request.Referer = sonAdres;
             request.Accept = "text/html, application/xhtml+xml, image/jxr, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "umzug-portal.example";
@@ -706,17 +706,17 @@ namespace TransferLibrary
             return content;
         }
         /// <summary>
-        /// Posts the same body as act2 with nnz as the Referer.
+        /// Posts the same body as act2 with sonAdres as the Referer.
         /// </summary>
         private string act14()
         {
 
-            string postData = "go=0&g=5&ididk=" + nny + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
+            string postData = "go=0&g=5&ididk=" + oturumNo + "&bereichid=14&weitergeben=2&unterbereichid=99&PLZEINGABE=50969&ibdegf=1&beratungsmodus=1&umzzust=1&umzbehartd=1&persanzrot=1&persanzrot1=&persanzrot2=&persanzrot3=&persanzwgf2=0&persanzkind2=0&persanzkind=0&persanzkind1=0&persanzkind3=0&persanzjugend3=0&persanzhund0=1&persanzjugend0=0&persanzjugend=0&persanzsenior0=0&persanzsenior=0&umzgbald=0&umzgtag=26&umzgmonat=10&umzgjahr=2019&schritt=Textfeld+ohne+Sonderzeichen+auf+Plausibilit%C3%A4t+pr%C3%BCfen.";
             byte[] postBytes = Encoding.UTF8.GetBytes(postData);
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php");
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -732,7 +732,7 @@ namespace TransferLibrary
             request.Method = "POST";
             request.ContentLength = postBytes.Length;
             request.CookieContainer = container;
-            request.Referer = nnz;
+            request.Referer = sonAdres;
 
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
@@ -756,10 +756,10 @@ namespace TransferLibrary
         /// </summary>
         private bool sonucKontrol()
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=3&ididk=" + nny + "&&g=22");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://umzug-portal.example/index.php?go=3&ididk=" + oturumNo + "&&g=22");
 
             CookieContainer container = new CookieContainer();
-            foreach (var x in noc)
+            foreach (var x in cerezler)
             {
                 container.Add(new Uri("http://umzug-portal.example"), new Cookie(x.Name, x.Value));
             }
@@ -776,7 +776,7 @@ namespace TransferLibrary
             }
             request.CookieContainer = container;
             request.Method = "GET";
-            request.Referer = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + nny + "&bereichid=14";
+            request.Referer = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&bereichid=14";
             request.Accept = "text/html, application/xhtml+xml, image/jxr, */*";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "umzug-portal.example";
@@ -791,11 +791,11 @@ namespace TransferLibrary
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
-            // The page body is kept in noa for later steps to read. Any non-empty body counts as a
+            // The page body is kept in ekAlan4 for later steps to read. Any non-empty body counts as a
             // result, whatever the page says. HTTP error statuses never reach this line because
             // GetResponse throws first.
-            noa = content;
-            return !string.IsNullOrEmpty(noa);
+            ekAlan4 = content;
+            return !string.IsNullOrEmpty(ekAlan4);
         }
     }
 }

@@ -18,14 +18,14 @@ namespace TransferLibrary
             WebProxy web;
 
 
-            webReq = (HttpWebRequest)WebRequest.Create("http://" + noa + "/" + nny);
+            webReq = (HttpWebRequest)WebRequest.Create("http://" + ekAlan4 + "/" + oturumNo);
 
             cookieC = new CookieContainer();
 
-            foreach (var cookie in noc)
+            foreach (var cookie in cerezler)
             {
-                // Every cookie is re-scoped to the host in noa, whatever domain it came from.
-                cookieC.Add(new Uri("http://" + noa), new Cookie(cookie.Name, cookie.Value));
+                // Every cookie is re-scoped to the host in ekAlan4, whatever domain it came from.
+                cookieC.Add(new Uri("http://" + ekAlan4), new Cookie(cookie.Name, cookie.Value));
             }
 
             if (isProxy || Degiskenler.isProxySifreKullan)

@@ -15,13 +15,14 @@ using System.IO.Compression;
 using Newtonsoft.Json;
 using System.Web.Security;
 using System.Security.Cryptography;
+using BeltaVik;
 
 namespace TransferLibrary
 {
     public partial class tAlviza
     {
         /// <summary>
-        /// Reads the first sheet of a policy export and appends one PoliceSurrogate to nnt for
+        /// Reads the first sheet of a policy export and appends one PoliceSurrogate to havuzListesi for
         /// every row that has a policy number not already in kontrol. A row with an empty policy
         /// number adds an instalment to the most recently read policy. Each row increments
         /// IsOkunan, IsTransfer, IsKayitli or IsHatali, and barDurum.Durum tracks progress.
@@ -49,7 +50,7 @@ namespace TransferLibrary
                     #region Police Surrogate
 
                     // A new record is created for every row. In the continuation branch this
-                    // variable is reassigned to a record that is already in nnt.
+                    // variable is reassigned to a record that is already in havuzListesi.
                     PoliceSurrogate police = new PoliceSurrogate();
                     #endregion
 
@@ -536,8 +537,8 @@ namespace TransferLibrary
                                         {
                                             string[] ad = dr[baslik.SigortaEttirenAdi].ToString().Split(' ');
 
-                                            police.SigortaEttirenSoyadi = ad[1];
-                                            police.SigortaEttirenAdi = ad[0];
+                                            police.SigortaEttirenSoyadi = ad.Count() == 2 ? ad[1] : ad[2];
+                                            police.SigortaEttirenAdi = ad.Count() == 2 ? ad[0] : ad[0] + " " + ad[1];
                                         }
                                         else
                                         {
@@ -684,10 +685,10 @@ namespace TransferLibrary
 
                                     try
                                     {
-                                        // The branch is matched on its exact name. A name that is
-                                        // not in Branslar.branslar gets branch number 19 and keeps
-                                        // whatever Brans it already had.
-                                        Branslar.Brans item = Branslar.branslar.Find(x => x.BransAdi == police.BransAdi);
+                                        // The branch is matched on the exact product name. A name
+                                        // that is not in Branslar.branslar gets branch number 19 and
+                                        // keeps whatever Brans it already had.
+                                        Branslar.Brans item = Branslar.branslar.Find(x => x.BransAdi == police.UrunAdi);
 
                                         if (item != null)
                                         {
@@ -760,7 +761,7 @@ namespace TransferLibrary
 
                                     police.DisAcente = isDisAcente;
 
-                                    nnt.Add(police);
+                                    havuzListesi.Add(police);
                                     IsTransfer++;
                                     barDurum.Durum++;
 
@@ -783,10 +784,10 @@ namespace TransferLibrary
                                 // row is skipped without being counted.
                                 if (baslik.TaksitTarihi > 0 && baslik.TaksitTutari > 0 && _PoliceNo != string.Empty)
                                 {
-                                    // The earlier policy is found by policy number alone and the
-                                    // first match wins. If that policy was skipped as already on
+                                    // The earlier policy is found by its policy, endorsement and
+                                    // renewal number. If that policy was skipped as already on
                                     // file, no record is found and the instalment is dropped.
-                                    police = nnt.Where(x => x.PoliceNo == _PoliceNo).FirstOrDefault();
+                                    police = havuzListesi.Where(x => x.PoliceNo == _PoliceNo && x.ZeyilNo == _ZeyilNo && x.YenilemeNo == _YenilemeNo).FirstOrDefault();
                                     if (police != null)
                                     {
                                         if (police.Taksit == null)

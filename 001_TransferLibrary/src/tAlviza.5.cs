@@ -23,9 +23,9 @@ namespace TransferLibrary
             try
             {
                 login1();
-                ttm();
+                Giris();
                 AnaSayfa();
-                nog();
+                AraSayfa1();
                 GetResidenceInformation();
                 SearchOffers();
                 PolicyList();
@@ -34,7 +34,7 @@ namespace TransferLibrary
 
                 foreach (var s in police)
                 {
-                    nnu = s;
+                    seciliPolice = s;
                     SearchPost($"police_code=g-police-search&length=10&trc=PROD&");
                     SearchPost($"policy_no={s.PoliceNo}&");
                     SearchPost($"endorsement_no={s.YenilemeNo}&");
@@ -75,7 +75,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -107,7 +107,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -164,7 +164,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -183,13 +183,13 @@ namespace TransferLibrary
             {
                 var location1 = responsestr.IndexOf("msg_big_title_panel") + 13;
                 var location2 = responsestr.IndexOf("</strong>", location1);
-                nny = responsestr.Substring(location1, location2 - location1);
+                oturumNo = responsestr.Substring(location1, location2 - location1);
             }
         }
 
         private void PolicyView()
         {
-            var request = (HttpWebRequest) WebRequest.Create(@"https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + nny + "&lang=0");
+            var request = (HttpWebRequest) WebRequest.Create(@"https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&lang=0");
 
             if ((isProxy) || (Degiskenler.isProxySifreKullan))
             {
@@ -200,7 +200,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -220,7 +220,7 @@ namespace TransferLibrary
 
         private void PolicyGetView()
         {
-            var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy/getview?id=" + nny);
+            var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy/getview?id=" + oturumNo);
 
             if ((isProxy) || (Degiskenler.isProxySifreKullan))
             {
@@ -231,7 +231,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -241,7 +241,7 @@ namespace TransferLibrary
             request.Accept = "application/x-www-form-urlencoded";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "ok.alviza.com.tr:8056";
-            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + nny + "&lang=0";
+            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&lang=0";
             var response = request.GetResponse();
             var resphead = response.Headers.ToString();
             var responsestr2 = @"";
@@ -265,7 +265,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -274,7 +274,7 @@ namespace TransferLibrary
             request.Method = "POST";
             request.ContentLength = data.Length;
             request.CookieContainer = newCookies;
-            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + nny + "&lang=0";
+            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&lang=0";
             request.Accept = "application/json, text/javascript, */*; q=0.01";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.ContentType = "text/plain; charset=UTF-8";
@@ -321,7 +321,7 @@ namespace TransferLibrary
 
             link2 = HttpUtility.UrlEncode(sd + "%20" + ed + "%20" + day + "%20" + time + "%20" + yil);
 
-            var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy?meta=1&id=" + nny + "&filter=police&draw=3&police_code=g-police-search&length=10&trc=PROD&mus_id=&_=1532341012245?filter=&search=&in_start=&in_end=" + link2);
+            var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy?meta=1&id=" + oturumNo + "&filter=police&draw=3&police_code=g-police-search&length=10&trc=PROD&mus_id=&_=1532341012245?filter=&search=&in_start=&in_end=" + link2);
 
             if ((isProxy) || (Degiskenler.isProxySifreKullan))
             {
@@ -332,13 +332,13 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
 
             request.CookieContainer = newCookies;
-            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + nny + "&lang=0";
+            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&lang=0";
             request.Method = "GET";
             request.Accept = "application/x-www-form-urlencoded";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
@@ -358,7 +358,7 @@ namespace TransferLibrary
                 var location1 = responsestr.IndexOf("admin_link") + 13;
                 var location2 = responsestr.IndexOf("#2gw", location1) + 3;
                 var location3 = responsestr.IndexOf(@"data_searche::admin_link", location2) + 3;
-                noa = responsestr.Substring(location2, location3 - location2);
+                ekAlan4 = responsestr.Substring(location2, location3 - location2);
             }
 
             return tsk;
@@ -392,7 +392,7 @@ namespace TransferLibrary
 
             link2 = HttpUtility.UrlEncode(sd + "%20" + ed + "%20" + day + "%20" + time + "%20" + yil);
 
-            var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + nny + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + noa + "&period_start=" + link2 + "&period_end=" + link2);
+            var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + ekAlan4 + "&period_start=" + link2 + "&period_end=" + link2);
 
 
             if ((isProxy) || (Degiskenler.isProxySifreKullan))
@@ -404,7 +404,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -423,7 +423,7 @@ namespace TransferLibrary
 
         private void DocumentPrint()
         {
-            var post = "&json={\"admin_link\":\"" + nny + "\",\"doc_id\":\"960962726\",\"doc_type\":\"07\",\"doc_type_description\":\"Poliçe\",\"process_type\":\"FLY\"}&g-act=document-print";
+            var post = "&json={\"admin_link\":\"" + oturumNo + "\",\"doc_id\":\"960962726\",\"doc_type\":\"07\",\"doc_type_description\":\"Poliçe\",\"process_type\":\"FLY\"}&g-act=document-print";
             var data = System.Text.Encoding.UTF8.GetBytes(post);
 
             var request = (HttpWebRequest) WebRequest.Create(@"https://ok.alviza.com.tr:8056/api/v2/search/search");
@@ -437,7 +437,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -446,7 +446,7 @@ namespace TransferLibrary
             request.Method = "POST";
             request.ContentLength = data.Length;
             request.CookieContainer = newCookies;
-            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + nny + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + noa + "&period_start=" + link2 + "&period_end=" + link2;
+            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + ekAlan4 + "&period_start=" + link2 + "&period_end=" + link2;
             request.Accept = "application/json, text/javascript, */*; q=0.01";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.ContentType = "text/plain; charset=UTF-8";
@@ -492,7 +492,7 @@ namespace TransferLibrary
 
             link2 = HttpUtility.UrlEncode(sd + "%20" + ed + "%20" + day + "%20" + time + "%20" + yil);
 
-            var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + nny + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + noa + ".0");
+            var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + ekAlan4 + ".0");
 
             if ((isProxy) || (Degiskenler.isProxySifreKullan))
             {
@@ -503,7 +503,7 @@ namespace TransferLibrary
             }
 
             var newCookies = new CookieContainer();
-            foreach (var s in noc)
+            foreach (var s in cerezler)
             {
                 newCookies.Add(new Uri("https://ok.alviza.com.tr"), new Cookie(s.Name, s.Value));
             }
@@ -513,7 +513,7 @@ namespace TransferLibrary
             request.Accept = "application/x-www-form-urlencoded";
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "ok.alviza.com.tr:8056";
-            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + nny + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + noa + "&period_start=" + link2 + "&period_end=" + link2;
+            request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + ekAlan4 + "&period_start=" + link2 + "&period_end=" + link2;
             var response = request.GetResponse();
             var resphead = response.Headers.ToString();
             var responsestr2 = @"";
@@ -524,27 +524,27 @@ namespace TransferLibrary
 
             try
             {
-                var location1 = noa.IndexOf("'2gw#");
-                var location2 = noa.IndexOf("1#3'>");
+                var location1 = ekAlan4.IndexOf("'2gw#");
+                var location2 = ekAlan4.IndexOf("1#3'>");
 
 
-                noa = Path.Combine(Path.GetTempPath()) + "\\" + noa.Substring(location1, location2 - location1) + ".pdf";
-                CopyStreamFile(responsestr, noa);
-                nnu.Dokuman = noa;
+                ekAlan4 = Path.Combine(Path.GetTempPath()) + "\\" + ekAlan4.Substring(location1, location2 - location1) + ".pdf";
+                CopyStreamFile(responsestr, ekAlan4);
+                seciliPolice.Dokuman = ekAlan4;
                 var eklers = new PoliceEklerSurregate();
-                eklers.PoliceID = nnu.PolId;
-                eklers.Aciklama = noa;
-                eklers.PoliceNo = nnu.PoliceNo;
-                eklers.ZeyilNo = nnu.ZeyilNo;
-                eklers.MusID = nnu.MusID;
-                var streami = new FileStream(noa, FileMode.Open, FileAccess.Read);
+                eklers.PoliceID = seciliPolice.PolId;
+                eklers.Aciklama = ekAlan4;
+                eklers.PoliceNo = seciliPolice.PoliceNo;
+                eklers.ZeyilNo = seciliPolice.ZeyilNo;
+                eklers.MusID = seciliPolice.MusID;
+                var streami = new FileStream(ekAlan4, FileMode.Open, FileAccess.Read);
                 var br = new BinaryReader(streami);
                 var dataBytes = br.ReadBytes((int) streami.Length);
                 br.Close();
                 streami.Close();
                 eklers.Dosya = dataBytes;
-                eklers.DosyaAdi = Path.GetFileName(noa);
-                eklers.DosyaUzanti = Path.GetExtension(noa);
+                eklers.DosyaAdi = Path.GetFileName(ekAlan4);
+                eklers.DosyaUzanti = Path.GetExtension(ekAlan4);
                 ekler.Add(eklers);
             }
             catch (Exception x)
@@ -600,7 +600,7 @@ namespace TransferLibrary
                 {
                     var loginbilg = Newtonsoft.Json.Linq.JObject.Parse(responsestr);
 
-                    nob = loginbilg["LoginData"].ToString();
+                    ekAlan5 = loginbilg["LoginData"].ToString();
                 }
             }
             catch (WebException webEx)
@@ -614,7 +614,7 @@ namespace TransferLibrary
 
                     log = Durum.Log(5);
                     barDurum.Durum++;
-                    nog(log, "Hata!");
+                    LogYaz(log, "Hata!");
                 }
                 catch
                 {
@@ -647,7 +647,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "www.alviza.com.tr:8042";
             request.Headers.Add("X-Requested-With: XMLHttpRequest");
-            request.Headers.Add("LoginData: " + nob);
+            request.Headers.Add("LoginData: " + ekAlan5);
             try
             {
                 var stream = request.GetRequestStream();
@@ -679,7 +679,7 @@ namespace TransferLibrary
 
                     log = Durum.Log(5);
                     barDurum.Durum++;
-                    nog(log, "Hata!");
+                    LogYaz(log, "Hata!");
                 }
                 catch
                 {

@@ -43,7 +43,7 @@ namespace TransferLibrary
             rst.ContentType = "application/json";
             rst.Host = "api.alviza.example";
             rst.Headers.Add("WsUsername:WS_USERNAME_PLACEHOLDER");
-            rst.Headers.Add("Authorization: Bearer " + nob);
+            rst.Headers.Add("Authorization: Bearer " + ekAlan5);
             try
             {
                 Stream plt = rst.GetRequestStream();
@@ -265,7 +265,7 @@ namespace TransferLibrary
                                 }
                                 else
                                 {
-                                    var zy = police.ZeyilKodu.Zeyil("22");
+                                    var zy = ZeyilTipi.Zeyil(police.ZeyilKodu, "22");
                                     police.ZeyilKodu = zy[0] == null ? "Hata" : zy[0].ToString();
                                     if (zy[1] != null)
                                     {
@@ -358,7 +358,7 @@ namespace TransferLibrary
                             }
                             catch { }
                             police.DisAcente = isDisAcente;
-                            nnt.Add(police);
+                            havuzListesi.Add(police);
                             IsTransfer += 1;
                             barDurum.Durum += 1;
                         }

@@ -161,8 +161,8 @@ namespace TransferLibrary
                 {
                     if (isWebServis)
                     {
-                        ttz();
-                        tua();
+                        WsLogin();
+                        WsOfferList();
                     }
                     else
                     {
@@ -185,26 +185,26 @@ namespace TransferLibrary
                             AraSayfa4();
                             AraSayfa5();
                             AraSayfa6();
-                            nol();
-                            nom();
-                            non();
-                            noo();
-                            nop();
-                            noq();
-                            nor();
-                            nos();
-                            nou();
-                            nov();
-                            now();
-                            nox();
-                            noy();
-                            noz();
+                            act1();
+                            act2();
+                            act3();
+                            act4();
+                            act5();
+                            act6();
+                            act7();
+                            act8();
+                            act9();
+                            act10();
+                            act11();
+                            act12();
+                            act13();
+                            act14();
 
                             
-                            // npa runs only when ttp returns true.
-                            if (ttp())
+                            // excelDonustur2 runs only when sonucKontrol returns true.
+                            if (sonucKontrol())
                             {
-                                npa();
+                                excelDonustur2();
                             }
                             
                         }

@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using TransferLibrary;
+using TransferLibrary.ServicePolice;
+using Xunit;
+
+namespace Tests
+{
+    public class AlvizaTests
+    {
+        public AlvizaTests() => Yardimci.TrKultur();
+
+        static readonly string[] Basliklar = { "AcenteNo", "PoliceNo", "ZeyilNo", "YenilemeNo", "TanzimTarihi", "BaslangicTarihi",
+            "BitisTarihi", "UrunKodu", "UrunAdi", "NetPrim", "BrutPrim", "Komisyon", "DovizTipi", "TCKimlikNo", "SigortaliUnvan",
+            "SigortaEttirenTCKimlikNo", "SigortaEttirenAdi", "Plaka", "TaksitTarihi", "TaksitTutari" };
+
+        [Fact]
+        public void ExcelDosyasindanPoliceler()
+        {
+            var havuz = Yardimci.HavuzBaslat(out var adres);
+            Branslar.branslar.Add(new Branslar.Brans { BransAdi = "Konut", BransNo = 5, SirketKodu = "033" });
+            string dosya = Yardimci.XlsxYaz(new[] { "Alviza poliçe listesi" }, new string[0], Basliklar,
+                new[] { "X", "AL-1", "0", "0", "01/03/2024", "02/03/2024", "02/03/2025", "K1", "Konut", "1000.5", "1200.5", "100", "TRL",
+                        "12345678901", "Ali Veli Kaya", "12345678901", "Ali Veli Kaya", "6 ABC 12", "02/03/2024", "600.25" },
+                new[] { null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "02/04/2024", "600.25" },
+                new[] { "X", "AL-2", "1", "0", "05/03/2024", "05/03/2024", "05/03/2025", "T1", "Trafik", "800", "900", "80", "TRL",
+                        "1234567890", "Deniz Ticaret", "1234567890", "Deniz Ticaret", null, "05/03/2024", "900" },
+                new[] { "X", "AL-3", "0", "0", "06/03/2024", "06/03/2024", "06/03/2025", "T1", "Trafik", "700", "800", "70", "TRL",
+                        "1234567890", "Kayıtlı Ltd", "1234567890", "Kayıtlı Ltd", null, "06/03/2024", "800" });
+            var alviza = new tAlviza { Dosya = dosya, epPolice = adres, acenKodu = "AC1" };
+            alviza.kontrol.Add(new HavuzKontrol { PoliceNo = "AL-3", ZeyilNo = "0", YenilemeNo = "0" });
+            var liste = alviza.Transfer();
+
+            Assert.Equal(new[] { "AL-1", "AL-2" }, liste.Select(p => p.PoliceNo));
+            var p1 = liste[0];
+            Assert.Equal("033", p1.SirketKodu);
+            Assert.Equal("AC1", p1.AcenteNo);
+            Assert.Equal(new DateTime(2024, 3, 1), p1.TanzimTarihi);
+            Assert.Equal(1200.5m, p1.BrutPrimTL);
+            Assert.Equal("Ali Veli", p1.SigortaliAdi);
+            Assert.Equal("Kaya", p1.SigortaliSoyadi);
+            Assert.Equal("Ali Veli", p1.SigortaEttirenAdi);
+            Assert.Equal("Kaya", p1.SigortaEttirenSoyadi);
+            Assert.Equal("06ABC12", p1.Plaka);
+            Assert.Equal(5, p1.BransNo);
+            Assert.Equal(new[] { 600.25m, 600.25m }, p1.Taksit.Select(t => t.Tutar));
+            Assert.Equal(1, liste[1].SKimlikTipi);
+            Assert.Equal(19, liste[1].BransNo);
+            Assert.Equal(1, alviza.IsKayitli);
+
+            Yardimci.Bekle(() => alviza.IsKaydedilen == 2);
+            Assert.Equal(2, havuz.Havuz.Count);
+        }
+    }
+}
