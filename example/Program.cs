@@ -4,6 +4,7 @@
 //   Example.exe emaa <pool address> <file.xlsx | file.json>
 //   Example.exe sydedex <pool address> <file.xlsx | file.json>
 //   Example.exe alviza <pool address> <file.xls(x)>
+//   Example.exe alviza <pool address> <proxy host:port> <start d/M/yyyy> <end d/M/yyyy>   (web service)
 //   Example.exe doga <policy no> <endorsement no>   (Doğa's service address comes from Example.exe.config)
 //   Example.exe zurich <pool address> <proxy host:port> <start d.M.yyyy> <end d.M.yyyy>
 using System;
@@ -101,7 +102,17 @@ namespace Example
                     break;
                 case "alviza":
                     var alviza = new tAlviza { epPolice = havuz, perKullanici = "ornek", perSifre = "ornek", SirketAdi = "Alviza",
-                                               acenKodu = "ORNEK", kontrol = HavuzdakiPoliceler, Dosya = args[2] };
+                                               acenKodu = "22", kontrol = HavuzdakiPoliceler };
+                    if (args.Length > 3)
+                    {
+                        alviza.isWebServis = true;
+                        alviza.WSKullaniciAdi = alviza.WSSifre = "ornek";
+                        alviza.isProxy = true;
+                        alviza.proxy = args[2];
+                        alviza.baslangicTarihi = args[3];
+                        alviza.bitisTarihi = args[4];
+                    }
+                    else alviza.Dosya = args[2];
                     policeler = alviza.Transfer();
                     kaydedilen = () => alviza.IsKaydedilen;
                     break;

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using StubServers;
 using TransferLibrary;
 using TransferLibrary.ServicePolice;
 using Xunit;
@@ -50,6 +52,39 @@ namespace Tests
 
             Yardimci.Bekle(() => alviza.IsKaydedilen == 2);
             Assert.Equal(2, havuz.Havuz.Count);
+        }
+    
+        [Fact]
+        public void WebServistenTarihAraligindakiTeklifler()
+        {
+            var havuz = Yardimci.HavuzBaslat(out var adres);
+            var vekil = Yardimci.VekilBaslat();
+            new AlvizaHandler(File.ReadAllText(Path.Combine(Yardimci.OrnekVeri, "alviza.json"))).Ekle(vekil);
+            var alviza = new tAlviza
+            {
+                isWebServis = true, WSKullaniciAdi = "ws", WSSifre = "s+fre", acenKodu = "22", baslangicTarihi = "1/3/2024",
+                bitisTarihi = "31/3/2024", isProxy = true, proxy = "127.0.0.1:" + vekil.Port, epPolice = adres
+            };
+            var liste = alviza.Transfer();
+
+            Assert.Equal(new[] { "AW-100", "AW-200" }, liste.Select(p => p.PoliceNo));
+            var p1 = liste[0];
+            Assert.Equal(2300.5m, p1.BrutPrim);
+            Assert.Equal(200m, p1.Komisyon);
+            Assert.Equal(100m, p1.GiderVergisi);
+            Assert.Equal("Ayşe", p1.SigortaliAdi);
+            Assert.Equal(new DateTime(1980, 1, 2).ToShortDateString(), p1.SigortaliDogumTarihi);
+            Assert.Equal("Kadıköy", p1.SigortaliIlceAdi);
+            Assert.Equal("Mehmet Yılmaz", p1.SigortaEttirenUnvan);
+            Assert.Equal("Üsküdar", p1.SigortaEttirenIlceAdi);
+            Assert.Equal("34AYS34", p1.Arac.Plaka);
+            Assert.Equal("EGEA", p1.Arac.MarkaTip);
+            Assert.Equal(2, p1.Taksit.Count);
+            Assert.Equal("06CE61", liste[1].Plaka);
+
+            Yardimci.Bekle(() => alviza.IsKaydedilen == 2);
+            Assert.Equal(2, havuz.Havuz.Count);
+            vekil.Durdur();
         }
     }
 }

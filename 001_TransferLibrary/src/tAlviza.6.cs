@@ -112,7 +112,7 @@ namespace TransferLibrary
                                         police.SigortaliIlKodu = item.Identity.RegisterProvinceCode;
                                         police.SigortaliIlceKodu = item.Identity.RegisterDistrictCode;
                                         police.SigortaliIlAdi = item.Address.ProvinceDescription;
-                                        police.SigortaliIlceAdi = item.Address.DistrictCode;
+                                        police.SigortaliIlceAdi = item.Address.DistrictDescription;
                                         police.SigortaliAdres = item.Address.FullAddress;
                                         police.SigortaEttirenAdresNo = item.Address.AddressCode;
                                         police.SigortaliTelefon = item.Contact.CellPhone.AreaCode + item.Contact.CellPhone.Code;
@@ -135,12 +135,12 @@ namespace TransferLibrary
                                         police.SEKimlikTipi = police.SigortaEttirenTCVergi.Length == 11 ? 0 : 1;
                                         police.SigortaEttirenAdi = item.Identity.NameTitle;
                                         police.SigortaEttirenSoyadi = item.Identity.Surname;
-                                        police.SigortaliDogumTarihi = item.Identity.BirthDate.ToShortDateString();
+                                        police.DogumTarihi = item.Identity.BirthDate;
                                         police.SigortaEttirenUnvan = police.SEKimlikTipi == 1 ? police.SigortaEttirenAdi : police.SigortaEttirenAdi + " " + police.SigortaEttirenSoyadi;
                                         police.SigortaEttirenIlKodu = item.Identity.RegisterProvinceCode;
                                         police.SigortaEttirenIlceKodu = item.Identity.RegisterDistrictCode;
                                         police.SigortaEttirenIlAdi = item.Address.ProvinceDescription;
-                                        police.SigortaEttirenIlceAdi = item.Address.DistrictCode;
+                                        police.SigortaEttirenIlceAdi = item.Address.DistrictDescription;
                                         police.SigortaEttirenAdresi = item.Address.FullAddress;
                                         police.SigortaEttirenTelefon = item.Contact.CellPhone.AreaCode + item.Contact.CellPhone.Code;
                                         police.SigortaEttirenEPosta = item.Contact.Email.Text;
