@@ -5,6 +5,7 @@
 //   Example.exe sydedex <pool address> <file.xlsx | file.json>
 //   Example.exe alviza <pool address> <file.xls(x)>
 //   Example.exe alviza <pool address> <proxy host:port> <start d/M/yyyy> <end d/M/yyyy>   (web service)
+//   Example.exe anadolu <pool address> <proxy host:port> <start d.M.yyyy> <end d.M.yyyy>
 //   Example.exe doga <policy no> <endorsement no>   (Doğa's service address comes from Example.exe.config)
 //   Example.exe zurich <pool address> <proxy host:port> <start d.M.yyyy> <end d.M.yyyy>
 using System;
@@ -43,7 +44,7 @@ namespace Example
             Branslar.branslar.AddRange(BransTablosu);
             if (args.Length < 3)
             {
-                Console.Error.WriteLine("usage: Example.exe gnc|zurich|emaa|sydedex|alviza <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
+                Console.Error.WriteLine("usage: Example.exe gnc|zurich|emaa|sydedex|alviza|anadolu <pool address> <file> | zurich <pool address> <proxy> <start> <end>");
                 return 2;
             }
             if (args[0] == "doga")
@@ -115,6 +116,15 @@ namespace Example
                     else alviza.Dosya = args[2];
                     policeler = alviza.Transfer();
                     kaydedilen = () => alviza.IsKaydedilen;
+                    break;
+                case "anadolu":
+                    var anadolu = new tAnadolu { epPolice = havuz, perKullanici = "ornek", perSifre = "ornek", SirketAdi = "Anadolu",
+                                                 acenteKodu = "54321", kullaniciAdi = "ornek", kullaniciServisAdi = "ornek",
+                                                 kullaniciServisSifre = "ornek", isProxy = true, proxy = args[2],
+                                                 t1 = DateTime.Parse(args[3]), t2 = DateTime.Parse(args[4]) };
+                    anadolu.asosWSTransfer();
+                    policeler = anadolu.havuz;
+                    kaydedilen = () => anadolu.IsKaydedilen;
                     break;
                 default:
                     Console.Error.WriteLine("unknown transfer class: " + args[0]);

@@ -118,7 +118,7 @@ namespace TransferLibrary
 
             // Set up Connection Type 
             soapRequest.Method = "POST";
-            soapRequest.Headers.Add("SOAPAction");
+            soapRequest.Headers.Add("SOAPAction:");
             soapRequest.UserAgent = "PHPSoapClient";
             soapRequest.Host = "servis.anadoluacente.com";
             soapRequest.ContentType = "text/xml; charset=utf-8";
@@ -166,11 +166,11 @@ namespace TransferLibrary
                 httpResult = new StreamReader(results.GetResponseStream(), Encoding.UTF8).ReadToEnd();
                 httpResult = Cevirici(httpResult);
                 int first = httpResult.IndexOf("<EArsivPoliceleri>");
-                int last = httpResult.IndexOf("</BaslamaBitisTarihecGoreGetirResponse>") + 30;
+                int last = httpResult.IndexOf("</EArsivPoliceleri>");
                 httpResult = httpResult.Substring(first, last - first);
                 httpResult = httpResult.Replace("<EArsivPoliceleri>", "");
                 httpResult = httpResult.Replace("<KON:Result>", "");
-                var hasa = from x in XDocument.Parse(httpResult).Descendants("EArsivPolice")
+                var hasa = from x in XDocument.Parse("<EArsivPoliceleri>" + httpResult + "</EArsivPoliceleri>").Descendants("EArsivPolice")
                            select new
                            {
                                ig = x.Value
@@ -229,7 +229,7 @@ namespace TransferLibrary
             }
             // Set up Connection Type 
             soapRequest.Method = "POST";
-            soapRequest.Headers.Add("SOAPAction");
+            soapRequest.Headers.Add("SOAPAction:");
             soapRequest.UserAgent = "PHPSoapClient";
             soapRequest.Host = "servis.anadoluacente.com";
             soapRequest.ContentType = "text/xml; charset=utf-8";

@@ -1,6 +1,6 @@
 // Starts the server stand-ins on this machine:
 //   StubServers.exe pool [address]
-//   StubServers.exe insurers <port> [zurich=<store.json>] [alviza=<store.json>] ...
+//   StubServers.exe insurers <port> [zurich=<store.json>] [alviza=<store.json>] [anadolu=<store.json>] ...
 //   StubServers.exe doga <address> <store.json>
 using System;
 using System.IO;
@@ -35,6 +35,7 @@ namespace StubServers
                         {
                             case "zurich": proxy.Isleyiciler[ZurichHandler.Host] = new ZurichHandler(store).Isle; break;
                             case "alviza": new AlvizaHandler(store).Ekle(proxy); break;
+                            case "anadolu": proxy.Isleyiciler[AnadoluHandler.Host] = new AnadoluHandler(store).Isle; break;
                             default: Console.Error.WriteLine("unknown insurer: " + kv[0]); return 2;
                         }
                     }
@@ -46,7 +47,7 @@ namespace StubServers
                     Console.WriteLine("Doğa service at " + args[1]);
                     break;
                 default:
-                    Console.Error.WriteLine("usage: StubServers.exe pool [address] | insurers <port> [zurich=<store.json>] [alviza=<store.json>] ... | doga <address> <store.json>");
+                    Console.Error.WriteLine("usage: StubServers.exe pool [address] | insurers <port> [zurich=<store.json>] [alviza=<store.json>] [anadolu=<store.json>] ... | doga <address> <store.json>");
                     return 2;
             }
             Thread.Sleep(Timeout.Infinite);

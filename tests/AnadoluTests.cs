@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Linq;
+using StubServers;
+using TransferLibrary;
+using TransferLibrary.ServicePolice;
+using Xunit;
+
+namespace Tests
+{
+    public class AnadoluTests
+    {
+        static tAnadolu Anadolu(InsurerProxy vekil, System.ServiceModel.EndpointAddress adres) => new tAnadolu
+        {
+            t1 = new DateTime(2024, 3, 1), t2 = new DateTime(2024, 3, 7), acenteKodu = "54321", kullaniciServisAdi = "ws",
+            kullaniciServisSifre = "s", isProxy = true, proxy = "127.0.0.1:" + vekil.Port, epPolice = adres
+        };
+
+        [Fact]
+        public void ServistenHaftaninPoliceleri()
+        {
+            Yardimci.TrKultur();
+            var havuz = Yardimci.HavuzBaslat(out var adres);
+            var vekil = Yardimci.VekilBaslat();
+            vekil.Isleyiciler[AnadoluHandler.Host] = new AnadoluHandler(File.ReadAllText(Path.Combine(Yardimci.OrnekVeri, "anadolu.json"))).Isle;
+
+            var anadolu = Anadolu(vekil, adres);
+            anadolu.asosWSTransfer();
+            Assert.Equal(new[] { "AN-700", "AN-701" }, anadolu.havuz.Select(p => p.PoliceNo));
+            var p1 = anadolu.havuz[0];
+            Assert.Equal(840.50m, p1.BrutPrim);
+            Assert.Equal(new DateTime(2024, 3, 5), p1.BaslangicTarihi);
+            Assert.Equal("Çelik", p1.SigortaliSoyadi);
+            Assert.Equal(0, p1.SKimlikTipi);
+            Assert.Equal(2, p1.Taksit.Count);
+            Assert.Equal(1, anadolu.havuz[1].SKimlikTipi);
+            Yardimci.Bekle(() => anadolu.IsKaydedilen == 2);
+            Assert.Equal(2, havuz.Havuz.Count);
+
+            var ikinci = Anadolu(vekil, adres);
+            ikinci.kontrol.Add(new HavuzKontrol { USERID = "DSK", PLAKA = "" });
+            ikinci.asosWSTransfer();
+            Assert.Equal("AN-700", Assert.Single(ikinci.havuz).PoliceNo);
+            Assert.Equal(1, ikinci.IsKayitli);
+            vekil.Durdur();
+        }
+    }
+}
