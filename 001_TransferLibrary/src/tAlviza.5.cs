@@ -552,7 +552,7 @@ namespace TransferLibrary
             }
         }
 
-        public void CopyStreamFile(Stream stream, string destPath)
+        public static void CopyStreamFile(Stream stream, string destPath)
         {
             using (var fileStream = new FileStream(destPath, FileMode.Create, FileAccess.Write))
             {

@@ -170,7 +170,7 @@ namespace TransferLibrary {
       var stream = resp3.GetResponseStream ();
       // Every call writes to the same fixed file name in the temp folder, so each run overwrites
       // the previous report. The path here and the one passed to excelOku must stay identical.
-      CopyStreamFile (
+      tAlviza.CopyStreamFile (
         stream, Path.Combine (new[] { Path.GetTempPath () + @"\acente_satis_rapor.xlsx" })
       );
       // Reads the spreadsheet just saved. It runs only after CopyStreamFile has returned.

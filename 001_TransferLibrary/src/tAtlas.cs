@@ -71,7 +71,7 @@ namespace TransferLibrary
 				// The first 12 characters of the match are dropped. A match shorter than 12
 				// characters would throw here.
 				string value = match.Value.Substring(12);
-				kukiAl(value, httpWebRequest.Host);
+				tEmaa.Kukiler(kukiler, value, httpWebRequest.Host);
 			}
 			try
 			{

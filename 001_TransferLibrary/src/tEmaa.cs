@@ -66,7 +66,7 @@ namespace TransferLibrary
         PoliceSurrogate p = new PoliceSurrogate();
         CultureInfo culture = new CultureInfo("en-US");
 
-        void Kukiler(string c, string e)
+        internal static void Kukiler(List<CookieBilgisi> kukiler, string c, string e)
         {
             try
             {

@@ -10,6 +10,7 @@ namespace TransferLibrary
         #region kukigun class
         public partial class kuki
         {
+            private string pdu;
             public string deger
             {
                 get { return pdu; }
