@@ -18,6 +18,9 @@ namespace Tests
     /// <summary>Test helpers: tr-TR culture, the pool stand-in in-process, a small .xlsx writer.</summary>
     public static class Yardimci
     {
+        // The stand-ins answer on pool threads while the transfer classes block others waiting for them.
+        static Yardimci() => ThreadPool.SetMinThreads(64, 64);
+
         public static void TrKultur() => Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
 
         public static int BosPort()

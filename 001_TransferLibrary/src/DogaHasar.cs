@@ -1,14 +1,17 @@
 //------------------------------------------------------------------------------
 // Doğa's service reference (TransferLibrary.HasarTransfer.DogaHasar), written by hand in the style of a generated
-// WCF client: one operation that answers a policy by its number and endorsement number. The client's address and
-// binding come from the calling program's configuration (<system.serviceModel><client>).
+// WCF client: one operation that answers a policy by its number and endorsement number, over BasicHttpBinding at
+// the address of the calling program's configuration entry (<system.serviceModel><client>, read by Ayarlardan).
 //------------------------------------------------------------------------------
 namespace TransferLibrary.HasarTransfer.DogaHasar
 {
     using System;
     using System.Collections.Generic;
+    using System.Configuration;
+    using System.Linq;
     using System.Runtime.Serialization;
     using System.ServiceModel;
+    using System.ServiceModel.Configuration;
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/DogaHasar")]
     public partial class DogaPolice
@@ -79,13 +82,22 @@ namespace TransferLibrary.HasarTransfer.DogaHasar
 
     public partial class DogaHasarServiceClient : ClientBase<IDogaHasarService>, IDogaHasarService
     {
-        public DogaHasarServiceClient()
+        public DogaHasarServiceClient(System.ServiceModel.Channels.Binding binding, EndpointAddress remoteAddress)
+            : base(binding, remoteAddress)
         {
         }
 
-        public DogaHasarServiceClient(string endpointConfigurationName)
-            : base(endpointConfigurationName)
+        /// <summary>
+        /// The client of the program's configuration entry for this contract, read from the program's own
+        /// configuration file: under Mono the first use of System.Web replaces the configuration system with its
+        /// web one, where the entry is not found.
+        /// </summary>
+        public static DogaHasarServiceClient Ayarlardan()
         {
+            var dosya = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            var ayarlar = ServiceModelSectionGroup.GetSectionGroup(ConfigurationManager.OpenMappedExeConfiguration(dosya, ConfigurationUserLevel.None));
+            var giris = ayarlar.Client.Endpoints.Cast<ChannelEndpointElement>().First(e => e.Contract == "DogaHasar.IDogaHasarService");
+            return new DogaHasarServiceClient(new BasicHttpBinding(), new EndpointAddress(giris.Address));
         }
 
         public DogaPolice PoliceGetir(string kullaniciAdi, string sifre, string policeNo, string zeyilNo)

@@ -314,25 +314,25 @@ namespace TransferLibrary.ServicePolice
 
         public void HavuzEkleSPAsync(string perKullanici, string perSifre, List<PoliceSurrogate> policeler)
         {
-            ThreadPool.QueueUserWorkItem(state =>
+            new Thread(() =>
             {
                 object[] results = { null };
                 Exception error = null;
                 try { results[0] = this.HavuzEkleSP(perKullanici, perSifre, policeler); }
                 catch (Exception ex) { error = ex; }
                 this.HavuzEkleSPCompleted?.Invoke(this, new HavuzEkleSPCompletedEventArgs(results, error, false, null));
-            });
+            }) { IsBackground = true }.Start();
         }
 
         public void PoliceLogEkleAsync(string perKullanici, string perSifre, PoliceLogSurregate log)
         {
-            ThreadPool.QueueUserWorkItem(state =>
+            new Thread(() =>
             {
                 Exception error = null;
                 try { this.PoliceLogEkle(perKullanici, perSifre, log); }
                 catch (Exception ex) { error = ex; }
                 this.PoliceLogEkleCompleted?.Invoke(this, new AsyncCompletedEventArgs(error, false, null));
-            });
+            }) { IsBackground = true }.Start();
         }
     }
 }

@@ -22,7 +22,7 @@ namespace TransferLibrary
         public PoliceSurrogate PoliceTekTransfer(string policeNo, string zeyilNo)
         {
             PoliceSurrogate police = new PoliceSurrogate();
-            DogaHasarServiceClient servis = new DogaHasarServiceClient();
+            DogaHasarServiceClient servis = DogaHasarServiceClient.Ayarlardan();
             if (isProxy)
             {
                 BasicHttpBinding binding = (BasicHttpBinding)servis.Endpoint.Binding;
