@@ -47,7 +47,7 @@ namespace StubServers
             if (form["function"] != "ListOffersWithDocument" || !Gecerli(istek.Basliklar.TryGetValue("LoginData", out var a) ? a : null))
                 return Json(new JObject { ["Success"] = false });
             string bas = form["p_FromDate"], bit = form["p_ToDate"];
-            var liste = policeler.Where(p => Tarih(p) != null && string.CompareOrdinal(Tarih(p), bas) >= 0 && string.CompareOrdinal(Tarih(p), bit) <= 0)
+            var liste = policeler.Where(p => JsonDepo.Aralikta(Alan(p, "IssueDate"), bas, bit))
                 .Select(p => new JObject
                 {
                     ["ProductNo"] = Alan(p, "ProductNo"), ["PolicyNo"] = Alan(p, "PolicyNo"),
@@ -72,12 +72,6 @@ namespace StubServers
         private bool Gecerli(string anahtar)
         {
             lock (anahtarlar) return anahtar != null && anahtarlar.Contains(anahtar);
-        }
-
-        private static string Tarih(JObject p)
-        {
-            string t = Alan(p, "IssueDate");
-            return t == null || t.Length < 10 ? null : t.Substring(0, 10);
         }
     }
 }

@@ -33,9 +33,7 @@ namespace StubServers
             {
                 case "BaslamaBitisTarihecGoreGetirRequest":
                     string acente = Alan(govde, "AcenteKodu"), bas = Alan(govde, "BaslamaTarihi"), bit = Alan(govde, "BitisTarihi");
-                    var liste = policeler.Where(p => Deger(p, "AcenteNo") == acente
-                            && string.CompareOrdinal(Deger(p, "TanzimTarihi"), bas) >= 0
-                            && string.CompareOrdinal(Deger(p, "TanzimTarihi").Substring(0, 10), bit) <= 0)
+                    var liste = policeler.Where(p => Deger(p, "AcenteNo") == acente && JsonDepo.Aralikta(Deger(p, "TanzimTarihi"), bas, bit))
                         .Select(p => new XElement("EArsivPolice",
                             string.Join("/", Deger(p, "AcenteNo"), Deger(p, "AcenteBransKodu"), Deger(p, "PoliceNo"), Deger(p, "Plaka"))));
                     cevap = new XElement(Kps + "BaslamaBitisTarihecGoreGetirResponse",

@@ -30,7 +30,7 @@ namespace StubServers
                 case "GetPoliceList":
                     string bas = Alan("StartDate"), bit = Alan("EndDate");
                     sonuc = new XElement("GetPoliceListResponse", new XElement("GetPoliceListResult",
-                        policeler.Where(p => Tarih(p) != null && string.CompareOrdinal(Tarih(p), bas) >= 0 && string.CompareOrdinal(Tarih(p), bit) <= 0)
+                        policeler.Where(p => JsonDepo.Aralikta((string)p["TanzimTarihi"], bas, bit))
                                  .Select(p => new XElement("Item", new XElement("PoliceNo", (string)p["PoliceNo"]),
                                      new XElement("YenilemeNo", (string)p["YenilemeNo"]), new XElement("ZeyilNo", (string)p["ZeyilNo"])))));
                     break;
@@ -46,12 +46,6 @@ namespace StubServers
             }
             var zarf = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap), new XElement(Soap + "Body", sonuc));
             return Yanit.Metin(zarf.ToString(SaveOptions.DisableFormatting));
-        }
-
-        private static string Tarih(JObject p)
-        {
-            string t = (string)p["TanzimTarihi"];
-            return t == null || t.Length < 10 ? null : t.Substring(0, 10);
         }
     }
 }
