@@ -12,7 +12,7 @@ namespace Tests
     {
         static tAnadolu Anadolu(InsurerProxy vekil, System.ServiceModel.EndpointAddress adres) => new tAnadolu
         {
-            t1 = new DateTime(2024, 3, 1), t2 = new DateTime(2024, 3, 7), acenteKodu = "54321", kullaniciServisAdi = "ws",
+            t1 = new DateTime(2024, 3, 1), t2 = new DateTime(2024, 3, 21), acenteKodu = "54321", kullaniciServisAdi = "ws",
             kullaniciServisSifre = "s", isProxy = true, proxy = "127.0.0.1:" + vekil.Port, epPolice = adres
         };
 
@@ -26,7 +26,8 @@ namespace Tests
 
             var anadolu = Anadolu(vekil, adres);
             anadolu.asosWSTransfer();
-            Assert.Equal(new[] { "AN-700", "AN-701" }, anadolu.havuz.Select(p => p.PoliceNo));
+            // three weeks: AN-702 on the 15th (the second window's old last day), none in the second week
+            Assert.Equal(new[] { "AN-700", "AN-701", "AN-702" }, anadolu.havuz.Select(p => p.PoliceNo));
             var p1 = anadolu.havuz[0];
             Assert.Equal(840.50m, p1.BrutPrim);
             Assert.Equal(new DateTime(2024, 3, 5), p1.BaslangicTarihi);
@@ -34,13 +35,13 @@ namespace Tests
             Assert.Equal(0, p1.SKimlikTipi);
             Assert.Equal(2, p1.Taksit.Count);
             Assert.Equal(1, anadolu.havuz[1].SKimlikTipi);
-            Yardimci.Bekle(() => anadolu.IsKaydedilen == 2);
-            Assert.Equal(2, havuz.Havuz.Count);
+            Yardimci.Bekle(() => anadolu.IsKaydedilen == 3);
+            Assert.Equal(3, havuz.Havuz.Count);
 
             var ikinci = Anadolu(vekil, adres);
             ikinci.kontrol.Add(new HavuzKontrol { USERID = "DSK", PLAKA = "" });
             ikinci.asosWSTransfer();
-            Assert.Equal("AN-700", Assert.Single(ikinci.havuz).PoliceNo);
+            Assert.Equal(new[] { "AN-700", "AN-702" }, ikinci.havuz.Select(p => p.PoliceNo));
             Assert.Equal(1, ikinci.IsKayitli);
             vekil.Durdur();
         }

@@ -57,6 +57,8 @@ namespace Tests
             var emaa = Emaa(adres);
             emaa.Dosya = Yardimci.XlsxYaz(new[] { new[] { "Albaraka poliçe listesi" }, Basliklar }.Concat(Satirlar).ToArray());
             Dogrula(emaa.Transfer(), havuz);
+            Yardimci.Bekle(() => emaa.IsKaydedilen == 2);
+            Assert.Equal(2, emaa.IsKaydedilen);
         }
 
         [Fact]

@@ -288,6 +288,9 @@ namespace TransferLibrary.ServicePolice
 
     public partial class PoliceServiceClient : ClientBase<IPoliceService>, IPoliceService
     {
+        // Completions run one at a time, as on the agency's UI thread: the handlers add to plain counters.
+        private static readonly object tamamlanma = new object();
+
         public event EventHandler<HavuzEkleSPCompletedEventArgs> HavuzEkleSPCompleted;
 
         public event EventHandler<AsyncCompletedEventArgs> PoliceLogEkleCompleted;
@@ -314,13 +317,14 @@ namespace TransferLibrary.ServicePolice
 
         public void HavuzEkleSPAsync(string perKullanici, string perSifre, List<PoliceSurrogate> policeler)
         {
+            policeler = new List<PoliceSurrogate>(policeler);
             new Thread(() =>
             {
                 object[] results = { null };
                 Exception error = null;
                 try { results[0] = this.HavuzEkleSP(perKullanici, perSifre, policeler); }
                 catch (Exception ex) { error = ex; }
-                this.HavuzEkleSPCompleted?.Invoke(this, new HavuzEkleSPCompletedEventArgs(results, error, false, null));
+                lock (tamamlanma) this.HavuzEkleSPCompleted?.Invoke(this, new HavuzEkleSPCompletedEventArgs(results, error, false, null));
             }) { IsBackground = true }.Start();
         }
 

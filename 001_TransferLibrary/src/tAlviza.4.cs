@@ -516,7 +516,7 @@ namespace TransferLibrary
                                     {
                                         // The same identity rules as for the insured apply here.
                                         // In the personal-ID case, a one-word policyholder name
-                                        // throws on ad[1] and fails the row.
+                                        // throws on ad[2] and fails the row.
                                         police.SigortaEttirenTCVergi = dr[baslik.SigortaEttirenTCKimlikNo].ToString();
                                         if (string.IsNullOrEmpty(police.SigortaEttirenTCVergi))
                                         {

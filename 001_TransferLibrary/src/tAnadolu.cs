@@ -24,7 +24,7 @@ namespace TransferLibrary
                 for (gunSayisi = 0; gunSayisi <= timespan.TotalDays; gunSayisi += 7)
                 {
                     DateTime yeni = t1.AddDays(gunSayisi);
-                    DateTime yeni2 = gunSayisi == 0 ? yeni.AddDays(6) : yeni.AddDays(7);
+                    DateTime yeni2 = yeni.AddDays(6);
 
                     baslangicYil = (yeni.Year);
                     bly = baslangicYil.ToString();

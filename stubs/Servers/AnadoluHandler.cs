@@ -37,7 +37,7 @@ namespace StubServers
                         .Select(p => new XElement("EArsivPolice",
                             string.Join("/", Deger(p, "AcenteNo"), Deger(p, "AcenteBransKodu"), Deger(p, "PoliceNo"), Deger(p, "Plaka"))));
                     cevap = new XElement(Kps + "BaslamaBitisTarihecGoreGetirResponse",
-                        new XElement("Result", new XElement("EArsivPoliceleri", liste)).ToString(SaveOptions.DisableFormatting));
+                        new XElement("Result", new XElement("EArsivPoliceleri", liste, string.Empty)).ToString(SaveOptions.DisableFormatting));
                     break;
                 case "EArsivPoliceiGir":
                     var police = policeler.FirstOrDefault(p => Deger(p, "AcenteNo") == Alan(govde, "AcenteNo")

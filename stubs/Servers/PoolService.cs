@@ -1,9 +1,11 @@
 // Stand-in for the agency's policy pool service (PoliceService), whose host cannot be had here. It serves the
 // same contract over BasicHttpBinding and keeps the pool and the log in memory; credentials are not checked.
+// In the list it answers, a policy it kept carries YenilemeNo "1" and a duplicate "0", as tEmaa reads the answer.
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Xml;
+using Newtonsoft.Json;
 using TransferLibrary.ServicePolice;
 
 namespace StubServers
@@ -32,7 +34,9 @@ namespace StubServers
                     if (!varMi) Havuz.Add(p);
                     Console.WriteLine($"pool: {p.SirketKodu} {p.PoliceNo}/{p.ZeyilNo}/{p.YenilemeNo} {p.SigortaliAdi} {p.SigortaliSoyadi} {p.BrutPrim}: {p.PoliceKayitMesaj}");
                 }
-                return policeler;
+                var cevap = JsonConvert.DeserializeObject<List<PoliceSurrogate>>(JsonConvert.SerializeObject(policeler));
+                cevap.ForEach(p => p.YenilemeNo = p.isKayit ? "1" : "0");
+                return cevap;
             }
         }
 
