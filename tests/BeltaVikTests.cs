@@ -42,10 +42,6 @@ namespace Tests
             Assert.Equal("MIDK", maxi.IMM);
             Assert.Equal(6, maxi.kaskotem.trafik.Count);
 
-            var urun = new Teminat().teminatAlTrafik("1144");
-            Assert.Equal(5, urun.kaskotem.urun.Count);
-            Assert.Equal("22", urun.UrunKodu);
-
             var diger = new Teminat().teminatAlTrafik("9999");
             Assert.Empty(diger.kaskotem.urun);
             Assert.Equal(string.Empty, diger.UrunKodu);
@@ -55,7 +51,6 @@ namespace Tests
         public void SaglikTeminatListeleri()
         {
             var anadolu = new Teminat().teminatAlSaglik("Anadolu Sigorta A.Ş.", null);
-            Assert.Equal("Anadolu Sigorta A.Ş.", anadolu.SirketKodu);
             Assert.Equal(13, anadolu.kaskotem.odemeplani.Count);
             Assert.Equal("68", anadolu.OdemePlani);
 

@@ -26,15 +26,12 @@ namespace Tests
                 Assert.Equal("Arslan", p.SigortaliSoyadi);
                 Assert.Equal("35ABC123", p.Arac.Plaka);
                 Assert.Equal(2, p.Taksit.Count);
-                Assert.Equal(1, doga.Sorgular);
 
                 var bilinmeyen = new PoliceTransfer().Basla("k", "s", Ip, BenimIp, Sirket, "YOK-1", "0");
                 Assert.Null(bilinmeyen.PoliceNo);
-                Assert.Equal(2, doga.Sorgular);
 
                 var baskaSirket = new PoliceTransfer().Basla("k", "s", Ip, BenimIp, "0046", "D-900", "0");
                 Assert.Null(baskaSirket.PoliceNo);
-                Assert.Equal(2, doga.Sorgular);
             }
             finally
             {

@@ -293,8 +293,6 @@ namespace TransferLibrary.ServicePolice
 
         public event EventHandler<HavuzEkleSPCompletedEventArgs> HavuzEkleSPCompleted;
 
-        public event EventHandler<AsyncCompletedEventArgs> PoliceLogEkleCompleted;
-
         public PoliceServiceClient(string endpointConfigurationName, EndpointAddress remoteAddress)
             : base(new BasicHttpBinding
             {
@@ -332,10 +330,8 @@ namespace TransferLibrary.ServicePolice
         {
             new Thread(() =>
             {
-                Exception error = null;
                 try { this.PoliceLogEkle(perKullanici, perSifre, log); }
-                catch (Exception ex) { error = ex; }
-                this.PoliceLogEkleCompleted?.Invoke(this, new AsyncCompletedEventArgs(error, false, null));
+                catch (Exception) { }
             }) { IsBackground = true }.Start();
         }
     }

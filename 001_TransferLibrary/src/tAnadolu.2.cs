@@ -45,6 +45,26 @@ namespace TransferLibrary
         }
 
         /// <summary>
+        /// Poliçe alanının değeri; alan yoksa boş metin.
+        /// </summary>
+        private string Deger(XElement x, string ad)
+        {
+            if (x.Element(ad) == null)
+                return string.Empty;
+            return x.Element(ad).Value;
+        }
+
+        /// <summary>
+        /// Poliçe alanındaki tutar; alan yoksa 0.
+        /// </summary>
+        private decimal Tutar(XElement x, string ad)
+        {
+            if (Deger(x, ad) == string.Empty)
+                return 0;
+            return decimal.Parse(Deger(x, ad).Replace('.', ','));
+        }
+
+        /// <summary>
         /// Poliçe detay cevabındaki poliçeyi okuyup havuza ekler.
         /// </summary>
         private void ixu(string cevap)
@@ -52,43 +72,54 @@ namespace TransferLibrary
             int ilk = cevap.IndexOf("<Police>");
             int son = cevap.IndexOf("</Police>") + "</Police>".Length;
             XElement x = XDocument.Parse(cevap.Substring(ilk, son - ilk)).Root;
-            string Deger(string ad) => x.Element(ad) == null ? string.Empty : x.Element(ad).Value;
-            decimal Tutar(string ad) => Deger(ad) == string.Empty ? 0 : decimal.Parse(Deger(ad).Replace('.', ','));
 
             PoliceSurrogate police = new PoliceSurrogate();
             police.SirketAdi = "Anadolu Sigorta";
             police.SirketKodu = "0010";
-            police.AcenteNo = Deger("AcenteNo");
-            police.PoliceNo = Deger("PoliceNo");
-            police.ZeyilNo = Deger("ZeyilNo");
-            police.YenilemeNo = Deger("YenilemeNo");
+            police.AcenteNo = Deger(x, "AcenteNo");
+            police.PoliceNo = Deger(x, "PoliceNo");
+            police.ZeyilNo = Deger(x, "ZeyilNo");
+            police.YenilemeNo = Deger(x, "YenilemeNo");
             police.ZeyilKodu = "0";
-            police.UrunKodu = Deger("AcenteBransKodu");
-            police.UrunAdi = Deger("UrunAdi");
-            police.TanzimTarihi = DateTime.Parse(Deger("TanzimTarihi"));
-            police.BaslangicTarihi = DateTime.Parse(Deger("BaslangicTarihi"));
-            police.BitisTarihi = DateTime.Parse(Deger("BitisTarihi"));
+            police.UrunKodu = Deger(x, "AcenteBransKodu");
+            police.UrunAdi = Deger(x, "UrunAdi");
+            police.TanzimTarihi = DateTime.Parse(Deger(x, "TanzimTarihi"));
+            police.BaslangicTarihi = DateTime.Parse(Deger(x, "BaslangicTarihi"));
+            police.BitisTarihi = DateTime.Parse(Deger(x, "BitisTarihi"));
             police.Ay = police.TanzimTarihi.Month;
             police.Yil = police.TanzimTarihi.Year;
-            police.NetPrim = police.NetPrimTL = Tutar("NetPrim");
-            police.BrutPrim = police.BrutPrimTL = Tutar("BrutPrim");
-            police.Komisyon = police.KomisyonTL = Tutar("Komisyon");
-            police.GiderVergisi = police.GiderVergisiTL = Tutar("GiderVergisi");
+            police.NetPrim = Tutar(x, "NetPrim");
+            police.NetPrimTL = police.NetPrim;
+            police.BrutPrim = Tutar(x, "BrutPrim");
+            police.BrutPrimTL = police.BrutPrim;
+            police.Komisyon = Tutar(x, "Komisyon");
+            police.KomisyonTL = police.Komisyon;
+            police.GiderVergisi = Tutar(x, "GiderVergisi");
+            police.GiderVergisiTL = police.GiderVergisi;
             police.DovizTipi = "TL";
             police.Kur = 1f;
             police.isAktif = police.BrutPrim >= 0;
             police.isPolice = false;
             police.DisAcente = isDisAcente;
 
-            police.TCVergiNo = police.SigortaEttirenTCVergi = Deger("KimlikNo");
-            police.SKimlikTipi = police.SEKimlikTipi = police.TCVergiNo.Length == 11 ? 0 : 1;
-            police.SigortaliAdi = police.SigortaEttirenAdi = Deger("Adi");
-            police.SigortaliSoyadi = police.SigortaEttirenSoyadi = Deger("Soyadi");
-            police.SigortaliUnvan = police.SigortaEttirenUnvan = (police.SigortaliAdi + " " + police.SigortaliSoyadi).Trim();
-            police.RizikoAdres = police.SigortaliAdres = police.SigortaEttirenAdresi = Deger("RizikoAdresi");
-            police.SigortaliIlAdi = police.SigortaEttirenIlAdi = Deger("IlAdi");
-            police.SigortaliIlceAdi = police.SigortaEttirenIlceAdi = Deger("IlceAdi");
-            police.Plaka = Deger("Plaka");
+            police.TCVergiNo = Deger(x, "KimlikNo");
+            police.SigortaEttirenTCVergi = police.TCVergiNo;
+            police.SKimlikTipi = police.TCVergiNo.Length == 11 ? 0 : 1;
+            police.SEKimlikTipi = police.SKimlikTipi;
+            police.SigortaliAdi = Deger(x, "Adi");
+            police.SigortaEttirenAdi = police.SigortaliAdi;
+            police.SigortaliSoyadi = Deger(x, "Soyadi");
+            police.SigortaEttirenSoyadi = police.SigortaliSoyadi;
+            police.SigortaliUnvan = (police.SigortaliAdi + " " + police.SigortaliSoyadi).Trim();
+            police.SigortaEttirenUnvan = police.SigortaliUnvan;
+            police.RizikoAdres = Deger(x, "RizikoAdresi");
+            police.SigortaliAdres = police.RizikoAdres;
+            police.SigortaEttirenAdresi = police.RizikoAdres;
+            police.SigortaliIlAdi = Deger(x, "IlAdi");
+            police.SigortaEttirenIlAdi = police.SigortaliIlAdi;
+            police.SigortaliIlceAdi = Deger(x, "IlceAdi");
+            police.SigortaEttirenIlceAdi = police.SigortaliIlceAdi;
+            police.Plaka = Deger(x, "Plaka");
 
             police.Taksit = new List<TaksitlerSurregate>();
             foreach (XElement t in x.Descendants("Taksit"))

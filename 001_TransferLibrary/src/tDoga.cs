@@ -38,7 +38,8 @@ namespace TransferLibrary
             police.PoliceNo = d.PoliceNo;
             police.YenilemeNo = d.YenilemeNo;
             police.ZeyilNo = d.ZeyilNo;
-            police.ZeyilKodu = police.ZeyilKod = string.IsNullOrEmpty(d.ZeyilKodu) ? "0" : d.ZeyilKodu;
+            police.ZeyilKodu = string.IsNullOrEmpty(d.ZeyilKodu) ? "0" : d.ZeyilKodu;
+            police.ZeyilKod = police.ZeyilKodu;
             police.ZeyilAdi = d.ZeyilAdi;
             police.UrunKodu = d.UrunKodu;
             police.UrunAdi = d.UrunAdi;
@@ -105,9 +106,15 @@ namespace TransferLibrary
                 police.AracKullanimTarzi = d.Arac.KullanimTarzi;
                 police.Arac = new AracSurregate
                 {
-                    Plaka = police.Plaka, Marka = police.AracMarkasi, MarkaTip = police.AracMarkaTipi, ModelYili = police.AracModelYili,
-                    MotorNo = police.AracMotorNo, SasiNo = police.AracSasiNo, KullanimTarzi = police.AracKullanimTarzi,
-                    KimlikNo = police.TCVergiNo, RuhsatSahibi = police.SigortaliUnvan
+                    Plaka = police.Plaka,
+                    Marka = police.AracMarkasi,
+                    MarkaTip = police.AracMarkaTipi,
+                    ModelYili = police.AracModelYili,
+                    MotorNo = police.AracMotorNo,
+                    SasiNo = police.AracSasiNo,
+                    KullanimTarzi = police.AracKullanimTarzi,
+                    KimlikNo = police.TCVergiNo,
+                    RuhsatSahibi = police.SigortaliUnvan
                 };
             }
 
@@ -116,7 +123,11 @@ namespace TransferLibrary
             {
                 police.Taksit.Add(new TaksitlerSurregate
                 {
-                    TaksitNo = police.Taksit.Count + 1, Tarih = t.Tarih, Tutar = t.Tutar * isaret, OdenenTutar = 0, isSirket = true
+                    TaksitNo = police.Taksit.Count + 1,
+                    Tarih = t.Tarih,
+                    Tutar = t.Tutar * isaret,
+                    OdenenTutar = 0,
+                    isSirket = true
                 });
             }
 

@@ -195,7 +195,7 @@ namespace TransferLibrary
                 BinaryReader br = new BinaryReader(new FileStream(dosyaYolu, FileMode.Open, FileAccess.Read));
                 int kk1 = (int)new FileInfo(dosyaYolu).Length;
                 MemoryStream stream = new MemoryStream(br.ReadBytes(kk1));
-                IExcelDataReader er = dosyaYolu.ToLowerInvariant().Contains(".xlsx") ? ExcelReaderFactory.CreateReader(stream) : ExcelReaderFactory.CreateBinaryReader(stream);
+                IExcelDataReader er = dosyaYolu.Contains(".xlsx") ? ExcelReaderFactory.CreateReader(stream) : ExcelReaderFactory.CreateBinaryReader(stream);
                 int i = 1;
                 var polNo = string.Empty;
                 var zylNo = string.Empty;

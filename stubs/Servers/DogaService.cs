@@ -13,7 +13,6 @@ namespace StubServers
     public class DogaService : IDogaHasarService
     {
         private readonly List<DogaPolice> policeler;
-        public int Sorgular;
 
         public DogaService(string storeJson)
         {
@@ -22,7 +21,6 @@ namespace StubServers
 
         public DogaPolice PoliceGetir(string kullaniciAdi, string sifre, string policeNo, string zeyilNo)
         {
-            System.Threading.Interlocked.Increment(ref Sorgular);
             DogaPolice police = policeler.Find(p => p.PoliceNo == policeNo && p.ZeyilNo == zeyilNo);
             Console.WriteLine($"doga: {policeNo}/{zeyilNo} -> {(police == null ? "none" : police.Sigortali?.Adi + " " + police.Sigortali?.Soyadi)}");
             return police;

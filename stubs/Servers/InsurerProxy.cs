@@ -1,6 +1,6 @@
 // Stand-in for the insurers' servers, which cannot be reached here. The transfer classes send their requests
 // through their own proxy setting; this proxy accepts CONNECT, ends TLS with a certificate for the asked host
-// signed by a local test CA, answers plain http requests too, and hands each request to the handler of its host.
+// signed by a local test CA, and hands each request to the handler of its host.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -37,7 +37,6 @@ namespace StubServers
         public int Durum = 200;
         public string Tur = "text/xml; charset=utf-8";
         public byte[] Govde = new byte[0];
-        public List<string> Basliklar = new List<string>();
 
         public static Yanit Metin(string govde, string tur = "text/xml; charset=utf-8", int durum = 200) =>
             new Yanit { Govde = Encoding.UTF8.GetBytes(govde), Tur = tur, Durum = durum };
@@ -114,17 +113,13 @@ namespace StubServers
                 {
                     Stream akis = istemci.GetStream();
                     string[] ilk = BaslikOku(akis);
-                    if (ilk == null) return;
-                    string host = null;
-                    if (ilk[0].StartsWith("CONNECT ", StringComparison.OrdinalIgnoreCase))
-                    {
-                        host = ilk[0].Split(' ')[1].Split(':')[0];
-                        Yaz(akis, "HTTP/1.1 200 Connection established\r\n\r\n");
-                        var ssl = new SslStream(akis);
-                        ssl.AuthenticateAsServer(Sertifika(host), false, SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12, false);
-                        akis = ssl;
-                        ilk = BaslikOku(akis);
-                    }
+                    if (ilk == null || !ilk[0].StartsWith("CONNECT ", StringComparison.OrdinalIgnoreCase)) return;
+                    string host = ilk[0].Split(' ')[1].Split(':')[0];
+                    Yaz(akis, "HTTP/1.1 200 Connection established\r\n\r\n");
+                    var ssl = new SslStream(akis);
+                    ssl.AuthenticateAsServer(Sertifika(host), false, SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12, false);
+                    akis = ssl;
+                    ilk = BaslikOku(akis);
                     while (ilk != null)
                     {
                         Isle(akis, ilk, host);
@@ -139,19 +134,12 @@ namespace StubServers
         private void Isle(Stream akis, string[] basliklar, string host)
         {
             string[] satir = basliklar[0].Split(' ');
-            var istek = new Istek { Yontem = satir[0], Yol = satir[1] };
+            var istek = new Istek { Yontem = satir[0], Yol = satir[1], Host = host };
             for (int i = 1; i < basliklar.Length; i++)
             {
                 int k = basliklar[i].IndexOf(':');
                 if (k > 0) istek.Basliklar[basliklar[i].Substring(0, k).Trim()] = basliklar[i].Substring(k + 1).Trim();
             }
-            if (istek.Yol.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
-            {
-                var uri = new Uri(istek.Yol);
-                host = uri.Host;
-                istek.Yol = uri.PathAndQuery;
-            }
-            istek.Host = host ?? (istek.Basliklar.TryGetValue("Host", out var h) ? h.Split(':')[0] : string.Empty);
             if (istek.Basliklar.TryGetValue("Expect", out var beklenti) && beklenti.Equals("100-continue", StringComparison.OrdinalIgnoreCase))
                 Yaz(akis, "HTTP/1.1 100 Continue\r\n\r\n");
             istek.Govde = Encoding.UTF8.GetString(GovdeOku(akis, istek.Basliklar));
@@ -170,7 +158,6 @@ namespace StubServers
             Console.WriteLine($"proxy: {istek.Yontem} {istek.Host}{istek.Yol} -> {yanit.Durum}");
             var sb = new StringBuilder("HTTP/1.1 " + yanit.Durum + " " + (yanit.Durum == 200 ? "OK" : "Error") + "\r\n");
             sb.Append("Content-Type: " + yanit.Tur + "\r\nContent-Length: " + yanit.Govde.Length + "\r\n");
-            foreach (var b in yanit.Basliklar) sb.Append(b + "\r\n");
             sb.Append("\r\n");
             Yaz(akis, sb.ToString());
             akis.Write(yanit.Govde, 0, yanit.Govde.Length);
@@ -180,17 +167,7 @@ namespace StubServers
         private static byte[] GovdeOku(Stream akis, Dictionary<string, string> basliklar)
         {
             var govde = new MemoryStream();
-            if (basliklar.TryGetValue("Transfer-Encoding", out var te) && te.IndexOf("chunked", StringComparison.OrdinalIgnoreCase) >= 0)
-            {
-                int boy;
-                while ((boy = Convert.ToInt32(SatirOku(akis).Split(';')[0].Trim(), 16)) > 0)
-                {
-                    Oku(akis, govde, boy);
-                    SatirOku(akis);
-                }
-                SatirOku(akis);
-            }
-            else if (basliklar.TryGetValue("Content-Length", out var cl))
+            if (basliklar.TryGetValue("Content-Length", out var cl))
                 Oku(akis, govde, int.Parse(cl));
             return govde.ToArray();
         }
