@@ -28,12 +28,15 @@ namespace Tests
                 new[] { "X", "AL-2", "1", "0", "05/03/2024", "05/03/2024", "05/03/2025", "T1", "Trafik", "800", "900", "80", "TRL",
                         "1234567890", "Deniz Ticaret", "1234567890", "Deniz Ticaret", null, "05/03/2024", "900" },
                 new[] { "X", "AL-3", "0", "0", "06/03/2024", "06/03/2024", "06/03/2025", "T1", "Trafik", "700", "800", "70", "TRL",
-                        "1234567890", "Kayıtlı Ltd", "1234567890", "Kayıtlı Ltd", null, "06/03/2024", "800" });
+                        "1234567890", "Kayıtlı Ltd", "1234567890", "Kayıtlı Ltd", null, "06/03/2024", "800" },
+                // personal IDs with a one-word name
+                new[] { "X", "AL-4", "0", "0", "07/03/2024", "07/03/2024", "07/03/2025", "T1", "Trafik", "700", "800", "70", "TRL",
+                        "12345678901", "Ayşe", "12345678901", "Ayşe", null, "07/03/2024", "800" });
             var alviza = new tAlviza { Dosya = dosya, epPolice = adres, acenKodu = "AC1" };
             alviza.kontrol.Add(new HavuzKontrol { PoliceNo = "AL-3", ZeyilNo = "0", YenilemeNo = "0" });
             var liste = alviza.Transfer();
 
-            Assert.Equal(new[] { "AL-1", "AL-2" }, liste.Select(p => p.PoliceNo));
+            Assert.Equal(new[] { "AL-1", "AL-2", "AL-4" }, liste.Select(p => p.PoliceNo));
             var p1 = liste[0];
             Assert.Equal("033", p1.SirketKodu);
             Assert.Equal("AC1", p1.AcenteNo);
@@ -49,9 +52,12 @@ namespace Tests
             Assert.Equal(1, liste[1].SKimlikTipi);
             Assert.Equal(19, liste[1].BransNo);
             Assert.Equal(1, alviza.IsKayitli);
+            Assert.Equal("Ayşe", liste[2].SigortaliAdi);
+            Assert.Equal("Ayşe", liste[2].SigortaEttirenAdi);
+            Assert.Equal(0, alviza.IsHatali);
 
-            Yardimci.Bekle(() => alviza.IsKaydedilen == 2);
-            Assert.Equal(2, havuz.Havuz.Count);
+            Yardimci.Bekle(() => alviza.IsKaydedilen == 3);
+            Assert.Equal(3, havuz.Havuz.Count);
         }
     
         [Fact]

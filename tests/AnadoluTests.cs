@@ -43,6 +43,13 @@ namespace Tests
             ikinci.asosWSTransfer();
             Assert.Equal(new[] { "AN-700", "AN-702" }, ikinci.havuz.Select(p => p.PoliceNo));
             Assert.Equal(1, ikinci.IsKayitli);
+
+            // a reply without the policy list ends the transfer as failed, without an exception
+            vekil.Isleyiciler[AnadoluHandler.Host] = istek => Yanit.Metin("<Envelope/>");
+            var ucuncu = Anadolu(vekil, adres);
+            ucuncu.asosWSTransfer();
+            Assert.True(ucuncu.dur);
+            Assert.Empty(ucuncu.havuz);
             vekil.Durdur();
         }
     }

@@ -42,6 +42,10 @@ namespace Tests
             Assert.Equal("MIDK", maxi.IMM);
             Assert.Equal(6, maxi.kaskotem.trafik.Count);
 
+            var asist = new Teminat().teminatAlTrafik("1016");
+            Assert.Equal("437", asist.Assistans);
+            Assert.Equal("Asistans B", asist.kaskotem.asist.Find(x => x.Value == asist.Assistans).Rapor);
+
             var diger = new Teminat().teminatAlTrafik("9999");
             Assert.Empty(diger.kaskotem.urun);
             Assert.Equal(string.Empty, diger.UrunKodu);

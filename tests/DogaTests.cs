@@ -32,11 +32,16 @@ namespace Tests
 
                 var baskaSirket = new PoliceTransfer().Basla("k", "s", Ip, BenimIp, "0046", "D-900", "0");
                 Assert.Null(baskaSirket.PoliceNo);
+
+                // an address given without the proxy separator
+                Assert.Equal("D-900", new PoliceTransfer().Basla("k", "s", BenimIp, BenimIp, Sirket, "D-900", "0").PoliceNo);
             }
             finally
             {
                 host.Close();
             }
+            // with the service gone the caller learns of the failure
+            Assert.ThrowsAny<Exception>(() => new PoliceTransfer().Basla("k", "s", Ip, BenimIp, Sirket, "D-900", "0"));
         }
     }
 }

@@ -49,17 +49,34 @@ namespace Tests
             Assert.Equal(2, havuz.Havuz.Count);
         }
 
+        static string Json(params string[][] satirlar) =>
+            new JArray(satirlar.Select(s => new JObject(Basliklar.Select((b, i) => new JProperty(b, s[i]))))).ToString();
+
         [Fact]
         public void TekrarlananSatirPoliceEklemez()
         {
-            var satirlar = new[] { P1, P1, P2 }.Select(s => new JObject(Basliklar.Select((b, i) => new JProperty(b, s[i]))));
             Yardimci.HavuzBaslat(out var adres);
             var sydedex = new tSydedex { epPolice = adres };
             sydedex.kontrol.Add(new TransferLibrary.ServicePolice.HavuzKontrol { PoliceNo = "S-2" });
-            sydedex.jsonOku(new JArray(satirlar).ToString());
+            sydedex.jsonOku(Json(P1, P1, P2));
             Assert.Equal("S-1", Assert.Single(sydedex.TransferAl()).PoliceNo);
             Assert.Equal(1, sydedex.IsTransfer);
             Assert.Equal(1, sydedex.IsKayitli);
+        }
+
+        [Fact]
+        public void OkunamayanSatirSayilirOkunamayanJsonGunlugeYazilir()
+        {
+            var havuz = Yardimci.HavuzBaslat(out var adres);
+            var bozuk = (string[])P2.Clone();
+            bozuk[3] = "tarih yok";
+            var sydedex = new tSydedex { epPolice = adres };
+            sydedex.jsonOku(Json(P1, bozuk));
+            Assert.Equal(1, sydedex.IsHatali);
+
+            sydedex.jsonOku("{}");
+            Yardimci.Bekle(() => havuz.Loglar.Count == 1);
+            Assert.Single(havuz.Loglar);
         }
     }
 }

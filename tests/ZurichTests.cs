@@ -34,11 +34,14 @@ namespace Tests
             var havuz = Yardimci.HavuzBaslat(out var adres);
             string dosya = Yardimci.GeciciDosya(".xml");
             File.WriteAllText(dosya, "<Policeler xmlns:SOAP-ENC=\"http://schemas.xmlsoap.org/soap/encoding/\">"
-                + Dizi("X1", "2024-03-01", "Ayşe", "4ABC12", "600,25", "400,25") + Dizi("X2", "2024-03-05", "Ali", "34XY9", "900") + "</Policeler>");
+                + Dizi("X1", "2024-03-01", "Ayşe", "4ABC12", "600,25", "400,25") + Dizi("X2", "2024-03-05", "Ali", "34XY9", "900")
+                // a cancelled policy in euros
+                + Dizi("X3", "2024-03-07", "Can", "34CN1", "500").Replace("<IptalDurum>H", "<IptalDurum>E")
+                    .Replace("<DovizKur>1</DovizKur><DovizTipi>TL", "<DovizKur>2</DovizKur><DovizTipi>EUR") + "</Policeler>");
             var zurich = new tZurich { Dosya = dosya, epPolice = adres };
             var liste = zurich.transfer();
 
-            Assert.Equal(new[] { "X1", "X2" }, liste.Select(p => p.PoliceNo));
+            Assert.Equal(new[] { "X1", "X2", "X3" }, liste.Select(p => p.PoliceNo));
             var p1 = liste[0];
             Assert.Equal(1000.50m, p1.NetPrim);
             Assert.Equal(1000.50m, p1.BrutPrim);
@@ -52,9 +55,13 @@ namespace Tests
             Assert.Equal(new[] { 600.25m, 400.25m }, p1.Taksit.Select(t => t.Tutar));
             Assert.Equal(new DateTime(2024, 4, 1), p1.Taksit[1].Tarih);
             Assert.Equal(900m, liste[1].BrutPrim);
+            var x3 = liste[2];
+            Assert.Equal(-1000.50m, x3.NetPrim);
+            Assert.Equal(-1000.50m, x3.NetPrimTL);
+            Assert.Equal(-200m, x3.KomisyonTL);
 
-            Yardimci.Bekle(() => zurich.IsKaydedilen == 2);
-            Assert.Equal(2, havuz.Havuz.Count);
+            Yardimci.Bekle(() => zurich.IsKaydedilen == 3);
+            Assert.Equal(3, havuz.Havuz.Count);
         }
 
         static tZurich Servisle(InsurerProxy vekil, System.ServiceModel.EndpointAddress adres) => new tZurich
@@ -82,6 +89,8 @@ namespace Tests
             Assert.Equal("34ABC12", p1.Arac.Plaka);
             Assert.Equal(new DateTime(2020, 6, 15), p1.Arac.TescilTarihi);
             Assert.Equal(2, p1.Taksit.Count);
+            // Z200 is in euros at 32,5
+            Assert.Equal(97500m, liste[1].NetPrimTL);
             Yardimci.Bekle(() => zurich.IsKaydedilen == 2);
             Assert.Equal(2, havuz.Havuz.Count);
 
@@ -89,6 +98,12 @@ namespace Tests
             ikinci.kontrol.Add(new HavuzKontrol { PoliceNo = "Z100", ZeyilNo = "0" });
             Assert.Equal("Z200", Assert.Single(ikinci.transfer()).PoliceNo);
             Assert.Equal(1, ikinci.IsKayitli);
+
+            // a failed list request is logged
+            vekil.Isleyiciler[ZurichHandler.Host] = istek => Yanit.Metin("hata", "text/plain", 500);
+            Assert.Empty(Servisle(vekil, adres).transfer());
+            Yardimci.Bekle(() => havuz.Loglar.Exists(l => l.LogTanim == "Servis hatası."));
+            Assert.Contains(havuz.Loglar, l => l.LogTanim == "Servis hatası.");
             vekil.Durdur();
         }
     }

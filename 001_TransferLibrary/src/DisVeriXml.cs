@@ -255,8 +255,8 @@ namespace TransferLibrary
                                 {
                                     osPol.isTC = true;
                                     string adSoyad = osPol.SigortaliAdi;
-                                    osPol.SigortaliSoyadi = adSoyad.Substring(adSoyad.LastIndexOf(' ')).Trim();
-                                    osPol.SigortaliAdi = adSoyad.Substring(0, adSoyad.LastIndexOf(' '));
+                                    osPol.SigortaliSoyadi = adSoyad.Contains(" ") ? adSoyad.Substring(adSoyad.LastIndexOf(' ')).Trim() : string.Empty;
+                                    osPol.SigortaliAdi = adSoyad.Contains(" ") ? adSoyad.Substring(0, adSoyad.LastIndexOf(' ')) : adSoyad;
                                 }
                                 else
                                 {
@@ -272,8 +272,8 @@ namespace TransferLibrary
                                 {
                                     osPol.SigortaEttirenisTC = true;
                                     string ettirenAdSoyad = osPol.SigortaEttirenAdi;
-                                    osPol.SigortaEttirenSoyadi = ettirenAdSoyad.Substring(ettirenAdSoyad.LastIndexOf(' ')).Trim();
-                                    osPol.SigortaEttirenAdi = ettirenAdSoyad.Substring(0, ettirenAdSoyad.LastIndexOf(' '));
+                                    osPol.SigortaEttirenSoyadi = ettirenAdSoyad.Contains(" ") ? ettirenAdSoyad.Substring(ettirenAdSoyad.LastIndexOf(' ')).Trim() : string.Empty;
+                                    osPol.SigortaEttirenAdi = ettirenAdSoyad.Contains(" ") ? ettirenAdSoyad.Substring(0, ettirenAdSoyad.LastIndexOf(' ')) : ettirenAdSoyad;
                                 }
                                 else
                                 {
@@ -354,7 +354,10 @@ namespace TransferLibrary
                     #endregion
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                LogYaz(ex.Message, "Dosya okunamadı.");
+            }
 
             if (hataliPoliceler.Count > 0)
             {

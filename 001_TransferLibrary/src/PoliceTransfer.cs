@@ -44,7 +44,7 @@ namespace TransferLibrary
                 doga.sifre = sifre;
                 doga.proxy = ip;
                 int ayiriciIndex = ip.IndexOf(ProxyAyirici);
-                if (ip.Substring(0, ayiriciIndex) == benimIp)
+                if ((ayiriciIndex < 0 ? ip : ip.Substring(0, ayiriciIndex)) == benimIp)
                 {
                     doga.isProxy = false;
                 }
@@ -56,6 +56,7 @@ namespace TransferLibrary
             }
             catch
             {
+                throw;
             }
             dogaTamamlandi = true;
             return police;

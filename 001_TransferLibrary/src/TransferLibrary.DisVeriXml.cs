@@ -72,8 +72,10 @@ namespace TransferLibrary
                     LogYaz(isOkunan + " kayıt okundu. " + sonuc.Count + " kaydı transfer tablolarına kaydedemedi...", "Poliçe bilgilerinde hata var.");
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                LogYaz(ex.Message, "Servis hatası.");
+            }
         }
 
         private void LogYaz(string aciklama, string tanim)

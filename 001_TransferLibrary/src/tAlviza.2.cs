@@ -58,6 +58,7 @@ namespace TransferLibrary
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             request.Headers.Add("Accept-Language", "tr-TR");
             // GetResponse throws WebException for error status codes instead of returning, so a
             // failed step ends the calling sequence unless a caller catches it. Redirects are
@@ -72,6 +73,7 @@ namespace TransferLibrary
             Stream receiveStream1 = response.GetResponseStream();
             StreamReader readStream1 = new StreamReader(receiveStream1);
             var readhtml1 = readStream1.ReadToEnd();
+            response.Close();
             return readhtml1;
         }
         /// <summary>
@@ -116,6 +118,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             Stream requestStream = request.GetRequestStream();
@@ -127,7 +130,8 @@ namespace TransferLibrary
 
             // POST responses are decoded as ISO-8859-1, while GET responses use the StreamReader
             // default of UTF-8. A UTF-8 page read here shows "ä" (bytes C3 A4) as "Ã¤".
-            return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
+            using (response)
+                return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
         /// Posts the form with baslangicTarihi as the umzgtag field and a fixed Referer.
@@ -167,6 +171,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             Stream requestStream = request.GetRequestStream();
@@ -176,7 +181,8 @@ namespace TransferLibrary
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             var resheaders = response.Headers;
 
-            return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
+            using (response)
+                return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
         /// Posts the form with bitisTarihi as the umzgbald field and sonAdres as the Referer.
@@ -214,6 +220,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             Stream requestStream = request.GetRequestStream();
@@ -223,7 +230,8 @@ namespace TransferLibrary
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             var resheaders = response.Headers;
 
-            return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
+            using (response)
+                return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
         /// Builds a token from the current time, sends it as a second ididk value after oturumNo, and
@@ -297,6 +305,7 @@ namespace TransferLibrary
             // "Accept-Language" and the value "tr-TR".
             request.Headers.Add("Accept-Language: tr-TR");
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
@@ -306,6 +315,7 @@ namespace TransferLibrary
             abc = System.Environment.NewLine;
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close();
             // sonAdres is only updated after the response body has been read. If GetResponse throws,
             // sonAdres keeps its previous value.
             sonAdres = url;
@@ -343,6 +353,7 @@ namespace TransferLibrary
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Language", "tr-TR");
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             response = (HttpWebResponse)request.GetResponse();
             var resheaders = response.Headers.ToString();
             string abc = System.Environment.NewLine;
@@ -350,6 +361,7 @@ namespace TransferLibrary
             abc = System.Environment.NewLine;
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close();
             return content;
         }
         /// <summary>
@@ -386,6 +398,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             Stream requestStream = request.GetRequestStream();
@@ -395,7 +408,8 @@ namespace TransferLibrary
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             var resheaders = response.Headers;
 
-            return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
+            using (response)
+                return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
         /// Posts the same body as act2 with sonAdres as the Referer.
@@ -431,6 +445,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             Stream requestStream = request.GetRequestStream();
@@ -440,7 +455,8 @@ namespace TransferLibrary
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             var resheaders = response.Headers;
 
-            return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
+            using (response)
+                return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
         /// Builds a new time token and requests the go=3 page with it and with a fixed Referer.
@@ -497,6 +513,7 @@ namespace TransferLibrary
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Language: tr-TR");
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
@@ -507,6 +524,7 @@ namespace TransferLibrary
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close();
             return content;
         }
         /// <summary>
@@ -544,6 +562,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             Stream requestStream = request.GetRequestStream();
@@ -554,7 +573,8 @@ namespace TransferLibrary
             var resheaders = response.Headers;
 
 
-            return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
+            using (response)
+                return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
         /// Same token and URL shape as act5 but with a fixed Referer. Afterwards sonAdres holds this
@@ -611,6 +631,7 @@ namespace TransferLibrary
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Language: tr-TR");
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             var resheaders = response.Headers.ToString();
             string abc = System.Environment.NewLine;
@@ -620,6 +641,7 @@ namespace TransferLibrary
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close();
             sonAdres = url3;
             return content;
         }
@@ -662,6 +684,7 @@ namespace TransferLibrary
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close();
             return content;
         }
         /// <summary>
@@ -703,6 +726,7 @@ namespace TransferLibrary
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close();
             return content;
         }
         /// <summary>
@@ -740,6 +764,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
 
 
             Stream requestStream = request.GetRequestStream();
@@ -749,7 +774,8 @@ namespace TransferLibrary
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             var resheaders = response.Headers;
 
-            return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
+            using (response)
+                return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
         }
         /// <summary>
         /// Fetches the result page and reports whether it returned any content.
@@ -782,6 +808,7 @@ namespace TransferLibrary
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Language: tr-TR");
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             response = (HttpWebResponse)request.GetResponse();
             var resheaders = response.Headers.ToString();
             string abc = System.Environment.NewLine;
@@ -791,6 +818,7 @@ namespace TransferLibrary
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
+            response.Close();
             // The page body is kept in ekAlan4 for later steps to read. Any non-empty body counts as a
             // result, whatever the page says. HTTP error statuses never reach this line because
             // GetResponse throws first.

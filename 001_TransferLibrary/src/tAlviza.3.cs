@@ -48,8 +48,7 @@ namespace TransferLibrary
 
 
 
-            // Any download or read error is swallowed, so the caller can't tell failure from
-            // success.
+            // A download or read error goes up to Transfer, which logs the transfer as failed.
             try
             {
                 WebResponse webResponse = webReq.GetResponse();
@@ -59,6 +58,7 @@ namespace TransferLibrary
                     // The response stream can't seek, so the sheet is buffered in memory for the
                     // reader.
                     sr.BaseStream.CopyTo(stream);
+                    webResponse.Close();
                     // Rewind after the copy, or the reader would start at the end of the stream
                     // and find no data.
                     stream.Position = 0;
@@ -70,6 +70,7 @@ namespace TransferLibrary
             }
             catch
             {
+                throw;
             }
 
             // html is never assigned, so this always returns an empty string.

@@ -67,7 +67,7 @@ namespace TransferLibrary
                         if (line == 2)
                         {
                             #region "excel sütunlarının kontrolü"
-                            for (int i = 0; i <= excelReader.AsDataSet().Tables[0].Columns.Count; i++)
+                            for (int i = 0; i < excelReader.AsDataSet().Tables[0].Columns.Count; i++)
                             {
                                 if (dr[i] != null)
 
@@ -334,6 +334,10 @@ namespace TransferLibrary
                                     {
                                         police.SirketKullanici = dr[baslik.SirketKullanici].ToString();
                                     }
+                                    if (baslik.ZeyilKodu > 0)
+                                    {
+                                        police.ZeyilKodu = dr[baslik.ZeyilKodu].ToString();
+                                    }
 
                                     // When the issue date column is absent, TanzimTarihi keeps its
                                     // default value, so month and year both come out as 1.
@@ -479,8 +483,8 @@ namespace TransferLibrary
                                         // give first and last name. Three or more words give the
                                         // first two as the first name and the third as the
                                         // surname, and later words are dropped. A one-word name
-                                        // throws, which fails the whole row.
-                                        if (police.TCVergiNo.Length == 11)
+                                        // stays whole in the first name, as a title does.
+                                        if (police.TCVergiNo.Length == 11 && police.SigortaliUnvan.Contains(" "))
                                         {
                                             string[] ad = dr[baslik.SigortaliUnvan].ToString().Split(' ');
 
@@ -515,8 +519,6 @@ namespace TransferLibrary
                                     if (baslik.SigortaEttirenTCKimlikNo > 0)
                                     {
                                         // The same identity rules as for the insured apply here.
-                                        // In the personal-ID case, a one-word policyholder name
-                                        // throws on ad[2] and fails the row.
                                         police.SigortaEttirenTCVergi = dr[baslik.SigortaEttirenTCKimlikNo].ToString();
                                         if (string.IsNullOrEmpty(police.SigortaEttirenTCVergi))
                                         {
@@ -533,7 +535,7 @@ namespace TransferLibrary
                                         }
 
                                         police.SigortaEttirenUnvan = dr[baslik.SigortaEttirenAdi].ToString();
-                                        if (police.SigortaEttirenTCVergi.Length == 11)
+                                        if (police.SigortaEttirenTCVergi.Length == 11 && police.SigortaEttirenUnvan.Contains(" "))
                                         {
                                             string[] ad = dr[baslik.SigortaEttirenAdi].ToString().Split(' ');
 
@@ -826,9 +828,9 @@ namespace TransferLibrary
                         barDurum.Durum++;
                     }
                     // The row index advances even after a failure, so one bad row never stalls the
-                    // loop. Reading stops once the index passes the reader's row count.
+                    // loop. Reading stops once the index reaches the reader's row count.
                     line += 1;
-                    if (excelReader.RowCount < line)
+                    if (excelReader.RowCount <= line)
                     {
                         break;
                     }

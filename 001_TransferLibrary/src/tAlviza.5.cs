@@ -35,14 +35,17 @@ namespace TransferLibrary
                 foreach (var s in police)
                 {
                     seciliPolice = s;
-                    SearchPost($"police_code=g-police-search&length=10&trc=PROD&");
-                    SearchPost($"policy_no={s.PoliceNo}&");
-                    SearchPost($"endorsement_no={s.YenilemeNo}&");
-                    SearchPost($"mus_id=&");
-                    SearchPost($"filter_name=");
-                    SearchPost($"police&");
-                    SearchPost($"draw=3&");
-                    while (PolicySearch())
+                    ekAlan4 = string.Empty;
+                    SearchPost($"police_code=g-police-search&length=10&trc=PROD&" +
+                        $"policy_no={s.PoliceNo}&" +
+                        $"endorsement_no={s.YenilemeNo}&" +
+                        $"mus_id=&" +
+                        $"filter_name=" +
+                        $"police&" +
+                        $"draw=3&");
+                    // The search is asked again while it answers no data, at most ten times.
+                    var deneme = 0;
+                    while (PolicySearch() && ++deneme < 10)
                     {
                     }
 
@@ -151,7 +154,7 @@ namespace TransferLibrary
             var sd = d.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
 
-            link2 = HttpUtility.UrlEncode(sd + "%20" + ed + "%20" + day + "%20" + time + "%20" + yil);
+            link2 = Uri.EscapeDataString(sd + " " + ed + " " + day + " " + time + " " + yil);
 
             var request = (HttpWebRequest) WebRequest.Create(@"https://ok.alviza.com.tr:8056/api/v2/policy?meta=1&id=26&page=1&cnt=30&filter=&search=&in_start=&in_end=" + link2);
 
@@ -181,7 +184,7 @@ namespace TransferLibrary
             var responsestr = new StreamReader(response.GetResponseStream()).ReadToEnd();
             if (responsestr.IndexOf("msg_big_title_panel") > 1)
             {
-                var location1 = responsestr.IndexOf("msg_big_title_panel") + 13;
+                var location1 = responsestr.IndexOf("msg_big_title_panel") + "msg_big_title_panel".Length;
                 var location2 = responsestr.IndexOf("</strong>", location1);
                 oturumNo = responsestr.Substring(location1, location2 - location1);
             }
@@ -319,7 +322,7 @@ namespace TransferLibrary
             var sd = d.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
 
-            link2 = HttpUtility.UrlEncode(sd + "%20" + ed + "%20" + day + "%20" + time + "%20" + yil);
+            link2 = Uri.EscapeDataString(sd + " " + ed + " " + day + " " + time + " " + yil);
 
             var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy?meta=1&id=" + oturumNo + "&filter=police&draw=3&police_code=g-police-search&length=10&trc=PROD&mus_id=&_=1532341012245?filter=&search=&in_start=&in_end=" + link2);
 
@@ -358,7 +361,8 @@ namespace TransferLibrary
                 var location1 = responsestr.IndexOf("admin_link") + 13;
                 var location2 = responsestr.IndexOf("#2gw", location1) + 3;
                 var location3 = responsestr.IndexOf(@"data_searche::admin_link", location2) + 3;
-                ekAlan4 = responsestr.Substring(location2, location3 - location2);
+                if (location3 > location2)
+                    ekAlan4 = responsestr.Substring(location2, location3 - location2);
             }
 
             return tsk;
@@ -390,7 +394,7 @@ namespace TransferLibrary
             var sd = d.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
 
-            link2 = HttpUtility.UrlEncode(sd + "%20" + ed + "%20" + day + "%20" + time + "%20" + yil);
+            link2 = Uri.EscapeDataString(sd + " " + ed + " " + day + " " + time + " " + yil);
 
             var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + ekAlan4 + "&period_start=" + link2 + "&period_end=" + link2);
 
@@ -490,7 +494,7 @@ namespace TransferLibrary
             var sd = d.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
 
-            link2 = HttpUtility.UrlEncode(sd + "%20" + ed + "%20" + day + "%20" + time + "%20" + yil);
+            link2 = Uri.EscapeDataString(sd + " " + ed + " " + day + " " + time + " " + yil);
 
             var request = (HttpWebRequest) WebRequest.Create("https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + ekAlan4 + ".0");
 

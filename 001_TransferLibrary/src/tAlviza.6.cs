@@ -52,6 +52,7 @@ namespace TransferLibrary
                 WebResponse rustem = rst.GetResponse();
                 StreamReader vrd = new StreamReader(rustem.GetResponseStream());
                 WsTeklif js = JsonConvert.DeserializeObject<WsTeklif>(vrd.ReadToEnd());
+                rustem.Close();
                 if (js.Success)
                 {
                     try
@@ -82,10 +83,10 @@ namespace TransferLibrary
                             police.Ay = police.TanzimTarihi.Month;
                             police.Yil = police.TanzimTarihi.Year;
                             police.KayitTarihi = DateTime.Now;
-                            police.OncekiPoliceNo = h.PreviousPolicy.PolicyNo;
-                            police.OncekiYenilemeNo = h.PreviousPolicy.RenewalNo;
-                            police.OncekiAcenteKodu = h.PreviousPolicy.AgencyNo;
-                            police.OncekiSirketKodu = h.PreviousPolicy.CompanyCode;
+                            police.OncekiPoliceNo = h.PreviousPolicy?.PolicyNo;
+                            police.OncekiYenilemeNo = h.PreviousPolicy?.RenewalNo;
+                            police.OncekiAcenteKodu = h.PreviousPolicy?.AgencyNo;
+                            police.OncekiSirketKodu = h.PreviousPolicy?.CompanyCode;
                             foreach (var item in h.PartyList)
                             {
                                 try
@@ -236,7 +237,7 @@ namespace TransferLibrary
                                     }
                                     else
                                     {
-                                        police.Arac.TrafikCikisTarihi = DateTime.ParseExact("01" + police.AracModelYili, "ddMMyyyy",
+                                        police.Arac.TrafikCikisTarihi = DateTime.ParseExact("0101" + police.AracModelYili, "ddMMyyyy",
                                                             System.Globalization.CultureInfo.InvariantCulture);
                                     }
                                 }
@@ -368,7 +369,10 @@ namespace TransferLibrary
                         }
                         barDurum.Durum += 1;
                     }
-                    catch { }
+                    catch
+                    {
+                        IsHatali += 1;
+                    }
                 }
             }
             catch (Exception)

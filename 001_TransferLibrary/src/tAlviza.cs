@@ -260,7 +260,7 @@ namespace TransferLibrary
         /// Adds the number of successful policies to IsKaydedilen. Low-premium failures are logged
         /// only when nothing succeeded. For example, 5 successes and 2 low-premium results add 5
         /// and log nothing about the 2. An error in the call makes e.Result throw, and the catch
-        /// swallows it.
+        /// logs it as a failed transfer.
         /// </summary>
         private void HavuzEkleTamamlandi(object sender, HavuzEkleSPCompletedEventArgs e)
         {
@@ -283,8 +283,11 @@ namespace TransferLibrary
                     
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                log = Durum.Log(5);
+                barDurum.Durum++;
+                LogYaz(ex.Message, bl.bcz(-1304586706));
             }
         }
 
@@ -370,9 +373,9 @@ namespace TransferLibrary
 
         private bool Giris()
         {
-            // The form body is plain concatenation of user name, password and the key set by
-            // login1. login1 must run first.
-            string content = bl.bcz(-1304639658) + kullaniciAdi + bl.bcz(-1304639642) + sifre + bl.bcz(-1304879709) + dogrulamaAnahtari;
+            // The form body joins the URL-encoded user name, password and the key set by login1.
+            // login1 must run first.
+            string content = bl.bcz(-1304639658) + HttpUtility.UrlEncode(kullaniciAdi) + bl.bcz(-1304639642) + HttpUtility.UrlEncode(sifre) + bl.bcz(-1304879709) + HttpUtility.UrlEncode(dogrulamaAnahtari);
             byte[] bytes = Encoding.UTF8.GetBytes(content);
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(bl.bcz(-1304879767));
             if (isProxy || Degiskenler.isProxySifreKullan)
@@ -507,6 +510,7 @@ namespace TransferLibrary
             // The body is read and discarded. This page and AraSayfa2 and AraSayfa3 add no cookies
             // to cerezler.
             new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            httpWebResponse.Close();
         }
 
         private string AraSayfa2()
@@ -535,7 +539,8 @@ namespace TransferLibrary
             httpWebRequest.UserAgent = bl.bcz(-1304668382);
             httpWebRequest.Host = bl.bcz(-1304879742);
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            using (httpWebResponse)
+                return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
         }
 
         private string AraSayfa3()
@@ -565,7 +570,8 @@ namespace TransferLibrary
             httpWebRequest.Host = bl.bcz(-1304879742);
             httpWebRequest.Headers.Add(bl.bcz(-1304668786));
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            using (httpWebResponse)
+                return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
         }
 
         /// <summary>
@@ -628,6 +634,7 @@ namespace TransferLibrary
                 CerezEkle(c, httpWebRequest.Host);
             }
             string ipx = new StreamReader(webResponse.GetResponseStream()).ReadToEnd();
+            webResponse.Close();
             // The session number counts only when the marker is found past index 1, so a match at
             // 0 or 1 is ignored. It starts 13 characters after the marker and ends at the next end
             // marker. For example, a marker at 100 and an end marker at 125 give the 12 characters
@@ -676,6 +683,7 @@ namespace TransferLibrary
             httpWebRequest.Headers.Add(bl.bcz(-1304675894));
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             string @string = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            httpWebResponse.Close();
             sonAdres = a;
             return @string;
         }
@@ -706,7 +714,8 @@ namespace TransferLibrary
             httpWebRequest.Headers.Add(bl.bcz(-1304675894));
             httpWebRequest.Headers.Add(bl.bcz(-1304668786));
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            using (httpWebResponse)
+                return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
         }
 
         private string AraSayfa6()
@@ -736,7 +745,8 @@ namespace TransferLibrary
             httpWebRequest.Headers.Add(bl.bcz(-1304668786));
             httpWebRequest.Headers.Add(bl.bcz(-1304626515));
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            using (httpWebResponse)
+                return new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
         }
     }
 }

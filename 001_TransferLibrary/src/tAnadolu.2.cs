@@ -170,8 +170,12 @@ namespace TransferLibrary
                     ixt(IsOkunan + " kayıt okundu. " + sonuc.Count + " kaydı transfer tablolarına kaydedemedi...", "Poliçe bilgilerinde hata var.");
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                log = Durum.Log(5);
+                barDurum.Durum++;
+                ixt(ex.Message, "Servis hatası.");
+            }
         }
 
         /// <summary>

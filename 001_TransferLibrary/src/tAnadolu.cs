@@ -25,6 +25,7 @@ namespace TransferLibrary
                 {
                     DateTime yeni = t1.AddDays(gunSayisi);
                     DateTime yeni2 = yeni.AddDays(6);
+                    if (yeni2 > t2) yeni2 = t2;
 
                     baslangicYil = (yeni.Year);
                     bly = baslangicYil.ToString();
@@ -164,6 +165,7 @@ namespace TransferLibrary
                 WebResponse results = soapRequest.GetResponse();
                 var s = results.Headers;
                 httpResult = new StreamReader(results.GetResponseStream(), Encoding.UTF8).ReadToEnd();
+                results.Close();
                 httpResult = Cevirici(httpResult);
                 int first = httpResult.IndexOf("<EArsivPoliceleri>");
                 int last = httpResult.IndexOf("</EArsivPoliceleri>");
@@ -197,10 +199,10 @@ namespace TransferLibrary
                 else if (IsOkunan > 0)
                     ixt(IsOkunan + " Adet Poliçe Eklenmiş", "");
             }
-            catch (WebException webEx)
+            catch (Exception webEx)
             {
                 // WebResponse's Body Contains Web Service Thrown Faults 
-                WebResponse response = webEx.Response;
+                WebResponse response = (webEx as WebException)?.Response;
                 dur = true;
                 log = Durum.Log(1);
                 barDurum.Durum += 1;
@@ -278,6 +280,7 @@ namespace TransferLibrary
                 WebResponse results = soapRequest.GetResponse();
                 var s = results.Headers;
                 httpResult = new StreamReader(results.GetResponseStream(), Encoding.UTF8).ReadToEnd();
+                results.Close();
                 httpResult = Cevirici(httpResult).Replace("<EArsivPoliceTransferResponse>", "").Replace("<KON:Hata>", "").Replace("<KON:MesajField/>", "");
                 ixu(httpResult);
             }

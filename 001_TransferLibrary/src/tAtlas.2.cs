@@ -16,102 +16,102 @@ namespace TransferLibrary {
       // request later throws.
       log = Durum.Log (4);
       barDurum.Durum++;
-      // Each part is a boundary line, the field name, a blank line and the raw value, joined with
-      // Environment.NewLine, which is CRLF on Windows. Values are inserted without escaping. A
-      // value containing a line break or a boundary line would split its part and shift every
-      // field after it. Empty values still keep their blank line, so the field is posted as an
-      // empty string.
+      // Each part is a boundary line, a form-data header naming the field, a blank line and the
+      // raw value, joined with Environment.NewLine, which is CRLF on Windows. Values are inserted
+      // without escaping. A value containing a line break or a boundary line would split its part
+      // and shift every field after it. Empty values still keep their blank line, so the field is
+      // posted as an empty string.
       var veri =
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1019" + Environment.NewLine + Environment.NewLine + kdr + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1012" + Environment.NewLine + Environment.NewLine + kds + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1013" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1016" + Environment.NewLine + Environment.NewLine + kds + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1017" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1023" + Environment.NewLine + Environment.NewLine + kdr + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1020" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1021" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1022" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_BolgeKodu" + Environment.NewLine + Environment.NewLine + bolgeNo + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_BolgeAdi" + Environment.NewLine + Environment.NewLine + bolgeAdi + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1008" + Environment.NewLine + Environment.NewLine + "1" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1009" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1010" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1014" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1025" + Environment.NewLine + Environment.NewLine + kdq + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1026" + Environment.NewLine + Environment.NewLine + kdp + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1027" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1028" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1018" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1024" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_AcenteNo" + Environment.NewLine + Environment.NewLine + acenteNo + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_AcenteAdi" + Environment.NewLine + Environment.NewLine + acenteAdi1 + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_SatisportId" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_SatisKanaliId" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_TicketId" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_AltAcente" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "baslangicTarihi" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "bitisTarihi" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_SekilId" + Environment.NewLine + Environment.NewLine + "1" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_CinsiyetId" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_Cinsiyet2Id" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_MedeniDurum" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_BaslangicTarihi" + Environment.NewLine + Environment.NewLine + baslangicTarihi + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_BitisTarihi" + Environment.NewLine + Environment.NewLine + bitisTarihi + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "hdn_BaslangicTime" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "hdn_ToplamVarisSuresi" + Environment.NewLine + Environment.NewLine + "-1" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_ToroslarId" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_ToroslarId2" + Environment.NewLine + Environment.NewLine + "2" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "hdn_SayfaAdi" + Environment.NewLine + Environment.NewLine + "3" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_OdemeAraciId" + Environment.NewLine + Environment.NewLine + "4" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_OdemeAraci" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_ServisFirmasi" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_GiderKalemi" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_KuponTipi" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_TasimaSekli" + Environment.NewLine + Environment.NewLine + "6" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_MedeniDurumId" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_OtobusKoduId" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_Yurtdisi" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_Diplomat" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_Engelli" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_PageSize" + Environment.NewLine + Environment.NewLine + "20" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_HesapNo" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_MarkaKodu" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_MarkaAdi" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_OtobusMarkaId" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "hdn_Tiplere_gore_satis_adet" + Environment.NewLine + Environment.NewLine + "7" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_PlakaIl" + Environment.NewLine + Environment.NewLine + "8" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_PlakaIlId" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_PlakaIlKodu" + Environment.NewLine + Environment.NewLine + "5" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "od_Sunuculer" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_HesapNo" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "hdn_YetkiVar" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "txt_MarkaId" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1029" + Environment.NewLine + Environment.NewLine + "5" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1030" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1031" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1032" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1033" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1034" + Environment.NewLine + Environment.NewLine + "5" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1035" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1036" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1037" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1038" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1039" + Environment.NewLine + Environment.NewLine + "5" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1040" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1041" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1011" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "ext-cmp-1015" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "json" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "bitis_tarihi" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "baslangic_tarihi" + Environment.NewLine + Environment.NewLine + "9" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "hidden_baslangicTarihi" + Environment.NewLine + Environment.NewLine + "10" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "hidden_bitisTarihi" + Environment.NewLine + Environment.NewLine + "11" + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "__VIEWSTATE" + Environment.NewLine + Environment.NewLine + __VIEWSTATE + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "__VIEWSTATEGENERATOR" + Environment.NewLine + Environment.NewLine + __VIEWSTATEGENERATOR + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "__EVENTVALIDATION" + Environment.NewLine + Environment.NewLine + __EVENTVALIDATION + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "acenteNo" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "acenteAdi1" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
-        "-----------------------------boundary" + Environment.NewLine + "bfSubmit" + Environment.NewLine + Environment.NewLine + "Rapor" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1019\"" + Environment.NewLine + Environment.NewLine + kdr + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1012\"" + Environment.NewLine + Environment.NewLine + kds + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1013\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1016\"" + Environment.NewLine + Environment.NewLine + kds + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1017\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1023\"" + Environment.NewLine + Environment.NewLine + kdr + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1020\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1021\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1022\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_BolgeKodu\"" + Environment.NewLine + Environment.NewLine + bolgeNo + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_BolgeAdi\"" + Environment.NewLine + Environment.NewLine + bolgeAdi + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1008\"" + Environment.NewLine + Environment.NewLine + "1" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1009\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1010\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1014\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1025\"" + Environment.NewLine + Environment.NewLine + kdq + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1026\"" + Environment.NewLine + Environment.NewLine + kdp + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1027\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1028\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1018\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1024\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_AcenteNo\"" + Environment.NewLine + Environment.NewLine + acenteNo + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_AcenteAdi\"" + Environment.NewLine + Environment.NewLine + acenteAdi1 + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_SatisportId\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_SatisKanaliId\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_TicketId\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_AltAcente\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"baslangicTarihi\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"bitisTarihi\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_SekilId\"" + Environment.NewLine + Environment.NewLine + "1" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_CinsiyetId\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_Cinsiyet2Id\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_MedeniDurum\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_BaslangicTarihi\"" + Environment.NewLine + Environment.NewLine + baslangicTarihi + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_BitisTarihi\"" + Environment.NewLine + Environment.NewLine + bitisTarihi + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"hdn_BaslangicTime\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"hdn_ToplamVarisSuresi\"" + Environment.NewLine + Environment.NewLine + "-1" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_ToroslarId\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_ToroslarId2\"" + Environment.NewLine + Environment.NewLine + "2" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"hdn_SayfaAdi\"" + Environment.NewLine + Environment.NewLine + "3" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_OdemeAraciId\"" + Environment.NewLine + Environment.NewLine + "4" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_OdemeAraci\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_ServisFirmasi\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_GiderKalemi\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_KuponTipi\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_TasimaSekli\"" + Environment.NewLine + Environment.NewLine + "6" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_MedeniDurumId\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_OtobusKoduId\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_Yurtdisi\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_Diplomat\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_Engelli\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_PageSize\"" + Environment.NewLine + Environment.NewLine + "20" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_HesapNo\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_MarkaKodu\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_MarkaAdi\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_OtobusMarkaId\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"hdn_Tiplere_gore_satis_adet\"" + Environment.NewLine + Environment.NewLine + "7" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_PlakaIl\"" + Environment.NewLine + Environment.NewLine + "8" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_PlakaIlId\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_PlakaIlKodu\"" + Environment.NewLine + Environment.NewLine + "5" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"od_Sunuculer\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_HesapNo\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"hdn_YetkiVar\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"txt_MarkaId\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1029\"" + Environment.NewLine + Environment.NewLine + "5" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1030\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1031\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1032\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1033\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1034\"" + Environment.NewLine + Environment.NewLine + "5" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1035\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1036\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1037\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1038\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1039\"" + Environment.NewLine + Environment.NewLine + "5" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1040\"" + Environment.NewLine + Environment.NewLine + "true" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1041\"" + Environment.NewLine + Environment.NewLine + "false" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1011\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"ext-cmp-1015\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"json\"" + Environment.NewLine + Environment.NewLine + "0" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"bitis_tarihi\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"baslangic_tarihi\"" + Environment.NewLine + Environment.NewLine + "9" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"hidden_baslangicTarihi\"" + Environment.NewLine + Environment.NewLine + "10" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"hidden_bitisTarihi\"" + Environment.NewLine + Environment.NewLine + "11" + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"__VIEWSTATE\"" + Environment.NewLine + Environment.NewLine + __VIEWSTATE + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"__VIEWSTATEGENERATOR\"" + Environment.NewLine + Environment.NewLine + __VIEWSTATEGENERATOR + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"__EVENTVALIDATION\"" + Environment.NewLine + Environment.NewLine + __EVENTVALIDATION + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"acenteNo\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"acenteAdi1\"" + Environment.NewLine + Environment.NewLine + Environment.NewLine +
+        "-----------------------------boundary" + Environment.NewLine + "Content-Disposition: form-data; name=\"bfSubmit\"" + Environment.NewLine + Environment.NewLine + "Rapor" + Environment.NewLine +
         "-----------------------------boundary--";
       // ContentLength below must be the byte count, not the character count. A Turkish letter such
       // as Ş takes 2 bytes in UTF-8, so an agency or region name with three of them adds 3 bytes
@@ -131,8 +131,8 @@ namespace TransferLibrary {
       // would not see a signed-in user.
       var giro = new CookieContainer ();
       foreach (var polo in kukiler) {
-        // The Uri here sets the cookie's domain. It differs from the host the request goes to.
-        giro.Add (new Uri ("https://atlas.tourportal.example"), new Cookie (polo.Name, polo.Value));
+        // The Uri here sets the cookie's domain: the host the request goes to.
+        giro.Add (new Uri ("https://agent.tourportal.example"), new Cookie (polo.Name, polo.Value));
       }
       a.CookieContainer = giro;
       // Referer and Host both name the report page itself, the same URL the form is posted back
@@ -142,8 +142,8 @@ namespace TransferLibrary {
         "text/html, application/xhtml+xml, application/xml; q = 0.9, image/jxr, image/svg+xml, */*; q = 0.8";
       a.UserAgent =
         "Mozilla/5.0 (Windows NT 10.0; WOW64; Trident/7.0; rv:11.0) like Gecko";
-      // This declared type is sent as-is, alongside the boundary-delimited body built above.
-      a.ContentType = "application/x-www-form-urlencoded";
+      // The declared type names the boundary that delimits the parts built above.
+      a.ContentType = "multipart/form-data; boundary=---------------------------boundary";
       a.Host = "agent.tourportal.example";
       a.Headers.Add ("DNT: 1");
       // A proxy is used when isProxy is set or when proxy credentials are switched on. In both
@@ -173,6 +173,7 @@ namespace TransferLibrary {
       tAlviza.CopyStreamFile (
         stream, Path.Combine (new[] { Path.GetTempPath () + @"\acente_satis_rapor.xlsx" })
       );
+      resp3.Close ();
       // Reads the spreadsheet just saved. It runs only after CopyStreamFile has returned.
       excelOku (
         Path.Combine (new[] { Path.GetTempPath () + @"\acente_satis_rapor.xlsx" })

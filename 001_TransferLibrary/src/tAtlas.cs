@@ -18,9 +18,9 @@ namespace TransferLibrary
 		/// </summary>
 		public string loginOl()
 		{
-			// Nothing in this body is URL-encoded, unlike report1, so the credentials and the
-			// state fields go in exactly as stored.
-			string s = bl.bcz(-1304445392) + __VIEWSTATE + bl.bcz(-1304675800) + __VIEWSTATEGENERATOR + bl.bcz(-1304668875) + __EVENTVALIDATION + bl.bcz(-1304444937) + Kullanici + bl.bcz(-1304461247) + Sifre;
+			// The credentials and the state fields are URL-encoded, so a '+', '/', '=' or '&' in
+			// them reaches the server as it is stored.
+			string s = bl.bcz(-1304445392) + HttpUtility.UrlEncode(__VIEWSTATE) + bl.bcz(-1304675800) + HttpUtility.UrlEncode(__VIEWSTATEGENERATOR) + bl.bcz(-1304668875) + HttpUtility.UrlEncode(__EVENTVALIDATION) + bl.bcz(-1304444937) + HttpUtility.UrlEncode(Kullanici) + bl.bcz(-1304461247) + HttpUtility.UrlEncode(Sifre);
 			byte[] bytes = Encoding.UTF8.GetBytes(s);
 			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(bl.bcz(-1304460441));
 			CookieContainer cookieContainer = new CookieContainer();
@@ -61,6 +61,7 @@ namespace TransferLibrary
 			WebResponse response = httpWebRequest.GetResponse();
 			WebHeaderCollection headers = response.Headers;
 			string result = new StreamReader(response.GetResponseStream(), Encoding.UTF8).ReadToEnd();
+			response.Close();
 			// The header block is flattened to text so that the regex can search it as one string.
 			string text = headers.ToString() + Environment.NewLine + Environment.NewLine;
 			Regex regex = new Regex(bl.bcz(-1304668757), RegexOptions.IgnoreCase);
@@ -127,6 +128,7 @@ namespace TransferLibrary
 			WebHeaderCollection headers = response.Headers;
 			// This page is decoded with a named encoding, while the __coolite replies use UTF-8.
 			string text = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(bl.bcz(-1304668997))).ReadToEnd();
+			response.Close();
 			int num = text.IndexOf(bl.bcz(-1304445758));
 			// If the first marker is absent, num is -1 and this IndexOf throws. The slice keeps
 			// the start marker and stops just before the end marker.
@@ -176,6 +178,7 @@ namespace TransferLibrary
 			WebHeaderCollection headers = response.Headers;
 			// The marker string is removed everywhere in the body before the body is returned.
 			string text = new StreamReader(response.GetResponseStream(), Encoding.UTF8).ReadToEnd().Replace(bl.bcz(-1304681436), string.Empty);
+			response.Close();
 			return text;
 		}
 
@@ -206,6 +209,7 @@ namespace TransferLibrary
 			WebResponse response = httpWebRequest.GetResponse();
 			WebHeaderCollection headers = response.Headers;
 			string text = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(bl.bcz(-1304668997))).ReadToEnd();
+			response.Close();
 			int num = text.IndexOf(bl.bcz(-1304445758));
 			int num2 = text.IndexOf(bl.bcz(-1304453824), num);
 			__coolite = text.Substring(num, num2 - num);
@@ -246,6 +250,7 @@ namespace TransferLibrary
 			WebResponse response = httpWebRequest.GetResponse();
 			WebHeaderCollection headers = response.Headers;
 			string text = new StreamReader(response.GetResponseStream(), Encoding.UTF8).ReadToEnd().Replace(bl.bcz(-1304681436), string.Empty);
+			response.Close();
 			return text;
 		}
 
@@ -276,6 +281,7 @@ namespace TransferLibrary
 			WebResponse response = httpWebRequest.GetResponse();
 			WebHeaderCollection headers = response.Headers;
 			string text = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(bl.bcz(-1304668997))).ReadToEnd();
+			response.Close();
 			int num = text.IndexOf(bl.bcz(-1304445758));
 			int num2 = text.IndexOf(bl.bcz(-1304453824), num);
 			__coolite = text.Substring(num, num2 - num);
@@ -320,6 +326,7 @@ namespace TransferLibrary
 			WebResponse response = httpWebRequest.GetResponse();
 			WebHeaderCollection headers = response.Headers;
 			string text = new StreamReader(response.GetResponseStream(), Encoding.UTF8).ReadToEnd().Replace(bl.bcz(-1304681436), string.Empty);
+			response.Close();
 			// Each value is the text between an offset past a marker and the next terminator.
 			// Every search starts from the previous position, so the fields must appear in this
 			// order in the page.
@@ -426,7 +433,8 @@ namespace TransferLibrary
 			WebHeaderCollection headers = response.Headers;
 			// With no encoding given, StreamReader uses UTF-8 unless a byte order mark says
 			// otherwise.
-			return new StreamReader(response.GetResponseStream()).ReadToEnd();
+			using (response)
+				return new StreamReader(response.GetResponseStream()).ReadToEnd();
 		}
 	}
 }

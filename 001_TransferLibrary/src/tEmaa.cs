@@ -168,8 +168,11 @@ namespace TransferLibrary
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                log = Durum.Log(5);
+                barDurum.Durum++;
+                taksit(ex.Message, "Transfer.Exception");
             }
         }
     
@@ -195,6 +198,7 @@ namespace TransferLibrary
                 BinaryReader br = new BinaryReader(new FileStream(dosyaYolu, FileMode.Open, FileAccess.Read));
                 int kk1 = (int)new FileInfo(dosyaYolu).Length;
                 MemoryStream stream = new MemoryStream(br.ReadBytes(kk1));
+                br.Close();
                 IExcelDataReader er = dosyaYolu.Contains(".xlsx") ? ExcelReaderFactory.CreateReader(stream) : ExcelReaderFactory.CreateBinaryReader(stream);
                 int i = 1;
                 var polNo = string.Empty;
@@ -209,7 +213,7 @@ namespace TransferLibrary
                         var row = er.AsDataSet().Tables[0].Rows[i].ItemArray;
                         if (i == 1)
                         {
-                            for (int ss = 0; ss <= er.FieldCount; ss++)
+                            for (int ss = 0; ss < er.FieldCount; ss++)
                             {
                                 if (row[ss] != null)
                                 {
@@ -710,11 +714,11 @@ namespace TransferLibrary
                                                 }
                                                 if (!string.IsNullOrEmpty(p.TrafikTescilTarihi))
                                                 {
-                                                    p.Arac.TescilTarihi = DateTime.ParseExact(p.TrafikTescilTarihi, "dd.MM.yyyy", null);
+                                                    p.Arac.TescilTarihi = DateTime.ParseExact(p.TrafikTescilTarihi.Trim(), "d.MM.yyyy", null);
                                                 }
                                                 if (!string.IsNullOrEmpty(p.AracTrafikCikis))
                                                 {
-                                                    p.Arac.TrafikCikisTarihi = DateTime.ParseExact(p.AracTrafikCikis, "dd.MM.yyyy", null);
+                                                    p.Arac.TrafikCikisTarihi = DateTime.ParseExact(p.AracTrafikCikis.Trim(), "d.MM.yyyy", null);
                                                 }
                                                 else
                                                 {
@@ -759,9 +763,9 @@ namespace TransferLibrary
                                         {
                                             if (p.TCVergiNo.Length == 11)
                                             {
-                                                string s2 = p.SigortaliAdi;
-                                                p.SigortaliSoyadi = s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim();
-                                                p.SigortaliAdi = s2.Substring(0, s2.LastIndexOf(' '));
+                                                string s2 = p.SigortaliAdi ?? string.Empty;
+                                                p.SigortaliSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
+                                                p.SigortaliAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
                                                 p.SKimlikTipi = 0;
                                             }
                                             else
@@ -772,9 +776,9 @@ namespace TransferLibrary
                                         }
                                         if (p.TCVergiNo == null)
                                         {
-                                            string s2 = p.SigortaliAdi;
-                                            p.SigortaliSoyadi = s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim();
-                                            p.SigortaliAdi = s2.Substring(0, s2.LastIndexOf(' '));
+                                            string s2 = p.SigortaliAdi ?? string.Empty;
+                                            p.SigortaliSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
+                                            p.SigortaliAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
                                         }
                                         p.SigortaliUnvan = p.SigortaliAdi.Trim() + " " + p.SigortaliSoyadi.Trim();
                                         if (p.Arac != null) p.Arac.RuhsatSahibi = p.SigortaliUnvan;
@@ -783,9 +787,9 @@ namespace TransferLibrary
                                         {
                                             if (p.SigortaEttirenTCVergi.Length == 11)
                                             {
-                                                string s2 = p.SigortaEttirenAdi;
-                                                p.SigortaEttirenSoyadi = s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim();
-                                                p.SigortaEttirenAdi = s2.Substring(0, s2.LastIndexOf(' '));
+                                                string s2 = p.SigortaEttirenAdi ?? string.Empty;
+                                                p.SigortaEttirenSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
+                                                p.SigortaEttirenAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
                                                 p.SEKimlikTipi = 0;
                                             }
                                             else
@@ -796,9 +800,9 @@ namespace TransferLibrary
                                         }
                                         if (p.SigortaEttirenTCVergi == null)
                                         {
-                                            string s2 = p.SigortaEttirenAdi;
-                                            p.SigortaEttirenSoyadi = s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim();
-                                            p.SigortaEttirenAdi = s2.Substring(0, s2.LastIndexOf(' '));
+                                            string s2 = p.SigortaEttirenAdi ?? string.Empty;
+                                            p.SigortaEttirenSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
+                                            p.SigortaEttirenAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
                                         }
                                         p.SigortaEttirenUnvan = p.SigortaEttirenAdi.Trim() + " " + p.SigortaEttirenSoyadi.Trim();
 
@@ -925,10 +929,11 @@ namespace TransferLibrary
                     }
                     catch
                     {
+                        IsHatali++;
                     }
                     
                     i++;
-                    if (er.RowCount< i)
+                    if (er.RowCount <= i)
                     {
                         break;
                     }
@@ -938,6 +943,7 @@ namespace TransferLibrary
             }
             catch
             {
+                throw;
             }
             
         }
@@ -1596,11 +1602,11 @@ namespace TransferLibrary
                                                 }
                                                 if (!string.IsNullOrEmpty(p.TrafikTescilTarihi))
                                                 {
-                                                    p.Arac.TescilTarihi = DateTime.ParseExact(p.TrafikTescilTarihi, "dd.MM.yyyy", null);
+                                                    p.Arac.TescilTarihi = DateTime.ParseExact(p.TrafikTescilTarihi.Trim(), "d.MM.yyyy", null);
                                                 }
                                                 if (!string.IsNullOrEmpty(p.AracTrafikCikis))
                                                 {
-                                                    p.Arac.TrafikCikisTarihi = DateTime.ParseExact(p.AracTrafikCikis, "dd.MM.yyyy", null);
+                                                    p.Arac.TrafikCikisTarihi = DateTime.ParseExact(p.AracTrafikCikis.Trim(), "d.MM.yyyy", null);
                                                 }
                                                 else
                                                 {
@@ -1645,9 +1651,9 @@ namespace TransferLibrary
                                         {
                                             if (p.TCVergiNo.Length == 11)
                                             {
-                                                string s2 = p.SigortaliAdi;
-                                                p.SigortaliSoyadi = s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim();
-                                                p.SigortaliAdi = s2.Substring(0, s2.LastIndexOf(' '));
+                                                string s2 = p.SigortaliAdi ?? string.Empty;
+                                                p.SigortaliSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
+                                                p.SigortaliAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
                                                 p.SKimlikTipi = 0;
                                             }
                                             else
@@ -1658,9 +1664,9 @@ namespace TransferLibrary
                                         }
                                         if (p.TCVergiNo == null)
                                         {
-                                            string s2 = p.SigortaliAdi;
-                                            p.SigortaliSoyadi = s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim();
-                                            p.SigortaliAdi = s2.Substring(0, s2.LastIndexOf(' '));
+                                            string s2 = p.SigortaliAdi ?? string.Empty;
+                                            p.SigortaliSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
+                                            p.SigortaliAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
                                         }
                                         p.SigortaliUnvan = p.SigortaliAdi + " " + p.SigortaliSoyadi;
                                         if (p.Arac != null) p.Arac.RuhsatSahibi = p.SigortaliUnvan;
@@ -1669,9 +1675,9 @@ namespace TransferLibrary
                                         {
                                             if (p.SigortaEttirenTCVergi.Length == 11)
                                             {
-                                                string s2 = p.SigortaEttirenAdi;
-                                                p.SigortaEttirenSoyadi = s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim();
-                                                p.SigortaEttirenAdi = s2.Substring(0, s2.LastIndexOf(' '));
+                                                string s2 = p.SigortaEttirenAdi ?? string.Empty;
+                                                p.SigortaEttirenSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
+                                                p.SigortaEttirenAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
                                                 p.SEKimlikTipi = 0;
                                             }
                                             else
@@ -1682,9 +1688,9 @@ namespace TransferLibrary
                                         }
                                         if (p.SigortaEttirenTCVergi == null)
                                         {
-                                            string s2 = p.SigortaEttirenAdi;
-                                            p.SigortaEttirenSoyadi = s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim();
-                                            p.SigortaEttirenAdi = s2.Substring(0, s2.LastIndexOf(' '));
+                                            string s2 = p.SigortaEttirenAdi ?? string.Empty;
+                                            p.SigortaEttirenSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
+                                            p.SigortaEttirenAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
                                         }
                                         p.SigortaEttirenUnvan = p.SigortaEttirenAdi + " " + p.SigortaEttirenSoyadi;
 
@@ -1820,6 +1826,7 @@ namespace TransferLibrary
                         }
                         catch
                         {
+                            IsHatali++;
                         }
                     }
                 }
@@ -1829,7 +1836,12 @@ namespace TransferLibrary
                     System.IO.File.Delete(geciciDosya);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                log = Durum.Log(5);
+                barDurum.Durum++;
+                taksit(ex.Message, "Transfer.Exception");
+            }
         }
 
         bool lheader(JToken item, string key)

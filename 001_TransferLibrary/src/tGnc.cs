@@ -180,8 +180,8 @@ namespace TransferLibrary
                                         police.SEKimlikTipi = police.SigortaEttirenTCVergi.Length == 11 ? 0 : 1;
 
                                         //Sigorta Ettiren
-                                        police.SigortaEttirenSoyadi = police.SigortaEttirenUnvan.Substring(police.SigortaEttirenUnvan.LastIndexOf(' '), police.SigortaEttirenUnvan.Length - police.SigortaEttirenUnvan.LastIndexOf(' ')).Trim();
-                                        police.SigortaEttirenAdi = police.SigortaEttirenUnvan.Substring(0, police.SigortaEttirenUnvan.LastIndexOf(' '));
+                                        police.SigortaEttirenSoyadi = police.SigortaEttirenUnvan.Contains(" ") ? police.SigortaEttirenUnvan.Substring(police.SigortaEttirenUnvan.LastIndexOf(' '), police.SigortaEttirenUnvan.Length - police.SigortaEttirenUnvan.LastIndexOf(' ')).Trim() : string.Empty;
+                                        police.SigortaEttirenAdi = police.SigortaEttirenUnvan.Contains(" ") ? police.SigortaEttirenUnvan.Substring(0, police.SigortaEttirenUnvan.LastIndexOf(' ')) : police.SigortaEttirenUnvan;
 
                                         //Sigorta Alan
                                         police.SigortaliUnvan = police.SigortaEttirenUnvan;
@@ -251,14 +251,14 @@ namespace TransferLibrary
                         }
                         catch (Exception)
                         {
-
+                            IsHatali++;
                         }
                         i++;
-                        if (excelReader.RowCount < i) break;
+                        if (excelReader.RowCount <= i) break;
                     }
 
                 }
-                catch (Exception) { }
+                catch (Exception) { throw; }
                 this.log = Durum.Log(10);
                 barDurum.Durum++;
                 if (aktarilanlar.Count > 0) HavuzaGonder();
@@ -291,7 +291,12 @@ namespace TransferLibrary
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                log = Durum.Log(5);
+                barDurum.Durum++;
+                LogEkle(ex.Message, "Servis hatası.");
+            }
         }
         private void LogEkle(string aciklama, string tanim)
         {

@@ -46,8 +46,8 @@ namespace TransferLibrary
         {
             try
             {
-                // A failed call rethrows when e.Result is read; the catch swallows it, so that
-                // batch is neither counted nor logged.
+                // A failed call rethrows when e.Result is read; the catch logs it as a failed
+                // transfer.
                 var result = e.Result;
                 if (result.Count<PoliceSurrogate>() > 0)
                 {
@@ -66,8 +66,11 @@ namespace TransferLibrary
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.log = Durum.Log(5);
+                this.barDurum.Durum++;
+                this.WriteLog(ex.Message, bl.bcz(-1304586706));
             }
         }
 

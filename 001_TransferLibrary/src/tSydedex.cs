@@ -84,11 +84,12 @@ namespace TransferLibrary
         {
             if (!string.IsNullOrWhiteSpace(dosyaYolu))
             {
-                xlsDosyaYolu = dosyaYolu.Substring(0, dosyaYolu.IndexOf(".xlsx")) + ".json";
+                xlsDosyaYolu = Path.ChangeExtension(dosyaYolu, ".json");
                 Aspose.Cells.Workbook excel = new Aspose.Cells.Workbook(dosyaYolu);
                 excel.Save(xlsDosyaYolu);
                 StreamReader sr = new StreamReader(new FileStream(xlsDosyaYolu, FileMode.Open, FileAccess.Read), Encoding.UTF8);
                 string findPageWorkTimeResponse1 = sr.ReadToEnd();
+                sr.Close();
                 jsonOku(findPageWorkTimeResponse1);
             }
             if (policeler.Count() > 0)
@@ -233,7 +234,7 @@ namespace TransferLibrary
                                             else
                                             {
                                                 police.SigortaliAdi = b[0];
-                                                police.SigortaliSoyadi = b[1];
+                                                police.SigortaliSoyadi = b.Count() > 1 ? b[1] : string.Empty;
                                             }
                                         }
                                         if (!string.IsNullOrEmpty(police.TCVergiNo))
@@ -393,11 +394,15 @@ namespace TransferLibrary
                     }
                     catch
                     {
+                        IsHatali++;
                     }
                 }
             }
             catch (Exception hata)
             {
+                log = Durum.Log(5);
+                barDurum.Durum++;
+                WriteLog(hata.Message, bl.bcz(-1304586706));
             }
         }
 

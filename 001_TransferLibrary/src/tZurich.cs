@@ -164,6 +164,7 @@ namespace TransferLibrary
                 try
                 {
                     string response1 = ex1.Message;
+                    tzl(response1, @"Servis hatası.");
                     if (ex1.Response != null)
                     {
                         using (var errorResponse = new StreamReader(ex1.Response.GetResponseStream()))
@@ -304,7 +305,7 @@ namespace TransferLibrary
                             case "FirmaKodu":
                                 policesurro.Durum = policeItem.InnerText == "K" ? 1 : 0;
                                 break;
-                            case "ArracBilgileri":
+                            case "AracBilgileri":
                                 foreach (XmlElement aa in policeItem.ChildNodes)
                                 {
                                     try
@@ -562,11 +563,11 @@ namespace TransferLibrary
                     }
                     else
                     {
-                        policesurro.NetPrimTL = Math.Round(Convert.ToDecimal((float)policesurro.NetPrim / policesurro.Kur), 2);
-                        policesurro.BrutPrimTL = Math.Round(Convert.ToDecimal((float)policesurro.BrutPrim / policesurro.Kur), 2);
-                        policesurro.KomisyonTL = Math.Round(Convert.ToDecimal((float)policesurro.Komisyon / policesurro.Kur), 2);
-                        policesurro.GiderVergisiTL = Math.Round(Convert.ToDecimal((float)policesurro.GiderVergisi / policesurro.Kur), 2);
-                        policesurro.YSVTL = Math.Round(Convert.ToDecimal((float)policesurro.YSV / policesurro.Kur), 2);
+                        policesurro.NetPrimTL = Math.Round(Convert.ToDecimal((float)policesurro.NetPrim * policesurro.Kur), 2);
+                        policesurro.BrutPrimTL = Math.Round(Convert.ToDecimal((float)policesurro.BrutPrim * policesurro.Kur), 2);
+                        policesurro.KomisyonTL = Math.Round(Convert.ToDecimal((float)policesurro.Komisyon * policesurro.Kur), 2);
+                        policesurro.GiderVergisiTL = Math.Round(Convert.ToDecimal((float)policesurro.GiderVergisi * policesurro.Kur), 2);
+                        policesurro.YSVTL = Math.Round(Convert.ToDecimal((float)policesurro.YSV * policesurro.Kur), 2);
                         policesurro.TrafikGelistirmeFonuTL = policesurro.TrafikGelistirmeFonu;
                         policesurro.GuvenceHesapPayiTL = policesurro.GuvenceHesapPayi;
                     }
@@ -655,6 +656,7 @@ namespace TransferLibrary
                 try
                 {
                     string response = ex.Message;
+                    tzl(PoliceNo + " " + response, @"Servis hatası.");
                     if (ex.Response != null)
                     {
                         using (var errorResponse = new StreamReader(ex.Response.GetResponseStream()))
@@ -846,10 +848,10 @@ namespace TransferLibrary
                                 }
                                 else
                                 {
-                                    policesurro.NetPrimTL = rr2.x17;
-                                    policesurro.KomisyonTL = Math.Round(Convert.ToDecimal((float)policesurro.Komisyon / policesurro.Kur), 2);
-                                    policesurro.GiderVergisiTL = Math.Round(Convert.ToDecimal((float)policesurro.GiderVergisi / policesurro.Kur), 2);
-                                    policesurro.YSVTL = Math.Round(Convert.ToDecimal((float)policesurro.YSV / policesurro.Kur), 2);
+                                    policesurro.NetPrimTL = policesurro.isAktif ? rr2.x17 : rr2.x17 * -1;
+                                    policesurro.KomisyonTL = Math.Round(Convert.ToDecimal((float)policesurro.Komisyon * policesurro.Kur), 2);
+                                    policesurro.GiderVergisiTL = Math.Round(Convert.ToDecimal((float)policesurro.GiderVergisi * policesurro.Kur), 2);
+                                    policesurro.YSVTL = Math.Round(Convert.ToDecimal((float)policesurro.YSV * policesurro.Kur), 2);
                                     policesurro.TrafikGelistirmeFonuTL = policesurro.TrafikGelistirmeFonu;
                                     policesurro.GuvenceHesapPayiTL = policesurro.GuvenceHesapPayi;
                                 }
@@ -1076,8 +1078,12 @@ namespace TransferLibrary
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                log = Durum.Log(5);
+                barDurum.Durum++;
+                tzl(ex.Message, @"Servis hatası.");
+            }
         }
         
         private void tzl(string Aciklama, string Tablo = "")

@@ -241,7 +241,7 @@ namespace BeltaVik
 						Value = "437",
 						Default = true,
 						KT = string.Empty,
-						Rapor = "Asistans C"
+						Rapor = "Asistans B"
 					});
 					Assist.Add(new Teminat.TeminatBilgi
 					{
