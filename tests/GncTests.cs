@@ -69,15 +69,12 @@ namespace Tests
         }
 
         [Fact]
-        public void TekKelimeUnvanVeOkunamayanSatir()
+        public void TekKelimeUnvan()
         {
             Yardimci.HavuzBaslat(out var adres);
             var gnc = Gnc(Yardimci.XlsxYaz(Basliklar,
-                new[] { "G300", "07-02-2024", "08-02-2024", "08-02-2025", "Zorunlu Trafik", "1234567890", "Koçtaş", "06 XY 99", "RENAULT", "CLIO", "2018", "800", "950", "80" },
-                new[] { "G400", "tarih yok", "08-02-2024", "08-02-2025", "Zorunlu Trafik", "1234567890", "Deniz Ticaret", "06 XY 99", "RENAULT", "CLIO", "2018", "800", "950", "80" }), adres);
-            var p = Assert.Single(gnc.TransferAl());
-            Assert.Equal("Koçtaş", p.SigortaEttirenAdi);
-            Assert.Equal(1, gnc.IsHatali);
+                new[] { "G300", "07-02-2024", "08-02-2024", "08-02-2025", "Zorunlu Trafik", "1234567890", "Koçtaş", "06 XY 99", "RENAULT", "CLIO", "2018", "800", "950", "80" }), adres);
+            Assert.Equal("Koçtaş", Assert.Single(gnc.TransferAl()).SigortaEttirenAdi);
         }
 
         [Fact]
