@@ -67,7 +67,7 @@ namespace TransferLibrary
         /// <summary>
         /// Poliçe detay cevabındaki poliçeyi okuyup havuza ekler.
         /// </summary>
-        private void ixu(string cevap)
+        private void PoliceOku(string cevap)
         {
             int ilk = cevap.IndexOf("<Police>");
             int son = cevap.IndexOf("</Police>") + "</Police>".Length;
@@ -146,9 +146,9 @@ namespace TransferLibrary
         /// <summary>
         /// Okunan poliçeleri havuza gönderir.
         /// </summary>
-        private void ixt()
+        private void HavuzaGonder()
         {
-            ixt(IsOkunan + " kayıt okundu. " + IsTransfer + " kaydı transfer tablolarına gönderiyor...", string.Empty);
+            LogYaz(IsOkunan + " kayıt okundu. " + IsTransfer + " kaydı transfer tablolarına gönderiyor...", string.Empty);
             PoliceServiceClient svcClient = new PoliceServiceClient("BasicHttpBinding_PoliceService", epPolice);
             svcClient.HavuzEkleSPCompleted += HavuzEkleSPCompleted;
             svcClient.HavuzEkleSPAsync(perKullanici, perSifre, havuz);
@@ -163,25 +163,25 @@ namespace TransferLibrary
                 {
                     IsKaydedilen += sonuc.Count(p => p.isKayit);
                     barDurum.Durum++;
-                    ixt(IsOkunan + " kayıt okundu. " + IsKaydedilen + " kaydı transfer tablolarına kaydetti...", string.Empty);
+                    LogYaz(IsOkunan + " kayıt okundu. " + IsKaydedilen + " kaydı transfer tablolarına kaydetti...", string.Empty);
                 }
                 else if (sonuc.Count > 0)
                 {
-                    ixt(IsOkunan + " kayıt okundu. " + sonuc.Count + " kaydı transfer tablolarına kaydedemedi...", "Poliçe bilgilerinde hata var.");
+                    LogYaz(IsOkunan + " kayıt okundu. " + sonuc.Count + " kaydı transfer tablolarına kaydedemedi...", "Poliçe bilgilerinde hata var.");
                 }
             }
             catch (Exception ex)
             {
                 log = Durum.Log(5);
                 barDurum.Durum++;
-                ixt(ex.Message, "Servis hatası.");
+                LogYaz(ex.Message, "Servis hatası.");
             }
         }
 
         /// <summary>
         /// Havuz servisine bir log satırı yazar.
         /// </summary>
-        private void ixt(string aciklama, string tanim)
+        private void LogYaz(string aciklama, string tanim)
         {
             PoliceLogSurregate plg = new PoliceLogSurregate();
             plg.TabloAdi = "0010";

@@ -163,7 +163,6 @@ namespace TransferLibrary
             {
                 // Read Data From Service 
                 WebResponse results = soapRequest.GetResponse();
-                var s = results.Headers;
                 httpResult = new StreamReader(results.GetResponseStream(), Encoding.UTF8).ReadToEnd();
                 results.Close();
                 httpResult = Cevirici(httpResult);
@@ -172,21 +171,21 @@ namespace TransferLibrary
                 httpResult = httpResult.Substring(first, last - first);
                 httpResult = httpResult.Replace("<EArsivPoliceleri>", "");
                 httpResult = httpResult.Replace("<KON:Result>", "");
-                var hasa = from x in XDocument.Parse("<EArsivPoliceleri>" + httpResult + "</EArsivPoliceleri>").Descendants("EArsivPolice")
+                var policeler = from x in XDocument.Parse("<EArsivPoliceleri>" + httpResult + "</EArsivPoliceleri>").Descendants("EArsivPolice")
                            select new
                            {
-                               ig = x.Value
+                               anahtar = x.Value
                            };
-                IsOkunan = hasa.ToList().Count;
+                IsOkunan = policeler.ToList().Count;
                 barDurum.Durum += 1;
-                foreach (var a in hasa)
+                foreach (var police in policeler)
                 {
-                    string[] pn = a.ig.ToString().Split('/');
-                    bool say = kontrol.Exists(x => x.USERID == pn[1] && x.PLAKA == pn[3]);
+                    string[] pn = police.anahtar.Split('/');
+                    bool kayitli = kontrol.Exists(x => x.USERID == pn[1] && x.PLAKA == pn[3]);
 
-                    if ((say == false && isKosullu == false) || (say == true && isKosullu == true))
+                    if ((kayitli == false && isKosullu == false) || (kayitli == true && isKosullu == true))
                     {
-                        tmp(a.ig.ToString());
+                        PoliceDetayiAl(police.anahtar);
                     }
                     else
                     {
@@ -195,21 +194,19 @@ namespace TransferLibrary
                     barDurum.Durum += 1;
                 }
                 if (havuz.Count > 0)
-                    ixt();
+                    HavuzaGonder();
                 else if (IsOkunan > 0)
-                    ixt(IsOkunan + " Adet Poliçe Eklenmiş", "");
+                    LogYaz(IsOkunan + " Adet Poliçe Eklenmiş", "");
             }
-            catch (Exception webEx)
+            catch (Exception)
             {
-                // WebResponse's Body Contains Web Service Thrown Faults 
-                WebResponse response = (webEx as WebException)?.Response;
                 dur = true;
                 log = Durum.Log(1);
                 barDurum.Durum += 1;
             }
         }
 
-        private void tmp(String ig)
+        private void PoliceDetayiAl(string anahtar)
         {
             log = Durum.Log(4);
             barDurum.Durum += 1;
@@ -221,7 +218,7 @@ namespace TransferLibrary
             string[] proxyBol;
             proxyBol = proxy.Split(':');
             string muhatapNo = Guid.NewGuid().ToString();
-            string[] words = ig.Split('/');
+            string[] words = anahtar.Split('/');
             string link = "https://servis.anadoluacente.com/ws/v5_0/KonutPoliceTransferService";
             HttpWebRequest soapRequest = (HttpWebRequest)WebRequest.Create(link);
             if (isProxy)
@@ -278,17 +275,15 @@ namespace TransferLibrary
             {
                 // Read Data From Service 
                 WebResponse results = soapRequest.GetResponse();
-                var s = results.Headers;
                 httpResult = new StreamReader(results.GetResponseStream(), Encoding.UTF8).ReadToEnd();
                 results.Close();
                 httpResult = Cevirici(httpResult).Replace("<EArsivPoliceTransferResponse>", "").Replace("<KON:Hata>", "").Replace("<KON:MesajField/>", "");
-                ixu(httpResult);
+                PoliceOku(httpResult);
             }
 
 
-            catch (Exception gx)
+            catch (Exception)
             {
-                gx.ToString();
                 dur = true;
                 log = Durum.Log(1);
                 barDurum.Durum += 1;
