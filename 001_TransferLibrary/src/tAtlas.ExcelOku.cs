@@ -35,10 +35,10 @@ namespace TransferLibrary
         private string kdr = string.Empty;
         private string kds = string.Empty;
 
-        private sealed partial class jj
+        private sealed partial class SatirKontrol
         {
-            internal Excel._Worksheet kej;
-            internal int kek;
+            internal Excel._Worksheet sayfa;
+            internal int satir;
         }
 
         /// <summary>
@@ -51,8 +51,8 @@ namespace TransferLibrary
             int satirSayisi = sayfa.UsedRange.Rows.Count;
             for (int satir = 2; satir <= satirSayisi; satir++)
             {
-                var satirKontrol = new jj { kej = sayfa, kek = satir };
-                if (!kontrol.Exists(satirKontrol.keo))
+                var satirKontrol = new SatirKontrol { sayfa = sayfa, satir = satir };
+                if (!kontrol.Exists(satirKontrol.Eslesir))
                 {
                     policeListesi.Add(new Police
                     {

@@ -116,64 +116,64 @@ namespace TransferLibrary {
       // ContentLength below must be the byte count, not the character count. A Turkish letter such
       // as Ş takes 2 bytes in UTF-8, so an agency or region name with three of them adds 3 bytes
       // over veri.Length.
-      var d = Encoding.UTF8.GetBytes (veri);
-      var a =
+      var bytes = Encoding.UTF8.GetBytes (veri);
+      var httpWebRequest =
         (HttpWebRequest) WebRequest.Create ("https://agent.tourportal.example/giro/raporlar.aspx");
       // Lets the response come back gzip or deflate compressed. It is decompressed before
       // CopyStreamFile sees it, so the saved file holds the plain body.
-      a.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
-      a.Method = "POST";
+      httpWebRequest.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+      httpWebRequest.Method = "POST";
       // HttpWebRequest rejects changes to ContentLength, headers or Proxy once GetRequestStream
       // has been called. Every setting up to the proxy block has to stay above that call.
-      a.ContentLength = d.Length;
+      httpWebRequest.ContentLength = bytes.Length;
       // A fresh container is filled from kukiler on every call. Only Name and Value are copied,
       // and the domain comes from the Uri given to Add. Without these session cookies the portal
       // would not see a signed-in user.
-      var giro = new CookieContainer ();
-      foreach (var polo in kukiler) {
+      var cookieContainer = new CookieContainer ();
+      foreach (var kuki in kukiler) {
         // The Uri here sets the cookie's domain: the host the request goes to.
-        giro.Add (new Uri ("https://agent.tourportal.example"), new Cookie (polo.Name, polo.Value));
+        cookieContainer.Add (new Uri ("https://agent.tourportal.example"), new Cookie (kuki.Name, kuki.Value));
       }
-      a.CookieContainer = giro;
+      httpWebRequest.CookieContainer = cookieContainer;
       // Referer and Host both name the report page itself, the same URL the form is posted back
       // to.
-      a.Referer = "https://agent.tourportal.example/giro/raporlar.aspx";
-      a.Accept =
+      httpWebRequest.Referer = "https://agent.tourportal.example/giro/raporlar.aspx";
+      httpWebRequest.Accept =
         "text/html, application/xhtml+xml, application/xml; q = 0.9, image/jxr, image/svg+xml, */*; q = 0.8";
-      a.UserAgent =
+      httpWebRequest.UserAgent =
         "Mozilla/5.0 (Windows NT 10.0; WOW64; Trident/7.0; rv:11.0) like Gecko";
       // The declared type names the boundary that delimits the parts built above.
-      a.ContentType = "multipart/form-data; boundary=---------------------------boundary";
-      a.Host = "agent.tourportal.example";
-      a.Headers.Add ("DNT: 1");
+      httpWebRequest.ContentType = "multipart/form-data; boundary=---------------------------boundary";
+      httpWebRequest.Host = "agent.tourportal.example";
+      httpWebRequest.Headers.Add ("DNT: 1");
       // A proxy is used when isProxy is set or when proxy credentials are switched on. In both
       // cases the address comes from the proxy field.
       if (isProxy || Degiskenler.isProxySifreKullan) {
         // The true argument makes local addresses bypass the proxy.
-        var kecap = new WebProxy (proxy, true);
+        var webProxy = new WebProxy (proxy, true);
         // Credentials are attached only when the credential flag is set. With isProxy alone, the
         // proxy is used without them.
         if (Degiskenler.isProxySifreKullan) {
-          kecap.Credentials =
+          webProxy.Credentials =
             new NetworkCredential (Degiskenler.proxyKullaniciAdi, Degiskenler.proxySifre);
         }
-        a.Proxy = kecap;
+        httpWebRequest.Proxy = webProxy;
       }
       // Opening the request stream starts the request. From here on, the request settings above
       // are fixed.
-      var reqStream = a.GetRequestStream ();
-      reqStream.Write (d, 0, d.Length);
+      var reqStream = httpWebRequest.GetRequestStream ();
+      reqStream.Write (bytes, 0, bytes.Length);
       reqStream.Close ();
       // GetResponse throws WebException for a non-success status. In that case no file is written
       // and excelOku is not reached.
-      var resp3 = a.GetResponse ();
-      var stream = resp3.GetResponseStream ();
+      var response = httpWebRequest.GetResponse ();
+      var stream = response.GetResponseStream ();
       // Every call writes to the same fixed file name in the temp folder, so each run overwrites
       // the previous report. The path here and the one passed to excelOku must stay identical.
       tAlviza.CopyStreamFile (
         stream, Path.Combine (new[] { Path.GetTempPath () + @"\acente_satis_rapor.xlsx" })
       );
-      resp3.Close ();
+      response.Close ();
       // Reads the spreadsheet just saved. It runs only after CopyStreamFile has returned.
       excelOku (
         Path.Combine (new[] { Path.GetTempPath () + @"\acente_satis_rapor.xlsx" })

@@ -125,7 +125,6 @@ namespace TransferLibrary
 			httpWebRequest.Host = bl.bcz(-1304460473);
 			httpWebRequest.Headers.Add(bl.bcz(-1304668786));
 			WebResponse response = httpWebRequest.GetResponse();
-			WebHeaderCollection headers = response.Headers;
 			// This page is decoded with a named encoding, while the __coolite replies use UTF-8.
 			string text = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(bl.bcz(-1304668997))).ReadToEnd();
 			response.Close();
@@ -175,7 +174,6 @@ namespace TransferLibrary
 			httpWebRequest.Headers.Add(bl.bcz(-1304668786));
 			httpWebRequest.Headers.Add(bl.bcz(-1304626106));
 			WebResponse response = httpWebRequest.GetResponse();
-			WebHeaderCollection headers = response.Headers;
 			// The marker string is removed everywhere in the body before the body is returned.
 			string text = new StreamReader(response.GetResponseStream(), Encoding.UTF8).ReadToEnd().Replace(bl.bcz(-1304681436), string.Empty);
 			response.Close();
@@ -207,7 +205,6 @@ namespace TransferLibrary
 			httpWebRequest.Host = bl.bcz(-1304460473);
 			httpWebRequest.Headers.Add(bl.bcz(-1304668786));
 			WebResponse response = httpWebRequest.GetResponse();
-			WebHeaderCollection headers = response.Headers;
 			string text = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(bl.bcz(-1304668997))).ReadToEnd();
 			response.Close();
 			int num = text.IndexOf(bl.bcz(-1304445758));
@@ -248,7 +245,6 @@ namespace TransferLibrary
 			httpWebRequest.Headers.Add(bl.bcz(-1304668786));
 			httpWebRequest.Headers.Add(bl.bcz(-1304626106));
 			WebResponse response = httpWebRequest.GetResponse();
-			WebHeaderCollection headers = response.Headers;
 			string text = new StreamReader(response.GetResponseStream(), Encoding.UTF8).ReadToEnd().Replace(bl.bcz(-1304681436), string.Empty);
 			response.Close();
 			return text;
@@ -279,7 +275,6 @@ namespace TransferLibrary
 			httpWebRequest.Host = bl.bcz(-1304460473);
 			httpWebRequest.Headers.Add(bl.bcz(-1304668786));
 			WebResponse response = httpWebRequest.GetResponse();
-			WebHeaderCollection headers = response.Headers;
 			string text = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(bl.bcz(-1304668997))).ReadToEnd();
 			response.Close();
 			int num = text.IndexOf(bl.bcz(-1304445758));
@@ -324,7 +319,6 @@ namespace TransferLibrary
 			httpWebRequest.Headers.Add(bl.bcz(-1304668786));
 			httpWebRequest.Headers.Add(bl.bcz(-1304626106));
 			WebResponse response = httpWebRequest.GetResponse();
-			WebHeaderCollection headers = response.Headers;
 			string text = new StreamReader(response.GetResponseStream(), Encoding.UTF8).ReadToEnd().Replace(bl.bcz(-1304681436), string.Empty);
 			response.Close();
 			// Each value is the text between an offset past a marker and the next terminator.
@@ -430,7 +424,6 @@ namespace TransferLibrary
 			requestStream.Write(bytes, 0, bytes.Length);
 			requestStream.Close();
 			WebResponse response = httpWebRequest.GetResponse();
-			WebHeaderCollection headers = response.Headers;
 			// With no encoding given, StreamReader uses UTF-8 unless a byte order mark says
 			// otherwise.
 			using (response)
