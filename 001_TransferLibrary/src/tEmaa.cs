@@ -59,18 +59,18 @@ namespace TransferLibrary
         public string acentekodu      = String.Empty;
 
         public List<HavuzKontrol> kontrol = new List<HavuzKontrol>();
-        List<PoliceSurrogate> lgz = new List<PoliceSurrogate>();
+        List<PoliceSurrogate> havuzListesi = new List<PoliceSurrogate>();
         public List<PoliceSurrogate> police = new List<PoliceSurrogate>();
         public List<PoliceEklerSurregate> ekler = new List<PoliceEklerSurregate>();
         public List<CookieBilgisi> kukiler = new List<CookieBilgisi>();
         PoliceSurrogate p = new PoliceSurrogate();
         CultureInfo culture = new CultureInfo("en-US");
 
-        internal static void Kukiler(List<CookieBilgisi> kukiler, string c, string e)
+        internal static void Kukiler(List<CookieBilgisi> kukiler, string cerezMetni, string alanAdi)
         {
             try
             {
-                foreach (string cerez in c.Split(','))
+                foreach (string cerez in cerezMetni.Split(','))
                 {
                     if (cerez.Substring(0, 1) != " ")
                     {
@@ -85,12 +85,12 @@ namespace TransferLibrary
                         {
                             kuki.Path = "/";
                             kuki.Value = k.Value;
-                            kuki.Domain = e;
+                            kuki.Domain = alanAdi;
                         }
                         else if(k.Value !=string.Empty & kukiler.Count < 8)
                         {
                             k.Path = "/";
-                            k.Domain = e;
+                            k.Domain = alanAdi;
                             k.Expires = DateTime.Now.AddYears(1);
                             kukiler.Add(k);
                         }                        
@@ -107,7 +107,7 @@ namespace TransferLibrary
         {
             log = Durum.Log(0);
             barDurum.Durum++;
-            taksit("Transfer Başladı", string.Empty);
+            LogYaz("Transfer Başladı", string.Empty);
             try
             {
                 if (Dosya != string.Empty)
@@ -118,13 +118,13 @@ namespace TransferLibrary
                 
                 log = Durum.Log(10);
                 barDurum.Durum++;
-                if (lgz.Count > 0)
+                if (havuzListesi.Count > 0)
                 {
-                    LogYaz();
+                    HavuzaGonder();
                 }
                 else if (IsOkunan > 0)
                 {
-                    taksit(IsOkunan.ToString() + " Poliçe Okundu", string.Empty);
+                    LogYaz(IsOkunan.ToString() + " Poliçe Okundu", string.Empty);
                 }
 
             }
@@ -132,38 +132,38 @@ namespace TransferLibrary
             {
                 log = Durum.Log(5);
                 barDurum.Durum++;
-                taksit(log, "Transfer.Exception");
+                LogYaz(log, "Transfer.Exception");
             }
 
-            return lgz;
+            return havuzListesi;
         }
     
-        void LogYaz()
+        void HavuzaGonder()
         {
-            taksit(IsOkunan.ToString() + " Poliçe Okundu" + " " + IsTransfer.ToString() + " transfer", string.Empty);
-            PoliceServiceClient srvp = new PoliceServiceClient("BasicHttpBinding_PoliceService", epPolice);
-            srvp.HavuzEkleSPCompleted += new EventHandler<HavuzEkleSPCompletedEventArgs>(HavuzEkle);
-            srvp.HavuzEkleSPAsync(perKullanici, perSifre,lgz);
+            LogYaz(IsOkunan.ToString() + " Poliçe Okundu" + " " + IsTransfer.ToString() + " transfer", string.Empty);
+            PoliceServiceClient client = new PoliceServiceClient("BasicHttpBinding_PoliceService", epPolice);
+            client.HavuzEkleSPCompleted += new EventHandler<HavuzEkleSPCompletedEventArgs>(HavuzEkleTamamlandi);
+            client.HavuzEkleSPAsync(perKullanici, perSifre,havuzListesi);
             
         }
    
-        void HavuzEkle(object sender, HavuzEkleSPCompletedEventArgs e)
+        void HavuzEkleTamamlandi(object sender, HavuzEkleSPCompletedEventArgs e)
         {
             try
             {
-                List<PoliceSurrogate> pl = e.Result;
-                if (pl.Count()>0)
+                List<PoliceSurrogate> sonuc = e.Result;
+                if (sonuc.Count()>0)
                 {
-                    if (pl.Where(w => w.YenilemeNo=="1").Count() > 0)
+                    if (sonuc.Where(w => w.YenilemeNo=="1").Count() > 0)
                     {
-                        IsKaydedilen += pl.Where(w => w.YenilemeNo=="1").Count();
+                        IsKaydedilen += sonuc.Where(w => w.YenilemeNo=="1").Count();
                         barDurum.Durum++;
-                        taksit(IsOkunan.ToString() + " Poliçe Okundu " + IsKaydedilen.ToString() + " Aktarım", string.Empty);
+                        LogYaz(IsOkunan.ToString() + " Poliçe Okundu " + IsKaydedilen.ToString() + " Aktarım", string.Empty);
                     }
                     else
-                    if (pl.Where(w => w.YenilemeNo!="1").Count() > 0)
+                    if (sonuc.Where(w => w.YenilemeNo!="1").Count() > 0)
                     {
-                        taksit(IsKaydedilen.ToString() + " Poliçe Okundu " + pl.Where(w => w.YenilemeNo!="1").Count().ToString() + " Hataya düştü", "Transfer.Exception");
+                        LogYaz(IsKaydedilen.ToString() + " Poliçe Okundu " + sonuc.Where(w => w.YenilemeNo!="1").Count().ToString() + " Hataya düştü", "Transfer.Exception");
                     }
                 }
 
@@ -172,230 +172,230 @@ namespace TransferLibrary
             {
                 log = Durum.Log(5);
                 barDurum.Durum++;
-                taksit(ex.Message, "Transfer.Exception");
+                LogYaz(ex.Message, "Transfer.Exception");
             }
         }
     
-        void taksit(string c,string e)
+        void LogYaz(string aciklama, string tanim)
         {
-            PoliceLogSurregate l = new PoliceLogSurregate();
-            l.TabloAdi = "AB";
-            l.FormAdi = SirketAdi;
-            l.IslemTarihi = DateTime.Now;
-            l.LogIslemTipiNo = PoliceLogIslemTipi.Transfer;
-            l.LogAciklama = c;
-            l.LogTanim =e;
-            l.PerID = PerID;
+            PoliceLogSurregate policeLog = new PoliceLogSurregate();
+            policeLog.TabloAdi = "AB";
+            policeLog.FormAdi = SirketAdi;
+            policeLog.IslemTarihi = DateTime.Now;
+            policeLog.LogIslemTipiNo = PoliceLogIslemTipi.Transfer;
+            policeLog.LogAciklama = aciklama;
+            policeLog.LogTanim = tanim;
+            policeLog.PerID = PerID;
             PoliceServiceClient sPolice = new PoliceServiceClient("BasicHttpBinding_PoliceService", epPolice);
-            sPolice.PoliceLogEkleAsync(perKullanici,perSifre,l);
+            sPolice.PoliceLogEkleAsync(perKullanici,perSifre,policeLog);
         }
 
         public void excelOku(string dosyaYolu)
         {
             try
             {
-                PoliceBaslik p1 = new PoliceBaslik();
+                PoliceBaslik baslik = new PoliceBaslik();
                 BinaryReader br = new BinaryReader(new FileStream(dosyaYolu, FileMode.Open, FileAccess.Read));
-                int kk1 = (int)new FileInfo(dosyaYolu).Length;
-                MemoryStream stream = new MemoryStream(br.ReadBytes(kk1));
+                int dosyaBoyu = (int)new FileInfo(dosyaYolu).Length;
+                MemoryStream stream = new MemoryStream(br.ReadBytes(dosyaBoyu));
                 br.Close();
-                IExcelDataReader er = dosyaYolu.Contains(".xlsx") ? ExcelReaderFactory.CreateReader(stream) : ExcelReaderFactory.CreateBinaryReader(stream);
+                IExcelDataReader excelReader = dosyaYolu.Contains(".xlsx") ? ExcelReaderFactory.CreateReader(stream) : ExcelReaderFactory.CreateBinaryReader(stream);
                 int i = 1;
                 var polNo = string.Empty;
                 var zylNo = string.Empty;
                 var yenNo = string.Empty;
 
-                while (er.Read())
+                while (excelReader.Read())
                 {
                     PoliceSurrogate p = new PoliceSurrogate();
                     try
                     {
-                        var row = er.AsDataSet().Tables[0].Rows[i].ItemArray;
+                        var row = excelReader.AsDataSet().Tables[0].Rows[i].ItemArray;
                         if (i == 1)
                         {
-                            for (int ss = 0; ss < er.FieldCount; ss++)
+                            for (int sutun = 0; sutun < excelReader.FieldCount; sutun++)
                             {
-                                if (row[ss] != null)
+                                if (row[sutun] != null)
                                 {
-                                    string s = row[ss].ToString();
+                                    string s = row[sutun].ToString();
                                     switch (s)
                                     {
                                         case "ACENTE_NO":
-                                            p1.AcenteNo = ss;
+                                            baslik.AcenteNo = sutun;
                                             break;
                                         case "POLICE_NO":
-                                            p1.PoliceNo = ss;
+                                            baslik.PoliceNo = sutun;
                                             break;
                                         case "ZEYIL_NO":
-                                            p1.ZeyilNo = ss;
+                                            baslik.ZeyilNo = sutun;
                                             break;
                                         case "YENILEME_NO":
-                                            p1.YenilemeNo = ss;
+                                            baslik.YenilemeNo = sutun;
                                             break;
                                         case "TANZIM_TARIHI":
-                                            p1.TanzimTarihi = ss;
+                                            baslik.TanzimTarihi = sutun;
                                             break;
                                         case "BASLANGIC_TARIHI":
-                                            p1.BaslangicTarihi = ss;
+                                            baslik.BaslangicTarihi = sutun;
                                             break;
                                         case "BITIS_TARIHI":
-                                            p1.BitisTarihi = ss;
+                                            baslik.BitisTarihi = sutun;
                                             break;
                                         case "SIGORTALI_ADI":
-                                            p1.SigortaliAdi = ss;
+                                            baslik.SigortaliAdi = sutun;
                                             break;
                                         case "ZEYIL_ADI":
-                                            p1.ZeyilAdi = ss;
+                                            baslik.ZeyilAdi = sutun;
                                             break;
                                         case "DOVIZ_TIPI":
-                                            p1.DovizTipi = ss;
+                                            baslik.DovizTipi = sutun;
                                             break;
                                         case "KUR":
-                                            p1.Kur = ss;
+                                            baslik.Kur = sutun;
                                             break;
                                         case "GIDER_VERGISI":
-                                            p1.GiderVergisi = ss;
+                                            baslik.GiderVergisi = sutun;
                                             break;
                                         case "GUVENCE_HESAP_PAYI":
-                                            p1.GuvenceHesapPayi = ss;
+                                            baslik.GuvenceHesapPayi = sutun;
                                             break;
                                         case "TRAFIK_GELISTIRME_FONU":
-                                            p1.TrafikGelistirmeFonu = ss;
+                                            baslik.TrafikGelistirmeFonu = sutun;
                                             break;
                                         case "YSV":
-                                            p1.YSV = ss;
+                                            baslik.YSV = sutun;
                                             break;
                                         case "NET_PRIM":
-                                            p1.NetPrim = ss;
+                                            baslik.NetPrim = sutun;
                                             break;
                                         case "BRUT_PRIM":
-                                            p1.BrutPrim = ss;
+                                            baslik.BrutPrim = sutun;
                                             break;
                                         case "KOMISYON":
-                                            p1.Komisyon = ss;
+                                            baslik.Komisyon = sutun;
                                             break;
                                         case "PLAKA_NO":
-                                            p1.Plaka = ss;
+                                            baslik.Plaka = sutun;
                                             break;
                                         case "RIZIKO_ADRESI":
-                                            p1.RizikoAdres = ss;
+                                            baslik.RizikoAdres = sutun;
                                             break;
                                         case "YABANCI_KIMLIK_NO":
-                                            p1.YabanciKimlikNo = ss;
+                                            baslik.YabanciKimlikNo = sutun;
                                             break;
                                         case "TAKSIT_TARIHI":
-                                            p1.TaksitTarihi = ss;
+                                            baslik.TaksitTarihi = sutun;
                                             break;
                                         case "TAKSIT_TUTARI":
-                                            p1.TaksitTutari = ss;
+                                            baslik.TaksitTutari = sutun;
                                             break;
                                         case "URUN_ADI":
-                                            p1.UrunAdi = ss;
+                                            baslik.UrunAdi = sutun;
                                             break;
                                         case "URUN_KODU":
-                                            p1.UrunKodu = ss;
+                                            baslik.UrunKodu = sutun;
                                             break;
                                         case "SIGORTA_ETTIREN_ADRESI":
-                                            p1.SigortaEttirenAdresi = ss;
+                                            baslik.SigortaEttirenAdresi = sutun;
                                             break;
                                         case "DOGUM_TARIHI":
-                                            p1.DogumTarihi = ss;
+                                            baslik.DogumTarihi = sutun;
                                             break;
                                         case "SIGORTA_ETTIREN_EPOSTA":
-                                            p1.SigortaEttirenEPosta = ss;
+                                            baslik.SigortaEttirenEPosta = sutun;
                                             break;
                                         case "SIGORTA_ETTIREN_TCKIMLIKNO":
-                                            p1.SigortaEttirenTCKimlikNo = ss;
+                                            baslik.SigortaEttirenTCKimlikNo = sutun;
                                             break;
                                         case "SIGORTA_ETTIREN_VERGINO":
-                                            p1.SigortaEttirenVergiNo = ss;
+                                            baslik.SigortaEttirenVergiNo = sutun;
                                             break;
                                         case "SIGORTA_ETTIREN_IL":
-                                            p1.SigortaEttirenIlAdi = ss;
+                                            baslik.SigortaEttirenIlAdi = sutun;
                                             break;
                                         case "SIGORTA_ETTIREN_ILCE":
-                                            p1.SigortaEttirenIlceAdi = ss;
+                                            baslik.SigortaEttirenIlceAdi = sutun;
                                             break;
                                         case "SIGORTA_ETTIREN":
-                                            p1.SigortaEttirenAdi = ss;
+                                            baslik.SigortaEttirenAdi = sutun;
                                             break;
                                         case "SIGORTALI_ADRESI":
-                                            p1.SigortaliAdres = ss;
+                                            baslik.SigortaliAdres = sutun;
                                             break;
                                         case "SIGORTALI_DOGUM_TARIHI":
-                                            p1.SigortaliDogumTarihi = ss;
+                                            baslik.SigortaliDogumTarihi = sutun;
                                             break;
                                         case "SIGORTALI_EPOSTA":
-                                            p1.SigortaliEPosta = ss;
+                                            baslik.SigortaliEPosta = sutun;
                                             break;
                                         case "SIGORTALI_IL":
-                                            p1.SigortaliIlAdi = ss;
+                                            baslik.SigortaliIlAdi = sutun;
                                             break;
                                         case "SIGORTALI_ILCE":
-                                            p1.SigortaliIlceAdi = ss;
+                                            baslik.SigortaliIlceAdi = sutun;
                                             break;
                                         case "SIGORTALI_TCKIMLIKNO":
-                                            p1.TCKimlikNo = ss;
+                                            baslik.TCKimlikNo = sutun;
                                             break;
                                         case "SIGORTALI_VERGINO":
-                                            p1.VergiNo = ss;
+                                            baslik.VergiNo = sutun;
                                             break;
                                         case "DAIN_MURTEHIN":
-                                            p1.DainMurtehin = ss;
+                                            baslik.DainMurtehin = sutun;
                                             break;
                                         case "SANAL_POS":
-                                            p1.SanalPos = ss;
+                                            baslik.SanalPos = sutun;
                                             break;
                                         case "ONCEKI_SIRKETKODU":
-                                            p1.OncekiSirketKodu = ss;
+                                            baslik.OncekiSirketKodu = sutun;
                                             break;
                                         case "ONCEKI_ACENTEKODU":
-                                            p1.OncekiAcenteKodu = ss;
+                                            baslik.OncekiAcenteKodu = sutun;
                                             break;
                                         case "ONCEKI_POLICENO":
-                                            p1.OncekiPoliceNo = ss;
+                                            baslik.OncekiPoliceNo = sutun;
                                             break;
                                         case "ONCEKI_YENILENO":
-                                            p1.OncekiYenilemeNo = ss;
+                                            baslik.OncekiYenilemeNo = sutun;
                                             break;
                                         case "ARACMODELYILI":
-                                            p1.AracModelYili = ss;
+                                            baslik.AracModelYili = sutun;
                                             break;
                                         case "ARACMARKASI":
-                                            p1.AracMarkasi = ss;
+                                            baslik.AracMarkasi = sutun;
                                             break;
                                         case "MARKAKODU":
-                                            p1.MarkaKodu = ss;
+                                            baslik.MarkaKodu = sutun;
                                             break;
                                         case "TIPKODU":
-                                            p1.TipKodu = ss;
+                                            baslik.TipKodu = sutun;
                                             break;
                                         case "TESCILBELGE":
-                                            p1.TescilBelge = ss;
+                                            baslik.TescilBelge = sutun;
                                             break;
                                         case "ARACKULLANIMTARZI":
-                                            p1.AracKullanimTarzi = ss;
+                                            baslik.AracKullanimTarzi = sutun;
                                             break;
                                         case "ARAC_MARKA_TIPI":
-                                            p1.AracMarkaTipi = ss;
+                                            baslik.AracMarkaTipi = sutun;
                                             break;
                                         case "ARACMOTORNO":
-                                            p1.AracMotorNo = ss;
+                                            baslik.AracMotorNo = sutun;
                                             break;
                                         case "ARACSASINO":
-                                            p1.AracSasiNo = ss;
+                                            baslik.AracSasiNo = sutun;
                                             break;
                                         case "TRAFIKTESCILTARIHI":
-                                            p1.TrafikTescilTarihi = ss;
+                                            baslik.TrafikTescilTarihi = sutun;
                                             break;
                                         case "ARACTRAFIKCIKIS":
-                                            p1.AracTrafikCikis = ss;
+                                            baslik.AracTrafikCikis = sutun;
                                             break;
                                         case "ARACYOLCUSAYISI":
-                                            p1.AracYolcuSayisi = ss;
+                                            baslik.AracYolcuSayisi = sutun;
                                             break;
                                         case "DASK_POLICE_NO":
-                                            p1.DaskPoliceNo = ss;
+                                            baslik.DaskPoliceNo = sutun;
                                             break;
                                     }
                                 }
@@ -409,13 +409,13 @@ namespace TransferLibrary
                             if (row[1] != null)
                             {
                                 bool policeVar = false;
-                                if (row[p1.PoliceNo].ToString() != string.Empty)
+                                if (row[baslik.PoliceNo].ToString() != string.Empty)
                                 {
-                                    if (p1.SigortaliAdi > 0)
+                                    if (baslik.SigortaliAdi > 0)
                                     {
                                         try
                                         {
-                                            if (row[p1.SigortaliAdi].ToString() != string.Empty)
+                                            if (row[baslik.SigortaliAdi].ToString() != string.Empty)
                                             {
                                                 IsOkunan++;
                                             }
@@ -424,9 +424,9 @@ namespace TransferLibrary
                                         catch { }
                                     }
                                     
-                                    polNo = row[p1.PoliceNo].ToString();
-                                    zylNo = row[p1.ZeyilNo].ToString();
-                                    yenNo = row[p1.YenilemeNo].ToString();
+                                    polNo = row[baslik.PoliceNo].ToString();
+                                    zylNo = row[baslik.ZeyilNo].ToString();
+                                    yenNo = row[baslik.YenilemeNo].ToString();
                                     
                                     policeVar = kontrol.Exists(x => x.PoliceNo == polNo && x.ZeyilNo == zylNo && x.YenilemeNo == yenNo);
                                     if (!policeVar && polNo != string.Empty)
@@ -434,9 +434,9 @@ namespace TransferLibrary
                                         p.SirketAdi = "Albaraka";
                                         p.SirketKodu = "AB";
                                         p.Plaka = string.Empty;
-                                        if (p1.AcenteNo > 0)
+                                        if (baslik.AcenteNo > 0)
                                         {
-                                            p.AcenteNo = row[p1.AcenteNo].ToString();
+                                            p.AcenteNo = row[baslik.AcenteNo].ToString();
                                         }
                                         else
                                         {
@@ -446,203 +446,203 @@ namespace TransferLibrary
                                         p.ZeyilNo = zylNo;
                                         p.YenilemeNo = yenNo;
 
-                                        if (p1.TanzimTarihi > 0)
+                                        if (baslik.TanzimTarihi > 0)
                                         {
-                                            p.TanzimTarihi = DateTime.Parse(row[p1.TanzimTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                            p.TanzimTarihi = DateTime.Parse(row[baslik.TanzimTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                         }
-                                        if (p1.BaslangicTarihi > 0)
+                                        if (baslik.BaslangicTarihi > 0)
                                         {
-                                            p.BaslangicTarihi = DateTime.Parse(row[p1.BaslangicTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                            p.BaslangicTarihi = DateTime.Parse(row[baslik.BaslangicTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                         }
-                                        if (p1.BitisTarihi > 0)
+                                        if (baslik.BitisTarihi > 0)
                                         {
-                                            p.BitisTarihi = DateTime.Parse(row[p1.BitisTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                            p.BitisTarihi = DateTime.Parse(row[baslik.BitisTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                         }
-                                        if (p1.SigortaliAdi > 0)
+                                        if (baslik.SigortaliAdi > 0)
                                         {
-                                            p.SigortaliAdi = row[p1.SigortaliAdi].ToString();
+                                            p.SigortaliAdi = row[baslik.SigortaliAdi].ToString();
                                         }
-                                        if (p1.SigortaliAdres > 0)
+                                        if (baslik.SigortaliAdres > 0)
                                         {
-                                            p.SigortaliAdres = row[p1.SigortaliAdres].ToString();
+                                            p.SigortaliAdres = row[baslik.SigortaliAdres].ToString();
                                         }
-                                        if (p1.VergiNo > 0 && row[p1.VergiNo].ToString() != string.Empty)
+                                        if (baslik.VergiNo > 0 && row[baslik.VergiNo].ToString() != string.Empty)
                                         {
-                                            p.TCVergiNo = row[p1.VergiNo].ToString();
+                                            p.TCVergiNo = row[baslik.VergiNo].ToString();
                                         }
-                                        if (p1.TCKimlikNo > 0 && row[p1.TCKimlikNo].ToString() != string.Empty)
+                                        if (baslik.TCKimlikNo > 0 && row[baslik.TCKimlikNo].ToString() != string.Empty)
                                         {
-                                            p.TCVergiNo = row[p1.TCKimlikNo].ToString();
+                                            p.TCVergiNo = row[baslik.TCKimlikNo].ToString();
                                         }
-                                        if (p1.SigortaEttirenAdi > 0)
+                                        if (baslik.SigortaEttirenAdi > 0)
                                         {
-                                            p.SigortaEttirenAdi = row[p1.SigortaEttirenAdi].ToString();
+                                            p.SigortaEttirenAdi = row[baslik.SigortaEttirenAdi].ToString();
                                         }
-                                        if (p1.SigortaEttirenAdresi > 0)
+                                        if (baslik.SigortaEttirenAdresi > 0)
                                         {
-                                            p.SigortaEttirenAdresi = row[p1.SigortaEttirenAdresi].ToString();
+                                            p.SigortaEttirenAdresi = row[baslik.SigortaEttirenAdresi].ToString();
                                         }
-                                        if (p1.SigortaEttirenVergiNo > 0 && row[p1.SigortaEttirenVergiNo].ToString() != string.Empty)
+                                        if (baslik.SigortaEttirenVergiNo > 0 && row[baslik.SigortaEttirenVergiNo].ToString() != string.Empty)
                                         {
-                                            p.SigortaEttirenTCVergi = row[p1.SigortaEttirenVergiNo].ToString();
+                                            p.SigortaEttirenTCVergi = row[baslik.SigortaEttirenVergiNo].ToString();
                                         }
-                                        if (p1.SigortaEttirenTCKimlikNo > 0 && row[p1.SigortaEttirenTCKimlikNo].ToString() != string.Empty)
+                                        if (baslik.SigortaEttirenTCKimlikNo > 0 && row[baslik.SigortaEttirenTCKimlikNo].ToString() != string.Empty)
                                         {
-                                            p.SigortaEttirenTCVergi = row[p1.SigortaEttirenTCKimlikNo].ToString();
+                                            p.SigortaEttirenTCVergi = row[baslik.SigortaEttirenTCKimlikNo].ToString();
                                         }
-                                        if (p1.SigortaEttirenEPosta > 0)
+                                        if (baslik.SigortaEttirenEPosta > 0)
                                         {
-                                            p.SigortaEttirenEPosta = row[p1.SigortaEttirenEPosta].ToString();
+                                            p.SigortaEttirenEPosta = row[baslik.SigortaEttirenEPosta].ToString();
                                         }
-                                        if (p1.RizikoAdres > 0)
+                                        if (baslik.RizikoAdres > 0)
                                         {
-                                            p.RizikoAdres = row[p1.RizikoAdres].ToString();
+                                            p.RizikoAdres = row[baslik.RizikoAdres].ToString();
                                         }
-                                        if (p1.UrunKodu > 0)
+                                        if (baslik.UrunKodu > 0)
                                         {
-                                            p.UrunKodu = row[p1.UrunKodu].ToString();
+                                            p.UrunKodu = row[baslik.UrunKodu].ToString();
                                         }
-                                        if (p1.UrunAdi > 0)
+                                        if (baslik.UrunAdi > 0)
                                         {
-                                            p.UrunAdi = row[p1.UrunAdi].ToString();
+                                            p.UrunAdi = row[baslik.UrunAdi].ToString();
                                         }
-                                        if (p1.Plaka > 0)
+                                        if (baslik.Plaka > 0)
                                         {
-                                            p.Plaka = row[p1.Plaka].ToString().Replace(" ", String.Empty);
+                                            p.Plaka = row[baslik.Plaka].ToString().Replace(" ", String.Empty);
                                         }
-                                        if (p1.NetPrim > 0)
+                                        if (baslik.NetPrim > 0)
                                         {
-                                            p.NetPrim = decimal.Parse(row[p1.NetPrim].ToString().Replace('.', ','));
+                                            p.NetPrim = decimal.Parse(row[baslik.NetPrim].ToString().Replace('.', ','));
                                         }
-                                        if (p1.BrutPrim > 0)
+                                        if (baslik.BrutPrim > 0)
                                         {
-                                            p.BrutPrim = decimal.Parse(row[p1.BrutPrim].ToString().Replace('.', ','));
+                                            p.BrutPrim = decimal.Parse(row[baslik.BrutPrim].ToString().Replace('.', ','));
                                         }
-                                        if (p1.Komisyon > 0 & row[p1.Komisyon].ToString() != string.Empty)
+                                        if (baslik.Komisyon > 0 & row[baslik.Komisyon].ToString() != string.Empty)
                                         {
-                                            p.Komisyon = decimal.Parse(row[p1.Komisyon].ToString().Replace('.', ','));
+                                            p.Komisyon = decimal.Parse(row[baslik.Komisyon].ToString().Replace('.', ','));
                                         }
-                                        if (p1.GiderVergisi > 0 & row[p1.GiderVergisi].ToString() != string.Empty)
+                                        if (baslik.GiderVergisi > 0 & row[baslik.GiderVergisi].ToString() != string.Empty)
                                         {
-                                            p.GiderVergisi = decimal.Parse(row[p1.GiderVergisi].ToString().Replace('.', ','));
+                                            p.GiderVergisi = decimal.Parse(row[baslik.GiderVergisi].ToString().Replace('.', ','));
                                         }
-                                        if (p1.GuvenceHesapPayi > 0 & row[p1.GuvenceHesapPayi].ToString() != string.Empty)
+                                        if (baslik.GuvenceHesapPayi > 0 & row[baslik.GuvenceHesapPayi].ToString() != string.Empty)
                                         {
-                                            p.GuvenceHesapPayi = decimal.Parse(row[p1.GuvenceHesapPayi].ToString().Replace('.', ','));
+                                            p.GuvenceHesapPayi = decimal.Parse(row[baslik.GuvenceHesapPayi].ToString().Replace('.', ','));
                                         }
-                                        if (p1.TrafikGelistirmeFonu > 0 & row[p1.TrafikGelistirmeFonu].ToString() != string.Empty)
+                                        if (baslik.TrafikGelistirmeFonu > 0 & row[baslik.TrafikGelistirmeFonu].ToString() != string.Empty)
                                         {
-                                            p.TrafikGelistirmeFonu = decimal.Parse(row[p1.TrafikGelistirmeFonu].ToString().Replace('.', ','));
+                                            p.TrafikGelistirmeFonu = decimal.Parse(row[baslik.TrafikGelistirmeFonu].ToString().Replace('.', ','));
                                         }
-                                        if (p1.YSV > 0 & row[p1.YSV].ToString() != string.Empty)
+                                        if (baslik.YSV > 0 & row[baslik.YSV].ToString() != string.Empty)
                                         {
-                                            p.YSV = decimal.Parse(row[p1.YSV].ToString().Replace('.', ','));
+                                            p.YSV = decimal.Parse(row[baslik.YSV].ToString().Replace('.', ','));
                                         }
-                                        if (p1.DovizTipi > 0)
+                                        if (baslik.DovizTipi > 0)
                                         {
-                                            p.DovizTipi = row[p1.DovizTipi].ToString().Trim();
+                                            p.DovizTipi = row[baslik.DovizTipi].ToString().Trim();
                                         }
 
                                         string str = string.Empty;
                                         try
                                         {
-                                            str = p1.Kur > 0 ? row[p1.Kur].ToString() : string.Empty;
+                                            str = baslik.Kur > 0 ? row[baslik.Kur].ToString() : string.Empty;
                                             p.Kur = float.Parse(str.Replace('.', ','));
                                         }
                                         catch
                                         {
                                             p.Kur = 1;
                                         }
-                                        if (p1.SanalPos > 0 && row[p1.SanalPos].ToString() == "VAR")
+                                        if (baslik.SanalPos > 0 && row[baslik.SanalPos].ToString() == "VAR")
                                         {
                                             p.SanalPos = true;
                                         }
-                                        if (p1.AracMarkasi > 0)
+                                        if (baslik.AracMarkasi > 0)
                                         {
-                                            p.AracMarkasi = row[p1.AracMarkasi].ToString();
+                                            p.AracMarkasi = row[baslik.AracMarkasi].ToString();
                                         }
-                                        if (p1.MarkaKodu > 0)
+                                        if (baslik.MarkaKodu > 0)
                                         {
-                                            p.AracKodu = row[p1.MarkaKodu].ToString();
+                                            p.AracKodu = row[baslik.MarkaKodu].ToString();
                                         }
-                                        if (p1.TipKodu > 0)
+                                        if (baslik.TipKodu > 0)
                                         {
-                                            p.AracKodu = p.AracKodu + row[p1.TipKodu].ToString();
+                                            p.AracKodu = p.AracKodu + row[baslik.TipKodu].ToString();
                                         }
-                                        if (p1.AracMotorNo > 0)
+                                        if (baslik.AracMotorNo > 0)
                                         {
-                                            p.AracMotorNo = row[p1.AracMotorNo].ToString();
+                                            p.AracMotorNo = row[baslik.AracMotorNo].ToString();
                                         }
-                                        if (p1.AracSasiNo > 0)
+                                        if (baslik.AracSasiNo > 0)
                                         {
-                                            p.AracSasiNo = row[p1.AracSasiNo].ToString();
+                                            p.AracSasiNo = row[baslik.AracSasiNo].ToString();
                                         }
-                                        if (p1.AracMarkaTipi > 0)
+                                        if (baslik.AracMarkaTipi > 0)
                                         {
-                                            p.AracMarkaTipi = row[p1.AracMarkaTipi].ToString();
+                                            p.AracMarkaTipi = row[baslik.AracMarkaTipi].ToString();
                                         }
-                                        if (p1.AracModelYili > 0)
+                                        if (baslik.AracModelYili > 0)
                                         {
-                                            p.AracModelYili = row[p1.AracModelYili].ToString();
+                                            p.AracModelYili = row[baslik.AracModelYili].ToString();
                                         }
-                                        if (p1.TescilBelge > 0)
+                                        if (baslik.TescilBelge > 0)
                                         {
-                                            p.TescilBelge = row[p1.TescilBelge].ToString();
+                                            p.TescilBelge = row[baslik.TescilBelge].ToString();
                                         }
-                                        if (p1.AracKullanimTarzi > 0)
+                                        if (baslik.AracKullanimTarzi > 0)
                                         {
-                                            p.AracKullanimTarzi = row[p1.AracKullanimTarzi].ToString();
+                                            p.AracKullanimTarzi = row[baslik.AracKullanimTarzi].ToString();
                                         }
-                                        if (p1.AracYolcuSayisi > 0)
+                                        if (baslik.AracYolcuSayisi > 0)
                                         {
-                                            p.AracYolcuSayisi = row[p1.AracYolcuSayisi].ToString();
+                                            p.AracYolcuSayisi = row[baslik.AracYolcuSayisi].ToString();
                                         }
-                                        if (p1.TrafikTescilTarihi > 0)
+                                        if (baslik.TrafikTescilTarihi > 0)
                                         {
-                                            p.TrafikTescilTarihi = row[p1.TrafikTescilTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
+                                            p.TrafikTescilTarihi = row[baslik.TrafikTescilTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
                                         }
-                                        if (p1.AracTrafikCikis > 0)
+                                        if (baslik.AracTrafikCikis > 0)
                                         {
-                                            p.AracTrafikCikis = row[p1.AracTrafikCikis].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
+                                            p.AracTrafikCikis = row[baslik.AracTrafikCikis].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
                                         }
-                                        if (p1.ZeyilKodu > 0)
+                                        if (baslik.ZeyilKodu > 0)
                                         {
-                                            p.ZeyilKodu = row[p1.ZeyilKodu].ToString();
+                                            p.ZeyilKodu = row[baslik.ZeyilKodu].ToString();
                                             p.ZeyilKod = p.ZeyilKodu;
                                         }
-                                        if (p1.ZeyilAdi > 0)
+                                        if (baslik.ZeyilAdi > 0)
                                         {
-                                            p.ZeyilAdi = row[p1.ZeyilAdi].ToString();
+                                            p.ZeyilAdi = row[baslik.ZeyilAdi].ToString();
                                         }
-                                        if (p1.DaskPoliceNo > 0)
+                                        if (baslik.DaskPoliceNo > 0)
                                         {
-                                            p.DaskPoliceNo = row[p1.DaskPoliceNo].ToString();
+                                            p.DaskPoliceNo = row[baslik.DaskPoliceNo].ToString();
                                         }
-                                        if (p1.OncekiAcenteKodu > 0)
+                                        if (baslik.OncekiAcenteKodu > 0)
                                         {
-                                            p.OncekiAcenteKodu = row[p1.OncekiAcenteKodu].ToString();
+                                            p.OncekiAcenteKodu = row[baslik.OncekiAcenteKodu].ToString();
                                         }
-                                        if (p1.OncekiPoliceNo > 0)
+                                        if (baslik.OncekiPoliceNo > 0)
                                         {
-                                            p.OncekiPoliceNo = row[p1.OncekiPoliceNo].ToString();
+                                            p.OncekiPoliceNo = row[baslik.OncekiPoliceNo].ToString();
                                         }
-                                        if (p1.OncekiSirketKodu > 0)
+                                        if (baslik.OncekiSirketKodu > 0)
                                         {
-                                            p.OncekiSirketKodu = row[p1.OncekiSirketKodu].ToString();
+                                            p.OncekiSirketKodu = row[baslik.OncekiSirketKodu].ToString();
                                         }
-                                        if (p1.OncekiYenilemeNo > 0)
+                                        if (baslik.OncekiYenilemeNo > 0)
                                         {
-                                            p.OncekiYenilemeNo = row[p1.OncekiYenilemeNo].ToString();
+                                            p.OncekiYenilemeNo = row[baslik.OncekiYenilemeNo].ToString();
                                         }
-                                        if (p1.DainMurtehin > 0)
+                                        if (baslik.DainMurtehin > 0)
                                         {
-                                            p.DainiMurtehin = row[p1.DainMurtehin].ToString();
+                                            p.DainiMurtehin = row[baslik.DainMurtehin].ToString();
                                         }
                                         try
                                         {
-                                            if (p1.SigortaliDogumTarihi > 0)
+                                            if (baslik.SigortaliDogumTarihi > 0)
                                             {
-                                                p.SigortaliDogumTarihi = row[p1.SigortaliDogumTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
+                                                p.SigortaliDogumTarihi = row[baslik.SigortaliDogumTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
                                             }
                                         }
                                         catch
@@ -821,9 +821,9 @@ namespace TransferLibrary
                                         }
                                         catch { }
                                         p.isAktif = p.BrutPrim >= 0;
-                                        if (p1.isAktif > 0)
+                                        if (baslik.isAktif > 0)
                                         {
-                                            p.isAktif = string.IsNullOrEmpty(row[p1.isAktif].ToString());
+                                            p.isAktif = string.IsNullOrEmpty(row[baslik.isAktif].ToString());
                                         }
                                         try
                                         {
@@ -838,7 +838,7 @@ namespace TransferLibrary
                                                 if (kk[0] != null)
                                                 {
                                                     p.ZeyilKodu = kk[0] == null ? "00" : kk[0].ToString();
-                                                    if (p1.isAktif == 0 && kk[1] != null)
+                                                    if (baslik.isAktif == 0 && kk[1] != null)
                                                     {
                                                         p.isAktif = bool.Parse(kk[1].ToString());
                                                     }
@@ -847,9 +847,9 @@ namespace TransferLibrary
                                         }
                                         catch { }
 
-                                        if (p1.YabanciKimlikNo > 0 && p.TCVergiNo == null & p.SigortaEttirenTCVergi == null)
+                                        if (baslik.YabanciKimlikNo > 0 && p.TCVergiNo == null & p.SigortaEttirenTCVergi == null)
                                         {
-                                            p.TCVergiNo = row[p1.YabanciKimlikNo].ToString();
+                                            p.TCVergiNo = row[baslik.YabanciKimlikNo].ToString();
                                             p.SigortaEttirenTCVergi = p.TCVergiNo;
                                             p.SKimlikTipi = 2;
                                             p.SEKimlikTipi = 2;
@@ -858,17 +858,17 @@ namespace TransferLibrary
                                         p.Taksit = new List<TaksitlerSurregate>();
                                         try
                                         {
-                                            if (!string.IsNullOrEmpty(row[p1.TaksitTutari].ToString()))
+                                            if (!string.IsNullOrEmpty(row[baslik.TaksitTutari].ToString()))
                                             {
                                                 TaksitlerSurregate t2 = new TaksitlerSurregate();
                                                 t2.TaksitNo = 1;
-                                                if (row[p1.TaksitTarihi] != null)
+                                                if (row[baslik.TaksitTarihi] != null)
                                                 {
-                                                    t2.Tarih = Convert.ToDateTime(row[p1.TaksitTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                                    t2.Tarih = Convert.ToDateTime(row[baslik.TaksitTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                                 }
-                                                if (row[p1.TaksitTutari] != null)
+                                                if (row[baslik.TaksitTutari] != null)
                                                 {
-                                                    t2.Tutar = decimal.Parse(row[p1.TaksitTutari].ToString().Replace('.', ','));
+                                                    t2.Tutar = decimal.Parse(row[baslik.TaksitTutari].ToString().Replace('.', ','));
                                                 }
                                                 if (p.BrutPrim < 0 & t2.Tutar > 0)
                                                 {
@@ -883,7 +883,7 @@ namespace TransferLibrary
                                         catch { }
 
                                         p.DisAcente = isDisAcente;
-                                        lgz.Add(p);
+                                        havuzListesi.Add(p);
                                         IsTransfer++;
                                         barDurum.Durum++;
                                     }
@@ -894,24 +894,24 @@ namespace TransferLibrary
 
                                     barDurum.Durum++;
                                 }
-                                else if (!string.IsNullOrEmpty(row[p1.TaksitTutari].ToString()))
+                                else if (!string.IsNullOrEmpty(row[baslik.TaksitTutari].ToString()))
                                 {
                                     try
                                     {
-                                        p = lgz.Where(pl => pl.PoliceNo == polNo && pl.ZeyilNo == zylNo && pl.YenilemeNo == yenNo).FirstOrDefault();
+                                        p = havuzListesi.Where(pl => pl.PoliceNo == polNo && pl.ZeyilNo == zylNo && pl.YenilemeNo == yenNo).FirstOrDefault();
                                         if (p.Taksit == null)
                                         {
                                             p.Taksit = new List<TaksitlerSurregate>();
                                         }
                                         TaksitlerSurregate t2 = new TaksitlerSurregate();
                                         t2.TaksitNo = p.Taksit.Count + 1;
-                                        if (row[p1.TaksitTarihi] != null)
+                                        if (row[baslik.TaksitTarihi] != null)
                                         {
-                                            t2.Tarih = Convert.ToDateTime(row[p1.TaksitTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                            t2.Tarih = Convert.ToDateTime(row[baslik.TaksitTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                         }
-                                        if (row[p1.TaksitTutari] != null)
+                                        if (row[baslik.TaksitTutari] != null)
                                         {
-                                            t2.Tutar = decimal.Parse(row[p1.TaksitTutari].ToString().Replace('.', ','));
+                                            t2.Tutar = decimal.Parse(row[baslik.TaksitTutari].ToString().Replace('.', ','));
                                         }
                                         if (p.BrutPrim < 0 & t2.Tutar > 0)
                                         {
@@ -933,7 +933,7 @@ namespace TransferLibrary
                     }
                     
                     i++;
-                    if (er.RowCount <= i)
+                    if (excelReader.RowCount <= i)
                     {
                         break;
                     }
@@ -951,7 +951,7 @@ namespace TransferLibrary
         {
             try
             {
-                PoliceBaslik p1 = new PoliceBaslik();
+                PoliceBaslik baslik = new PoliceBaslik();
                 string notitle = "DATA";
                 int g = json.IndexOf("ColumnsInfo");
                 int k = json.LastIndexOf("{", g) + 1;
@@ -973,187 +973,187 @@ namespace TransferLibrary
                         switch (kolon)
                         {
                             case "ACENTE_NO":
-                                p1.AcenteNo = i;
+                                baslik.AcenteNo = i;
                                 break;
                             case "POLICE_NO":
-                                p1.PoliceNo = i;
+                                baslik.PoliceNo = i;
                                 break;
                             case "ZEYIL_NO":
-                                p1.ZeyilNo = i;
+                                baslik.ZeyilNo = i;
                                 break;
                             case "YENILEME_NO":
-                                p1.YenilemeNo = i;
+                                baslik.YenilemeNo = i;
                                 break;
                             case "ZEYIL_KODU":
-                                p1.ZeyilKodu = i;
+                                baslik.ZeyilKodu = i;
                                 break;
                             case "ZEYIL_ADI":
-                                p1.ZeyilAdi = i;
+                                baslik.ZeyilAdi = i;
                                 break;
                             case "IS_AKTIF":
-                                p1.isAktif = i;
+                                baslik.isAktif = i;
                                 break;
                             case "TANZIM_TARIHI":
-                                p1.TanzimTarihi = i;
+                                baslik.TanzimTarihi = i;
                                 break;
                             case "BASLANGIC_TARIHI":
-                                p1.BaslangicTarihi = i;
+                                baslik.BaslangicTarihi = i;
                                 break;
                             case "BITIS_TARIHI":
-                                p1.BitisTarihi = i;
+                                baslik.BitisTarihi = i;
                                 break;
                             case "DOVIZ_TIPI":
-                                p1.DovizTipi = i;
+                                baslik.DovizTipi = i;
                                 break;
                             case "KUR":
-                                p1.Kur = i;
+                                baslik.Kur = i;
                                 break;
                             case "GIDER_VERGISI":
-                                p1.GiderVergisi = i;
+                                baslik.GiderVergisi = i;
                                 break;
                             case "GUVENCE_HESAP_PAYI":
-                                p1.GuvenceHesapPayi = i;
+                                baslik.GuvenceHesapPayi = i;
                                 break;
                             case "TRAFIK_GELISTIRME_FONU":
-                                p1.TrafikGelistirmeFonu = i;
+                                baslik.TrafikGelistirmeFonu = i;
                                 break;
                             case "YSV":
-                                p1.YSV = i;
+                                baslik.YSV = i;
                                 break;
                             case "NET_PRIM":
-                                p1.NetPrim = i;
+                                baslik.NetPrim = i;
                                 break;
                             case "BRUT_PRIM":
-                                p1.BrutPrim = i;
+                                baslik.BrutPrim = i;
                                 break;
                             case "KOMISYON":
-                                p1.Komisyon = i;
+                                baslik.Komisyon = i;
                                 break;
                             case "PLAKA_NO":
-                                p1.Plaka = i;
+                                baslik.Plaka = i;
                                 break;
                             case "RIZIKO_ADRESI":
-                                p1.RizikoAdres = i;
+                                baslik.RizikoAdres = i;
                                 break;
                             case "YABANCI_KIMLIK_NO":
-                                p1.YabanciKimlikNo = i;
+                                baslik.YabanciKimlikNo = i;
                                 break;
                             case "TAKSIT_TARIHI":
-                                p1.TaksitTarihi = i;
+                                baslik.TaksitTarihi = i;
                                 break;
                             case "TAKSIT_TUTARI":
-                                p1.TaksitTutari = i;
+                                baslik.TaksitTutari = i;
                                 break;
                             case "URUN_ADI":
-                                p1.UrunAdi = i;
+                                baslik.UrunAdi = i;
                                 break;
                             case "URUN_KODU":
-                                p1.UrunKodu = i;
+                                baslik.UrunKodu = i;
                                 break;
                             case "SIGORTA_ETTIREN_ADRESI":
-                                p1.SigortaEttirenAdresi = i;
+                                baslik.SigortaEttirenAdresi = i;
                                 break;
                             case "DOGUM_TARIHI":
-                                p1.DogumTarihi = i;
+                                baslik.DogumTarihi = i;
                                 break;
                             case "SIGORTA_ETTIREN_EPOSTA":
-                                p1.SigortaEttirenEPosta = i;
+                                baslik.SigortaEttirenEPosta = i;
                                 break;
                             case "SIGORTA_ETTIREN_TCKIMLIKNO":
-                                p1.SigortaEttirenTCKimlikNo = i;
+                                baslik.SigortaEttirenTCKimlikNo = i;
                                 break;
                             case "SIGORTA_ETTIREN_VERGINO":
-                                p1.SigortaEttirenVergiNo = i;
+                                baslik.SigortaEttirenVergiNo = i;
                                 break;
                             case "SIGORTA_ETTIREN_IL":
-                                p1.SigortaEttirenIlAdi = i;
+                                baslik.SigortaEttirenIlAdi = i;
                                 break;
                             case "SIGORTA_ETTIREN_ILCE":
-                                p1.SigortaEttirenIlceAdi = i;
+                                baslik.SigortaEttirenIlceAdi = i;
                                 break;
                             case "SIGORTA_ETTIREN":
-                                p1.SigortaEttirenAdi = i;
+                                baslik.SigortaEttirenAdi = i;
                                 break;
                             case "SIGORTALI_ADRESI":
-                                p1.SigortaliAdres = i;
+                                baslik.SigortaliAdres = i;
                                 break;
                             case "SIGORTALI_DOGUM_TARIHI":
-                                p1.SigortaliDogumTarihi = i;
+                                baslik.SigortaliDogumTarihi = i;
                                 break;
                             case "SIGORTALI_EPOSTA":
-                                p1.SigortaliEPosta = i;
+                                baslik.SigortaliEPosta = i;
                                 break;
                             case "SIGORTALI_IL":
-                                p1.SigortaliIlAdi = i;
+                                baslik.SigortaliIlAdi = i;
                                 break;
                             case "SIGORTALI_ILCE":
-                                p1.SigortaliIlceAdi = i;
+                                baslik.SigortaliIlceAdi = i;
                                 break;
                             case "SIGORTALI_TCKIMLIKNO":
-                                p1.TCKimlikNo = i;
+                                baslik.TCKimlikNo = i;
                                 break;
                             case "SIGORTALI_VERGINO":
-                                p1.VergiNo = i;
+                                baslik.VergiNo = i;
                                 break;
                             case "SIGORTALI_ADI":
-                                p1.SigortaliAdi = i;
+                                baslik.SigortaliAdi = i;
                                 break;
                             case "DAIN_MURTEHIN":
-                                p1.DainMurtehin = i;
+                                baslik.DainMurtehin = i;
                                 break;
                             case "SANAL_POS":
-                                p1.SanalPos = i;
+                                baslik.SanalPos = i;
                                 break;
                             case "ONCEKI_SIRKETKODU":
-                                p1.OncekiSirketKodu = i;
+                                baslik.OncekiSirketKodu = i;
                                 break;
                             case "ONCEKI_ACENTEKODU":
-                                p1.OncekiAcenteKodu = i;
+                                baslik.OncekiAcenteKodu = i;
                                 break;
                             case "ONCEKI_POLICENO":
-                                p1.OncekiPoliceNo = i;
+                                baslik.OncekiPoliceNo = i;
                                 break;
                             case "ONCEKI_YENILENO":
-                                p1.OncekiYenilemeNo = i;
+                                baslik.OncekiYenilemeNo = i;
                                 break;
                             case "ARACMODELYILI":
-                                p1.AracModelYili = i;
+                                baslik.AracModelYili = i;
                                 break;
                             case "ARACMARKASI":
-                                p1.AracMarkasi = i;
+                                baslik.AracMarkasi = i;
                                 break;
                             case "MARKAKODU":
-                                p1.MarkaKodu = i;
+                                baslik.MarkaKodu = i;
                                 break;
                             case "TIPKODU":
-                                p1.TipKodu = i;
+                                baslik.TipKodu = i;
                                 break;
                             case "TESCILBELGE":
-                                p1.TescilBelge = i;
+                                baslik.TescilBelge = i;
                                 break;
                             case "ARACKULLANIMTARZI":
-                                p1.AracKullanimTarzi = i;
+                                baslik.AracKullanimTarzi = i;
                                 break;
                             case "ARAC_MARKA_TIPI":
-                                p1.AracMarkaTipi = i;
+                                baslik.AracMarkaTipi = i;
                                 break;
                             case "ARACMOTORNO":
-                                p1.AracMotorNo = i;
+                                baslik.AracMotorNo = i;
                                 break;
                             case "ARACSASINO":
-                                p1.AracSasiNo = i;
+                                baslik.AracSasiNo = i;
                                 break;
                             case "TRAFIKTESCILTARIHI":
-                                p1.TrafikTescilTarihi = i;
+                                baslik.TrafikTescilTarihi = i;
                                 break;
                             case "ARACTRAFIKCIKIS":
-                                p1.AracTrafikCikis = i;
+                                baslik.AracTrafikCikis = i;
                                 break;
                             case "ARACYOLCUSAYISI":
-                                p1.AracYolcuSayisi = i;
+                                baslik.AracYolcuSayisi = i;
                                 break;
                             case "DASK_POLICE_NO":
-                                p1.DaskPoliceNo = i;
+                                baslik.DaskPoliceNo = i;
                                 break;
                         }
                         i++;
@@ -1171,13 +1171,13 @@ namespace TransferLibrary
                         {
                             PoliceSurrogate p = new PoliceSurrogate();
                             bool policeVar = false;
-                            if (lheader(item, "ColumnsInfo"))
+                            if (AlanVar(item, "ColumnsInfo"))
                             {
                                 if ((string)item["ColumnsInfo"] != "POLICE_NO")
                                 {
-                                    polNo = item[notitle + p1.PoliceNo].ToString();
-                                    zylNo = item[notitle + p1.ZeyilNo].ToString();
-                                    yenNo = item[notitle + p1.YenilemeNo].ToString();
+                                    polNo = item[notitle + baslik.PoliceNo].ToString();
+                                    zylNo = item[notitle + baslik.ZeyilNo].ToString();
+                                    yenNo = item[notitle + baslik.YenilemeNo].ToString();
 
                                     policeVar = kontrol.Exists(x => x.PoliceNo == polNo && x.ZeyilNo == zylNo && x.YenilemeNo == yenNo);
                                     if (!policeVar)
@@ -1189,185 +1189,185 @@ namespace TransferLibrary
                                         p.ZeyilNo = zylNo;
                                         p.YenilemeNo = yenNo;
 
-                                        if (p1.AcenteNo > 0)
+                                        if (baslik.AcenteNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AcenteNo))
+                                            if (AlanVar(item, notitle + baslik.AcenteNo))
                                             {
-                                                p.AcenteNo = item[notitle + p1.AcenteNo].ToString();
+                                                p.AcenteNo = item[notitle + baslik.AcenteNo].ToString();
                                             }
                                         }
-                                        if (p1.TanzimTarihi > 0)
+                                        if (baslik.TanzimTarihi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.TanzimTarihi))
+                                            if (AlanVar(item, notitle + baslik.TanzimTarihi))
                                             {
-                                                p.TanzimTarihi = DateTime.Parse(item[notitle + p1.TanzimTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                                p.TanzimTarihi = DateTime.Parse(item[notitle + baslik.TanzimTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                             }
                                         }
-                                        if (p1.BaslangicTarihi > 0)
+                                        if (baslik.BaslangicTarihi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.BaslangicTarihi))
+                                            if (AlanVar(item, notitle + baslik.BaslangicTarihi))
                                             {
-                                                p.BaslangicTarihi = DateTime.Parse(item[notitle + p1.BaslangicTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                                p.BaslangicTarihi = DateTime.Parse(item[notitle + baslik.BaslangicTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                             }
                                         }
-                                        if (p1.BitisTarihi > 0)
+                                        if (baslik.BitisTarihi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.BitisTarihi))
+                                            if (AlanVar(item, notitle + baslik.BitisTarihi))
                                             {
-                                                p.BitisTarihi = DateTime.Parse(item[notitle + p1.BitisTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                                p.BitisTarihi = DateTime.Parse(item[notitle + baslik.BitisTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                             }
                                         }
-                                        if (p1.SigortaliAdi > 0)
+                                        if (baslik.SigortaliAdi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.SigortaliAdi))
+                                            if (AlanVar(item, notitle + baslik.SigortaliAdi))
                                             {
-                                                p.SigortaliAdi = item[notitle + p1.SigortaliAdi].ToString();
+                                                p.SigortaliAdi = item[notitle + baslik.SigortaliAdi].ToString();
                                             }
                                         }
-                                        if (p1.SigortaliAdres > 0)
+                                        if (baslik.SigortaliAdres > 0)
                                         {
-                                            if (lheader(item, notitle + p1.SigortaliAdres))
+                                            if (AlanVar(item, notitle + baslik.SigortaliAdres))
                                             {
-                                                p.SigortaliAdres = item[notitle + p1.SigortaliAdres].ToString();
+                                                p.SigortaliAdres = item[notitle + baslik.SigortaliAdres].ToString();
                                             }
                                         }
-                                        if (p1.VergiNo > 0)
+                                        if (baslik.VergiNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.VergiNo))
+                                            if (AlanVar(item, notitle + baslik.VergiNo))
                                             {
-                                                p.TCVergiNo = item[notitle + p1.VergiNo].ToString();
+                                                p.TCVergiNo = item[notitle + baslik.VergiNo].ToString();
                                             }
                                         }
-                                        if (p1.TCKimlikNo > 0)
+                                        if (baslik.TCKimlikNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.TCKimlikNo))
+                                            if (AlanVar(item, notitle + baslik.TCKimlikNo))
                                             {
-                                                p.TCVergiNo = item[notitle + p1.TCKimlikNo].ToString();
+                                                p.TCVergiNo = item[notitle + baslik.TCKimlikNo].ToString();
                                             }
                                         }
-                                        if (p1.SigortaEttirenAdi > 0)
+                                        if (baslik.SigortaEttirenAdi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.SigortaEttirenAdi))
+                                            if (AlanVar(item, notitle + baslik.SigortaEttirenAdi))
                                             {
-                                                p.SigortaEttirenAdi = item[notitle + p1.SigortaEttirenAdi].ToString();
+                                                p.SigortaEttirenAdi = item[notitle + baslik.SigortaEttirenAdi].ToString();
                                             }
                                         }
-                                        if (p1.SigortaEttirenAdresi > 0)
+                                        if (baslik.SigortaEttirenAdresi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.SigortaEttirenAdresi))
+                                            if (AlanVar(item, notitle + baslik.SigortaEttirenAdresi))
                                             {
-                                                p.SigortaEttirenAdresi = item[notitle + p1.SigortaEttirenAdresi].ToString();
+                                                p.SigortaEttirenAdresi = item[notitle + baslik.SigortaEttirenAdresi].ToString();
                                             }
                                         }
-                                        if (p1.SigortaEttirenVergiNo > 0)
+                                        if (baslik.SigortaEttirenVergiNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.SigortaEttirenVergiNo))
+                                            if (AlanVar(item, notitle + baslik.SigortaEttirenVergiNo))
                                             {
-                                                p.SigortaEttirenTCVergi = item[notitle + p1.SigortaEttirenVergiNo].ToString();
+                                                p.SigortaEttirenTCVergi = item[notitle + baslik.SigortaEttirenVergiNo].ToString();
                                             }
                                         }
-                                        if (p1.SigortaEttirenTCKimlikNo > 0)
+                                        if (baslik.SigortaEttirenTCKimlikNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.SigortaEttirenTCKimlikNo))
+                                            if (AlanVar(item, notitle + baslik.SigortaEttirenTCKimlikNo))
                                             {
-                                                p.SigortaEttirenTCVergi = item[notitle + p1.SigortaEttirenTCKimlikNo].ToString();
+                                                p.SigortaEttirenTCVergi = item[notitle + baslik.SigortaEttirenTCKimlikNo].ToString();
                                             }
                                         }
-                                        if (p1.SigortaEttirenEPosta > 0)
+                                        if (baslik.SigortaEttirenEPosta > 0)
                                         {
-                                            if (lheader(item, notitle + p1.SigortaEttirenEPosta))
+                                            if (AlanVar(item, notitle + baslik.SigortaEttirenEPosta))
                                             {
-                                                p.SigortaEttirenEPosta = item[notitle + p1.SigortaEttirenEPosta].ToString();
+                                                p.SigortaEttirenEPosta = item[notitle + baslik.SigortaEttirenEPosta].ToString();
                                             }
                                         }
-                                        if (p1.RizikoAdres > 0)
+                                        if (baslik.RizikoAdres > 0)
                                         {
-                                            if (lheader(item, notitle + p1.RizikoAdres))
+                                            if (AlanVar(item, notitle + baslik.RizikoAdres))
                                             {
-                                                p.RizikoAdres = item[notitle + p1.RizikoAdres].ToString();
+                                                p.RizikoAdres = item[notitle + baslik.RizikoAdres].ToString();
                                             }
                                         }
-                                        if (p1.UrunKodu > 0)
+                                        if (baslik.UrunKodu > 0)
                                         {
-                                            if (lheader(item, notitle + p1.UrunKodu))
+                                            if (AlanVar(item, notitle + baslik.UrunKodu))
                                             {
-                                                p.UrunKodu = item[notitle + p1.UrunKodu].ToString();
+                                                p.UrunKodu = item[notitle + baslik.UrunKodu].ToString();
                                             }
                                         }
-                                        if (p1.UrunAdi > 0)
+                                        if (baslik.UrunAdi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.UrunAdi))
+                                            if (AlanVar(item, notitle + baslik.UrunAdi))
                                             {
-                                                p.UrunAdi = item[notitle + p1.UrunAdi].ToString();
+                                                p.UrunAdi = item[notitle + baslik.UrunAdi].ToString();
                                             }
                                         }
-                                        if (p1.Plaka > 0)
+                                        if (baslik.Plaka > 0)
                                         {
-                                            if (lheader(item, notitle + p1.Plaka))
+                                            if (AlanVar(item, notitle + baslik.Plaka))
                                             {
-                                                p.Plaka = item[notitle + p1.Plaka].ToString().Replace(" ", String.Empty);
+                                                p.Plaka = item[notitle + baslik.Plaka].ToString().Replace(" ", String.Empty);
                                             }
                                         }
-                                        if (p1.NetPrim > 0)
+                                        if (baslik.NetPrim > 0)
                                         {
-                                            if (lheader(item, notitle + p1.NetPrim))
+                                            if (AlanVar(item, notitle + baslik.NetPrim))
                                             {
-                                                p.NetPrim = decimal.Parse(item[notitle + p1.NetPrim].ToString().Replace('.', ','));
+                                                p.NetPrim = decimal.Parse(item[notitle + baslik.NetPrim].ToString().Replace('.', ','));
                                             }
                                         }
-                                        if (p1.BrutPrim > 0)
+                                        if (baslik.BrutPrim > 0)
                                         {
-                                            if (lheader(item, notitle + p1.BrutPrim))
+                                            if (AlanVar(item, notitle + baslik.BrutPrim))
                                             {
-                                                p.BrutPrim = decimal.Parse(item[notitle + p1.BrutPrim].ToString().Replace('.', ','));
+                                                p.BrutPrim = decimal.Parse(item[notitle + baslik.BrutPrim].ToString().Replace('.', ','));
                                             }
                                         }
-                                        if (p1.Komisyon > 0)
+                                        if (baslik.Komisyon > 0)
                                         {
-                                            if (lheader(item, notitle + p1.Komisyon))
+                                            if (AlanVar(item, notitle + baslik.Komisyon))
                                             {
-                                                p.Komisyon = decimal.Parse(item[notitle + p1.Komisyon].ToString().Replace('.', ','));
+                                                p.Komisyon = decimal.Parse(item[notitle + baslik.Komisyon].ToString().Replace('.', ','));
                                             }
                                         }
-                                        if (p1.GiderVergisi > 0)
+                                        if (baslik.GiderVergisi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.GiderVergisi))
+                                            if (AlanVar(item, notitle + baslik.GiderVergisi))
                                             {
-                                                p.GiderVergisi = decimal.Parse(item[notitle + p1.GiderVergisi].ToString().Replace('.', ','));
+                                                p.GiderVergisi = decimal.Parse(item[notitle + baslik.GiderVergisi].ToString().Replace('.', ','));
                                             }
                                         }
-                                        if (p1.GuvenceHesapPayi > 0)
+                                        if (baslik.GuvenceHesapPayi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.GuvenceHesapPayi))
+                                            if (AlanVar(item, notitle + baslik.GuvenceHesapPayi))
                                             {
-                                                p.GuvenceHesapPayi = decimal.Parse(item[notitle + p1.GuvenceHesapPayi].ToString().Replace('.', ','));
+                                                p.GuvenceHesapPayi = decimal.Parse(item[notitle + baslik.GuvenceHesapPayi].ToString().Replace('.', ','));
                                             }
                                         }
-                                        if (p1.TrafikGelistirmeFonu > 0)
+                                        if (baslik.TrafikGelistirmeFonu > 0)
                                         {
-                                            if (lheader(item, notitle + p1.TrafikGelistirmeFonu))
+                                            if (AlanVar(item, notitle + baslik.TrafikGelistirmeFonu))
                                             {
-                                                p.TrafikGelistirmeFonu = decimal.Parse(item[notitle + p1.TrafikGelistirmeFonu].ToString().Replace('.', ','));
+                                                p.TrafikGelistirmeFonu = decimal.Parse(item[notitle + baslik.TrafikGelistirmeFonu].ToString().Replace('.', ','));
                                             }
                                         }
-                                        if (p1.YSV > 0)
+                                        if (baslik.YSV > 0)
                                         {
-                                            if (lheader(item, notitle + p1.YSV))
+                                            if (AlanVar(item, notitle + baslik.YSV))
                                             {
-                                                p.YSV = decimal.Parse(item[notitle + p1.YSV].ToString().Replace('.', ','));
+                                                p.YSV = decimal.Parse(item[notitle + baslik.YSV].ToString().Replace('.', ','));
                                             }
                                         }
-                                        if (p1.DovizTipi > 0)
+                                        if (baslik.DovizTipi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.DovizTipi))
+                                            if (AlanVar(item, notitle + baslik.DovizTipi))
                                             {
-                                                p.DovizTipi = item[notitle + p1.DovizTipi].ToString().Trim();
+                                                p.DovizTipi = item[notitle + baslik.DovizTipi].ToString().Trim();
                                             }
                                         }
                                         string str = string.Empty;
                                         try
                                         {
-                                            str = p1.Kur > 0 ? item[notitle + p1.Kur].ToString() : string.Empty;
+                                            str = baslik.Kur > 0 ? item[notitle + baslik.Kur].ToString() : string.Empty;
 
                                             p.Kur = float.Parse(str.Replace('.', ','));
                                         }
@@ -1375,160 +1375,160 @@ namespace TransferLibrary
                                         {
                                             p.Kur = 1;
                                         }
-                                        if ((p1.SanalPos > 0 && lheader(item, notitle + p1.SanalPos) && item[notitle + p1.SanalPos].ToString() == "VAR") || SanalPos)
+                                        if ((baslik.SanalPos > 0 && AlanVar(item, notitle + baslik.SanalPos) && item[notitle + baslik.SanalPos].ToString() == "VAR") || SanalPos)
                                         {
                                             p.SanalPos = true;
                                         }
-                                        if (p1.AracMarkasi > 0)
+                                        if (baslik.AracMarkasi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AracMarkasi))
+                                            if (AlanVar(item, notitle + baslik.AracMarkasi))
                                             {
-                                                p.AracMarkasi = item[notitle + p1.AracMarkasi].ToString();
+                                                p.AracMarkasi = item[notitle + baslik.AracMarkasi].ToString();
                                             }
                                         }
-                                        if (p1.MarkaKodu > 0)
+                                        if (baslik.MarkaKodu > 0)
                                         {
-                                            if (lheader(item, notitle + p1.MarkaKodu))
+                                            if (AlanVar(item, notitle + baslik.MarkaKodu))
                                             {
-                                                p.AracKodu = item[notitle + p1.MarkaKodu].ToString();
+                                                p.AracKodu = item[notitle + baslik.MarkaKodu].ToString();
                                             }
                                         }
-                                        if (p1.TipKodu > 0)
+                                        if (baslik.TipKodu > 0)
                                         {
-                                            if (lheader(item, notitle + p1.TipKodu))
+                                            if (AlanVar(item, notitle + baslik.TipKodu))
                                             {
-                                                p.AracKodu = p.AracKodu + item[notitle + p1.TipKodu].ToString();
+                                                p.AracKodu = p.AracKodu + item[notitle + baslik.TipKodu].ToString();
                                             }
                                         }
-                                        if (p1.AracMotorNo > 0)
+                                        if (baslik.AracMotorNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AracMotorNo))
+                                            if (AlanVar(item, notitle + baslik.AracMotorNo))
                                             {
-                                                p.AracMotorNo = item[notitle + p1.AracMotorNo].ToString();
+                                                p.AracMotorNo = item[notitle + baslik.AracMotorNo].ToString();
                                             }
                                         }
-                                        if (p1.AracSasiNo > 0)
+                                        if (baslik.AracSasiNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AracSasiNo))
+                                            if (AlanVar(item, notitle + baslik.AracSasiNo))
                                             {
-                                                p.AracSasiNo = item[notitle + p1.AracSasiNo].ToString();
+                                                p.AracSasiNo = item[notitle + baslik.AracSasiNo].ToString();
                                             }
                                         }
-                                        if (p1.AracMarkaTipi > 0)
+                                        if (baslik.AracMarkaTipi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AracMarkaTipi))
+                                            if (AlanVar(item, notitle + baslik.AracMarkaTipi))
                                             {
-                                                p.AracMarkaTipi = item[notitle + p1.AracMarkaTipi].ToString();
+                                                p.AracMarkaTipi = item[notitle + baslik.AracMarkaTipi].ToString();
                                             }
                                         }
-                                        if (p1.AracModelYili > 0)
+                                        if (baslik.AracModelYili > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AracModelYili))
+                                            if (AlanVar(item, notitle + baslik.AracModelYili))
                                             {
-                                                p.AracModelYili = item[notitle + p1.AracModelYili].ToString();
+                                                p.AracModelYili = item[notitle + baslik.AracModelYili].ToString();
                                             }
                                         }
-                                        if (p1.TescilBelge > 0)
+                                        if (baslik.TescilBelge > 0)
                                         {
-                                            if (lheader(item, notitle + p1.TescilBelge))
+                                            if (AlanVar(item, notitle + baslik.TescilBelge))
                                             {
-                                                p.TescilBelge = item[notitle + p1.TescilBelge].ToString();
+                                                p.TescilBelge = item[notitle + baslik.TescilBelge].ToString();
                                             }
                                         }
-                                        if (p1.AracKullanimTarzi > 0)
+                                        if (baslik.AracKullanimTarzi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AracKullanimTarzi))
+                                            if (AlanVar(item, notitle + baslik.AracKullanimTarzi))
                                             {
-                                                p.AracKullanimTarzi = item[notitle + p1.AracKullanimTarzi].ToString();
+                                                p.AracKullanimTarzi = item[notitle + baslik.AracKullanimTarzi].ToString();
                                             }
                                         }
-                                        if (p1.AracYolcuSayisi > 0)
+                                        if (baslik.AracYolcuSayisi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AracYolcuSayisi))
+                                            if (AlanVar(item, notitle + baslik.AracYolcuSayisi))
                                             {
-                                                p.AracYolcuSayisi = item[notitle + p1.AracYolcuSayisi].ToString();
+                                                p.AracYolcuSayisi = item[notitle + baslik.AracYolcuSayisi].ToString();
                                             }
                                         }
-                                        if (p1.TrafikTescilTarihi > 0)
+                                        if (baslik.TrafikTescilTarihi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.TrafikTescilTarihi))
+                                            if (AlanVar(item, notitle + baslik.TrafikTescilTarihi))
                                             {
-                                                p.TrafikTescilTarihi = item[notitle + p1.TrafikTescilTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
+                                                p.TrafikTescilTarihi = item[notitle + baslik.TrafikTescilTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
                                             }
                                         }
-                                        if (p1.AracTrafikCikis > 0)
+                                        if (baslik.AracTrafikCikis > 0)
                                         {
-                                            if (lheader(item, notitle + p1.AracTrafikCikis))
+                                            if (AlanVar(item, notitle + baslik.AracTrafikCikis))
                                             {
-                                                p.AracTrafikCikis = item[notitle + p1.AracTrafikCikis].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
-                                            }
-                                        }
-
-                                        if (p1.ZeyilKodu > 0)
-                                        {
-                                            if (lheader(item, notitle + p1.ZeyilKodu))
-                                            {
-                                                p.ZeyilKodu = item[notitle + p1.ZeyilKodu].ToString();
+                                                p.AracTrafikCikis = item[notitle + baslik.AracTrafikCikis].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
                                             }
                                         }
 
-                                        if (p1.ZeyilAdi > 0)
+                                        if (baslik.ZeyilKodu > 0)
                                         {
-                                            if (lheader(item, notitle + p1.ZeyilAdi))
+                                            if (AlanVar(item, notitle + baslik.ZeyilKodu))
                                             {
-                                                p.ZeyilAdi = item[notitle + p1.ZeyilAdi].ToString();
+                                                p.ZeyilKodu = item[notitle + baslik.ZeyilKodu].ToString();
                                             }
                                         }
 
-                                        if (p1.DaskPoliceNo > 0)
+                                        if (baslik.ZeyilAdi > 0)
                                         {
-                                            if (lheader(item, notitle + p1.DaskPoliceNo))
+                                            if (AlanVar(item, notitle + baslik.ZeyilAdi))
                                             {
-                                                p.DaskPoliceNo = item[notitle + p1.DaskPoliceNo].ToString();
+                                                p.ZeyilAdi = item[notitle + baslik.ZeyilAdi].ToString();
                                             }
                                         }
-                                        if (p1.OncekiAcenteKodu > 0)
+
+                                        if (baslik.DaskPoliceNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.OncekiAcenteKodu))
+                                            if (AlanVar(item, notitle + baslik.DaskPoliceNo))
                                             {
-                                                p.OncekiAcenteKodu = item[notitle + p1.OncekiAcenteKodu].ToString();
+                                                p.DaskPoliceNo = item[notitle + baslik.DaskPoliceNo].ToString();
                                             }
                                         }
-                                        if (p1.OncekiPoliceNo > 0)
+                                        if (baslik.OncekiAcenteKodu > 0)
                                         {
-                                            if (lheader(item, notitle + p1.OncekiPoliceNo))
+                                            if (AlanVar(item, notitle + baslik.OncekiAcenteKodu))
                                             {
-                                                p.OncekiPoliceNo = item[notitle + p1.OncekiPoliceNo].ToString();
+                                                p.OncekiAcenteKodu = item[notitle + baslik.OncekiAcenteKodu].ToString();
                                             }
                                         }
-                                        if (p1.OncekiSirketKodu > 0)
+                                        if (baslik.OncekiPoliceNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.OncekiSirketKodu))
+                                            if (AlanVar(item, notitle + baslik.OncekiPoliceNo))
                                             {
-                                                p.OncekiSirketKodu = item[notitle + p1.OncekiSirketKodu].ToString();
+                                                p.OncekiPoliceNo = item[notitle + baslik.OncekiPoliceNo].ToString();
                                             }
                                         }
-                                        if (p1.OncekiYenilemeNo > 0)
+                                        if (baslik.OncekiSirketKodu > 0)
                                         {
-                                            if (lheader(item, notitle + p1.OncekiYenilemeNo))
+                                            if (AlanVar(item, notitle + baslik.OncekiSirketKodu))
                                             {
-                                                p.OncekiYenilemeNo = item[notitle + p1.OncekiYenilemeNo].ToString();
+                                                p.OncekiSirketKodu = item[notitle + baslik.OncekiSirketKodu].ToString();
                                             }
                                         }
-                                        if (p1.DainMurtehin > 0)
+                                        if (baslik.OncekiYenilemeNo > 0)
                                         {
-                                            if (lheader(item, notitle + p1.DainMurtehin))
+                                            if (AlanVar(item, notitle + baslik.OncekiYenilemeNo))
                                             {
-                                                p.DainiMurtehin = item[notitle + p1.DainMurtehin].ToString();
+                                                p.OncekiYenilemeNo = item[notitle + baslik.OncekiYenilemeNo].ToString();
+                                            }
+                                        }
+                                        if (baslik.DainMurtehin > 0)
+                                        {
+                                            if (AlanVar(item, notitle + baslik.DainMurtehin))
+                                            {
+                                                p.DainiMurtehin = item[notitle + baslik.DainMurtehin].ToString();
                                             }
                                         }
                                         try
                                         {
-                                            if (p1.SigortaliDogumTarihi > 0)
+                                            if (baslik.SigortaliDogumTarihi > 0)
                                             {
-                                                if (lheader(item, notitle + p1.SigortaliDogumTarihi))
+                                                if (AlanVar(item, notitle + baslik.SigortaliDogumTarihi))
                                                 {
-                                                    p.SigortaliDogumTarihi = item[notitle + p1.SigortaliDogumTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
+                                                    p.SigortaliDogumTarihi = item[notitle + baslik.SigortaliDogumTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.');
                                                 }
                                             }
                                         }
@@ -1722,7 +1722,7 @@ namespace TransferLibrary
                                                 if (kk[0] != null)
                                                 {
                                                     p.ZeyilKodu = kk[0] == null ? "00" : kk[0].ToString();
-                                                    if (p1.isAktif == 0 && kk[1] != null)
+                                                    if (baslik.isAktif == 0 && kk[1] != null)
                                                     {
                                                         p.isAktif = bool.Parse(kk[1].ToString());
                                                     }
@@ -1731,9 +1731,9 @@ namespace TransferLibrary
                                         }
                                         catch { }
 
-                                        if (p1.YabanciKimlikNo > 0 && p.TCVergiNo == null & p.SigortaEttirenTCVergi == null)
+                                        if (baslik.YabanciKimlikNo > 0 && p.TCVergiNo == null & p.SigortaEttirenTCVergi == null)
                                         {
-                                            p.TCVergiNo = item[notitle + p1.YabanciKimlikNo].ToString();
+                                            p.TCVergiNo = item[notitle + baslik.YabanciKimlikNo].ToString();
                                             p.SigortaEttirenTCVergi = p.TCVergiNo;
                                             p.SKimlikTipi = 2;
                                             p.SEKimlikTipi = 2;
@@ -1742,18 +1742,18 @@ namespace TransferLibrary
                                         p.Taksit = new List<TaksitlerSurregate>();
                                         try
                                         {
-                                            if (lheader(item, notitle + p1.TaksitTutari))
+                                            if (AlanVar(item, notitle + baslik.TaksitTutari))
                                             {
                                                 TaksitlerSurregate t2 = new TaksitlerSurregate();
                                                 t2.TaksitNo = 1;
-                                                if (lheader(item, notitle + p1.TaksitTarihi))
+                                                if (AlanVar(item, notitle + baslik.TaksitTarihi))
                                                 {
-                                                    t2.Tarih = Convert.ToDateTime(item[notitle + p1.TaksitTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                                    t2.Tarih = Convert.ToDateTime(item[notitle + baslik.TaksitTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                                 }
 
-                                                if (lheader(item, notitle + p1.TaksitTutari))
+                                                if (AlanVar(item, notitle + baslik.TaksitTutari))
                                                 {
-                                                    t2.Tutar = decimal.Parse(item[notitle + p1.TaksitTutari].ToString().Replace('.', ','));
+                                                    t2.Tutar = decimal.Parse(item[notitle + baslik.TaksitTutari].ToString().Replace('.', ','));
                                                 }
 
                                                 if (p.BrutPrim < 0 & t2.Tutar > 0)
@@ -1770,7 +1770,7 @@ namespace TransferLibrary
                                         catch { }
 
                                         p.DisAcente = isDisAcente;
-                                        lgz.Add(p);
+                                        havuzListesi.Add(p);
                                         IsTransfer++;
                                         barDurum.Durum++;
                                     }
@@ -1785,27 +1785,27 @@ namespace TransferLibrary
                                 }
                                 else if (polNo != string.Empty && !policeVar)
                                 {
-                                    if (lheader(item, notitle + p1.TaksitTarihi))
+                                    if (AlanVar(item, notitle + baslik.TaksitTarihi))
                                     {
-                                        if (lheader(item, notitle + p1.TaksitTutari))
+                                        if (AlanVar(item, notitle + baslik.TaksitTutari))
                                         {
                                             try
                                             {
-                                                p = lgz.Where(pl => pl.PoliceNo == polNo && pl.ZeyilNo == zylNo && pl.YenilemeNo == yenNo).FirstOrDefault();
+                                                p = havuzListesi.Where(pl => pl.PoliceNo == polNo && pl.ZeyilNo == zylNo && pl.YenilemeNo == yenNo).FirstOrDefault();
                                                 if (p.Taksit == null)
                                                 {
                                                     p.Taksit = new List<TaksitlerSurregate>();
                                                 }
                                                 TaksitlerSurregate t2 = new TaksitlerSurregate();
                                                 t2.TaksitNo = p.Taksit.Count + 1;
-                                                if (item[notitle + p1.TaksitTarihi] != null)
+                                                if (item[notitle + baslik.TaksitTarihi] != null)
                                                 {
-                                                    t2.Tarih = Convert.ToDateTime(item[notitle + p1.TaksitTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
+                                                    t2.Tarih = Convert.ToDateTime(item[notitle + baslik.TaksitTarihi].ToString().Replace("00:00:00", String.Empty).Replace('/', '.'));
                                                 }
 
-                                                if (item[notitle + p1.TaksitTutari] != null)
+                                                if (item[notitle + baslik.TaksitTutari] != null)
                                                 {
-                                                    t2.Tutar = decimal.Parse(item[notitle + p1.TaksitTutari].ToString().Replace('.', ','));
+                                                    t2.Tutar = decimal.Parse(item[notitle + baslik.TaksitTutari].ToString().Replace('.', ','));
                                                 }
 
                                                 if (p.BrutPrim < 0 & t2.Tutar > 0)
@@ -1840,11 +1840,11 @@ namespace TransferLibrary
             {
                 log = Durum.Log(5);
                 barDurum.Durum++;
-                taksit(ex.Message, "Transfer.Exception");
+                LogYaz(ex.Message, "Transfer.Exception");
             }
         }
 
-        bool lheader(JToken item, string key)
+        bool AlanVar(JToken item, string key)
         {
             if (item != null && key != null && item[key] != null)
             {
@@ -1856,10 +1856,9 @@ namespace TransferLibrary
             }
         }
 
-        public string TarihFormatDuzenle(string str, char op = '-')
+        public string TarihFormatDuzenle(string str, char ayrac = '-')
         {
-            string[] strs = new string[3];
-            strs = str.Substring(0, 10).Split(op);
+            string[] strs = str.Substring(0, 10).Split(ayrac);
             if (strs[2].Length == 1)
             {
                 strs[2] = "0" + strs[2];

@@ -10,11 +10,11 @@ namespace TransferLibrary
         #region kukigun class
         public partial class kuki
         {
-            private string pdu;
+            private string _deger;
             public string deger
             {
-                get { return pdu; }
-                set { pdu = value; }
+                get { return _deger; }
+                set { _deger = value; }
             }
         }
         #endregion

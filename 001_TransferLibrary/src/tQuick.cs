@@ -9,7 +9,7 @@ namespace TransferLibrary
 {
     public partial class tQuick
     {
-        private bool ppt(JToken token, string propertyName)
+        private bool AlanVar(JToken token, string propertyName)
         {
             if (token != null && propertyName != null && token[propertyName] != null) { return true; };
             return false;
