@@ -8,7 +8,7 @@ namespace TransferLibrary
 {
     public partial class tAlviza
     {
-        string excelDonustur2()
+        string excelDonustur()
         {
             var html = string.Empty;
             HttpWebRequest webReq;

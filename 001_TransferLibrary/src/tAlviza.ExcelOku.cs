@@ -270,11 +270,11 @@ namespace TransferLibrary
                         }
                         else
                         {
-                            // kk is true when a policy with the same policy, renewal and
+                            // kayitli is true when a policy with the same policy, renewal and
                             // endorsement numbers is already on file. These are plain string
                             // comparisons, so values that differ only in formatting count as
                             // different policies.
-                            bool kk = false;
+                            bool kayitli = false;
                             // A non-empty policy number marks the start of a new policy. An empty
                             // one marks a continuation row that carries another instalment
                             // (handled in the else branch).
@@ -287,8 +287,8 @@ namespace TransferLibrary
                                 _ZeyilNo = dr[baslik.ZeyilNo].ToString();
                                 _YenilemeNo = dr[baslik.YenilemeNo].ToString();
 
-                                kk = kontrol.Exists(w => w.PoliceNo == _PoliceNo && w.YenilemeNo == _YenilemeNo && w.ZeyilNo == _ZeyilNo);
-                                if (!kk)
+                                kayitli = kontrol.Exists(w => w.PoliceNo == _PoliceNo && w.YenilemeNo == _YenilemeNo && w.ZeyilNo == _ZeyilNo);
+                                if (!kayitli)
                                 {
                                     #region "zorunlu alanlar"
 
@@ -769,7 +769,7 @@ namespace TransferLibrary
 
 
                                 }
-                                else if (kk)
+                                else if (kayitli)
                                 {
                                     IsKayitli++;
                                 }

@@ -90,9 +90,6 @@ namespace TransferLibrary
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "ok.alviza.com.tr:8056";
             var response = request.GetResponse();
-            var resphead = response.Headers.ToString();
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream()).ReadToEnd();
         }
 
@@ -122,9 +119,6 @@ namespace TransferLibrary
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "ok.alviza.com.tr:8056";
             var response = request.GetResponse();
-            var resphead = response.Headers.ToString();
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream()).ReadToEnd();
         }
 
@@ -134,18 +128,17 @@ namespace TransferLibrary
             var yil = now.Year;
             var ay = now.Month;
             var gun = now.Day;
-            string gum;
+            string day;
 
             if (now.Day >= 10)
             {
-                gum = now.Day.ToString();
+                day = now.Day.ToString();
             }
             else
             {
-                gum = "0" + now.Day.ToString();
+                day = "0" + now.Day.ToString();
             }
 
-            var day = gum;
             var time = now.ToLongTimeString();
 
             var d = new DateTime(yil, ay, gun);
@@ -178,9 +171,6 @@ namespace TransferLibrary
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "ok.alviza.com.tr:8056";
             var response = request.GetResponse();
-            var resphead = response.Headers.ToString();
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream()).ReadToEnd();
             if (responsestr.IndexOf("msg_big_title_panel") > 1)
             {
@@ -215,9 +205,6 @@ namespace TransferLibrary
             request.Host = "ok.alviza.com.tr:8056";
             request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy?meta=1&id=26&page=1&cnt=30&filter=&search=&in_start=&in_end=" + link2;
             var response = request.GetResponse();
-            var resphead = response.Headers.ToString();
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream()).ReadToEnd();
         }
 
@@ -246,16 +233,12 @@ namespace TransferLibrary
             request.Host = "ok.alviza.com.tr:8056";
             request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&lang=0";
             var response = request.GetResponse();
-            var resphead = response.Headers.ToString();
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream()).ReadToEnd();
         }
 
         private string SearchPost(string str)
         {
-            var post = str;
-            var data = System.Text.Encoding.UTF8.GetBytes(post);
+            var data = System.Text.Encoding.UTF8.GetBytes(str);
 
             var request = (HttpWebRequest) WebRequest.Create(@"https://ok.alviza.com.tr:8056/api/v2/search/search");
 
@@ -288,10 +271,7 @@ namespace TransferLibrary
             stream.Close();
 
             var response = request.GetResponse();
-            var resphead = response.Headers;
             var enc = System.Text.Encoding.GetEncoding("utf-8");
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream(), enc).ReadToEnd();
             return responsestr;
         }
@@ -302,18 +282,17 @@ namespace TransferLibrary
             var yil = now.Year;
             var ay = now.Month;
             var gun = now.Day;
-            string gum;
+            string day;
 
             if (now.Day >= 10)
             {
-                gum = now.Day.ToString();
+                day = now.Day.ToString();
             }
             else
             {
-                gum = "0" + now.Day.ToString();
+                day = "0" + now.Day.ToString();
             }
 
-            var day = gum;
             var time = now.ToLongTimeString();
 
             var d = new DateTime(yil, ay, gun);
@@ -349,13 +328,10 @@ namespace TransferLibrary
             request.Headers.Add("X-Requested-With: XMLHttpRequest");
             request.Headers.Add("DNT: 1");
             var response = request.GetResponse();
-            var resphead = response.Headers.ToString();
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
 
-            var tsk = responsestr.IndexOf(@"""data"":[]") > -1;
+            var veriYok = responsestr.IndexOf(@"""data"":[]") > -1;
             if (responsestr.IndexOf(@"data_searche::admin_link") > 0)
             {
                 var location1 = responsestr.IndexOf("admin_link") + 13;
@@ -365,7 +341,7 @@ namespace TransferLibrary
                     ekAlan4 = responsestr.Substring(location2, location3 - location2);
             }
 
-            return tsk;
+            return veriYok;
         }
 
         private void DocumentsTab()
@@ -374,18 +350,17 @@ namespace TransferLibrary
             var yil = now.Year;
             var ay = now.Month;
             var gun = now.Day;
-            string gum;
+            string day;
 
             if (now.Day >= 10)
             {
-                gum = now.Day.ToString();
+                day = now.Day.ToString();
             }
             else
             {
-                gum = "0" + now.Day.ToString();
+                day = "0" + now.Day.ToString();
             }
 
-            var day = gum;
             var time = now.ToLongTimeString();
 
             var d = new DateTime(yil, ay, gun);
@@ -419,9 +394,6 @@ namespace TransferLibrary
             request.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             request.Host = "ok.alviza.com.tr:8056";
             var response = request.GetResponse();
-            var resphead = response.Headers.ToString();
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream()).ReadToEnd();
         }
 
@@ -461,10 +433,7 @@ namespace TransferLibrary
             stream.Close();
 
             var response = request.GetResponse();
-            var resphead = response.Headers;
             var enc = System.Text.Encoding.GetEncoding("utf-8");
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = new StreamReader(response.GetResponseStream(), enc).ReadToEnd();
         }
 
@@ -474,18 +443,17 @@ namespace TransferLibrary
             var yil = now.Year;
             var ay = now.Month;
             var gun = now.Day;
-            string gum;
+            string day;
 
             if (now.Day >= 10)
             {
-                gum = now.Day.ToString();
+                day = now.Day.ToString();
             }
             else
             {
-                gum = "0" + now.Day.ToString();
+                day = "0" + now.Day.ToString();
             }
 
-            var day = gum;
             var time = now.ToLongTimeString();
 
             var d = new DateTime(yil, ay, gun);
@@ -519,11 +487,7 @@ namespace TransferLibrary
             request.Host = "ok.alviza.com.tr:8056";
             request.Referer = "https://ok.alviza.com.tr:8056/api/v2/policy/view?mode=search&id=" + oturumNo + "&g-act=tab-load&tab=documents&page=1&cnt=30&filter=&search=&in_start=&in_end=&download_as_editable=1&document_doctype=1&document_no=" + ekAlan4 + "&period_start=" + link2 + "&period_end=" + link2;
             var response = request.GetResponse();
-            var resphead = response.Headers.ToString();
-            var responsestr2 = @"";
-            var responsestr3 = Environment.NewLine;
             var responsestr = response.GetResponseStream();
-            var respo = new StreamReader(responsestr);
 
 
             try
@@ -596,7 +560,6 @@ namespace TransferLibrary
                 stream.Close();
 
                 var response = request.GetResponse();
-                var resphead = response.Headers;
                 var responsestr = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8).ReadToEnd();
 
 
@@ -604,7 +567,7 @@ namespace TransferLibrary
                 {
                     var loginbilg = Newtonsoft.Json.Linq.JObject.Parse(responsestr);
 
-                    ekAlan5 = loginbilg["LoginData"].ToString();
+                    wsOturumAnahtari = loginbilg["LoginData"].ToString();
                 }
             }
             catch (WebException webEx)
@@ -631,7 +594,7 @@ namespace TransferLibrary
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             ServicePointManager.ServerCertificateValidationCallback = (a, b, c, d) => { return d == SslPolicyErrors.None; };
             var post = "function=ListOffersWithDocument&service=UserOperationService&TID=YOUR_TENANT_ID&domain=GROUP&p_PolicyTypeID=" + int.Parse(acenKodu) + "&p_FromDate=" +
-                       nof(baslangicTarihi, '/') + "&p_ToDate=" + nof(bitisTarihi, '/') + "&Closed=False";
+                       TarihCevir(baslangicTarihi, '/') + "&p_ToDate=" + TarihCevir(bitisTarihi, '/') + "&Closed=False";
             var data = System.Text.Encoding.UTF8.GetBytes(post);
 
             var request = (HttpWebRequest) WebRequest.Create("https://www.alviza.com.tr:8042/Api/HttpAPI.aspx?wsdl");
@@ -651,7 +614,7 @@ namespace TransferLibrary
             request.ContentType = "application/x-www-form-urlencoded";
             request.Host = "www.alviza.com.tr:8042";
             request.Headers.Add("X-Requested-With: XMLHttpRequest");
-            request.Headers.Add("LoginData: " + ekAlan5);
+            request.Headers.Add("LoginData: " + wsOturumAnahtari);
             try
             {
                 var stream = request.GetRequestStream();
@@ -659,7 +622,6 @@ namespace TransferLibrary
                 stream.Close();
 
                 var response = request.GetResponse();
-                var resphead = response.Headers;
                 var yanit = Newtonsoft.Json.JsonConvert.DeserializeObject<WsTeklif>(new StreamReader(response.GetResponseStream()).ReadToEnd());
 
                 if (yanit.Success)
@@ -668,7 +630,7 @@ namespace TransferLibrary
                     barDurum.Durum++;
                     foreach (var teklif in yanit.Data.PolicyProposalLists)
                     {
-                        nof(teklif);
+                        PoliceGetir(teklif);
                     }
                 }
             }

@@ -64,10 +64,6 @@ namespace TransferLibrary
             // failed step ends the calling sequence unless a caller catches it. Redirects are
             // followed by default and the final page is returned.
             response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers.ToString();
-            string abc = System.Environment.NewLine;
-
-            abc = System.Environment.NewLine;
 
 
             Stream receiveStream1 = response.GetResponseStream();
@@ -126,7 +122,6 @@ namespace TransferLibrary
             requestStream.Close();
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers;
 
             // POST responses are decoded as ISO-8859-1, while GET responses use the StreamReader
             // default of UTF-8. A UTF-8 page read here shows "ä" (bytes C3 A4) as "Ã¤".
@@ -179,7 +174,6 @@ namespace TransferLibrary
             requestStream.Close();
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers;
 
             using (response)
                 return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
@@ -228,7 +222,6 @@ namespace TransferLibrary
             requestStream.Close();
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers;
 
             using (response)
                 return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
@@ -243,12 +236,9 @@ namespace TransferLibrary
         {
 
             DateTime simdi = DateTime.Now;
-            // gun holds the year and yil the day. The DateTime constructor below still receives
-            // year, month and day in that order, and the last token segment is gun, which is the
-            // year.
-            int gun = simdi.Year;
+            int yil = simdi.Year;
             int ay = simdi.Month;
-            int yil = simdi.Day;
+            int gun = simdi.Day;
 
 
 
@@ -263,20 +253,20 @@ namespace TransferLibrary
             // and as "2:05:09 PM" under another.
             string saat = simdi.ToLongTimeString();
 
-            DateTime t = new DateTime(gun, ay, yil);
+            DateTime t = new DateTime(yil, ay, gun);
             // t is built from year, month and day only, so its time of day is midnight and zaman
             // is always "00:00:00".
             zaman = t.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
-            t = new DateTime(gun, ay, yil);
+            t = new DateTime(yil, ay, gun);
             string tarih = t.ToString("yyyy MM dd", CultureInfo.InvariantCulture);
 
 
 
-            // The token is tarih/zaman/gunl/saat/gun, URL-encoded as one value. On day 7 it reads
+            // The token is tarih/zaman/gunl/saat/yil, URL-encoded as one value. On day 7 it reads
             // "YYYY MM 07/00:00:00/07/<long time>/YYYY". HttpUtility.UrlEncode turns each space
             // into '+', each '/' into "%2f" and each ':' into "%3a". The result is kept in link2
             // and replaces any earlier token.
-            link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + gun);
+            link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + yil);
 
 
             string url = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&weitergeben=2&ididk=" + link2;
@@ -309,10 +299,6 @@ namespace TransferLibrary
 
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers.ToString();
-            string abc = System.Environment.NewLine;
-
-            abc = System.Environment.NewLine;
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
             response.Close();
@@ -355,10 +341,6 @@ namespace TransferLibrary
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
             request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers.ToString();
-            string abc = System.Environment.NewLine;
-
-            abc = System.Environment.NewLine;
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
             response.Close();
@@ -406,7 +388,6 @@ namespace TransferLibrary
             requestStream.Close();
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers;
 
             using (response)
                 return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
@@ -453,7 +434,6 @@ namespace TransferLibrary
             requestStream.Close();
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers;
 
             using (response)
                 return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
@@ -464,9 +444,9 @@ namespace TransferLibrary
         private string act9()
         {
             DateTime simdi = DateTime.Now;
-            int gun = simdi.Year;
+            int yil = simdi.Year;
             int ay = simdi.Month;
-            int yil = simdi.Day;
+            int gun = simdi.Day;
 
 
 
@@ -477,14 +457,14 @@ namespace TransferLibrary
                 gunl = simdi.Day + "";
             string saat = simdi.ToLongTimeString();
 
-            DateTime t = new DateTime(gun, ay, yil);
+            DateTime t = new DateTime(yil, ay, gun);
             zaman = t.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
-            t = new DateTime(gun, ay, yil);
+            t = new DateTime(yil, ay, gun);
             string tarih = t.ToString("yyyy MM dd", CultureInfo.InvariantCulture);
 
 
 
-            link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + gun);
+            link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + yil);
 
             // This query sends link2 first and oturumNo second under the same ididk name, the reverse
             // of act5 and act11. Unlike those two methods, this one does not update sonAdres.
@@ -517,10 +497,6 @@ namespace TransferLibrary
 
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers.ToString();
-            string abc = System.Environment.NewLine;
-
-            abc = System.Environment.NewLine;
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
@@ -570,7 +546,6 @@ namespace TransferLibrary
             requestStream.Close();
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers;
 
 
             using (response)
@@ -584,9 +559,9 @@ namespace TransferLibrary
         {
 
             DateTime simdi = DateTime.Now;
-            int gun = simdi.Year;
+            int yil = simdi.Year;
             int ay = simdi.Month;
-            int yil = simdi.Day;
+            int gun = simdi.Day;
 
 
 
@@ -597,16 +572,16 @@ namespace TransferLibrary
                 gunl = simdi.Day + "";
             string saat = simdi.ToLongTimeString();
 
-            DateTime t = new DateTime(gun, ay, yil);
+            DateTime t = new DateTime(yil, ay, gun);
             zaman = t.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
-            t = new DateTime(gun, ay, yil);
+            t = new DateTime(yil, ay, gun);
             string tarih = t.ToString("yyyy MM dd", CultureInfo.InvariantCulture);
 
 
 
             // Rebuilds the token from a new reading of the clock, so link2 differs from the value
             // act5 or act9 left behind.
-            link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + gun);
+            link2 = HttpUtility.UrlEncode(tarih + "/" + zaman + "/" + gunl + "/" + saat + "/" + yil);
             string url3 = "http://umzug-portal.example/index.php?go=0&g=22&ididk=" + oturumNo + "&weitergeben=2&ididk=" + link2;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url3);
             CookieContainer container = new CookieContainer();
@@ -633,10 +608,6 @@ namespace TransferLibrary
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
             request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers.ToString();
-            string abc = System.Environment.NewLine;
-
-            abc = System.Environment.NewLine;
 
 
 
@@ -677,10 +648,6 @@ namespace TransferLibrary
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Language: tr-TR");
             response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers.ToString();
-            string abc = System.Environment.NewLine;
-
-            abc = System.Environment.NewLine;
 
 
             var content = new StreamReader(response.GetResponseStream()).ReadToEnd();
@@ -718,10 +685,6 @@ namespace TransferLibrary
             request.Host = "umzug-portal.example";
             request.Headers.Add("Accept-Language: tr-TR");
             response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers.ToString();
-            string abc = System.Environment.NewLine;
-
-            abc = System.Environment.NewLine;
 
 
 
@@ -772,7 +735,6 @@ namespace TransferLibrary
             requestStream.Close();
 
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers;
 
             using (response)
                 return new StreamReader(response.GetResponseStream(), Encoding.GetEncoding("ISO-8859-1")).ReadToEnd();
@@ -810,10 +772,6 @@ namespace TransferLibrary
             request.Headers.Add("Accept-Encoding", "gzip, deflate");
             request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             response = (HttpWebResponse)request.GetResponse();
-            var resheaders = response.Headers.ToString();
-            string abc = System.Environment.NewLine;
-
-            abc = System.Environment.NewLine;
 
 
 

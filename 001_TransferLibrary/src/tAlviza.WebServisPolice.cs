@@ -19,45 +19,44 @@ namespace TransferLibrary
 {
     public partial class tAlviza
     {
-        private void nof(PolicyProposalList c)
+        private void PoliceGetir(PolicyProposalList teklif)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-            string cod = string.Empty;
-            cod = "{\"Company\": {\"AgencyCode\": \"0\", \"Code\": \"22\"},\"EndorsNo\": \"" + c.EndorsNo + "\",\"RenewalNo\": \"" + c.RenewalNo + "\",\"ProductType\": \"1\",\"ProductNo\": \"" + c.ProductNo + "\",\"PolicyNo\": \"" + c.PolicyNo + "\",\"StatementType\": \"0\"}";
+            string istek = "{\"Company\": {\"AgencyCode\": \"0\", \"Code\": \"22\"},\"EndorsNo\": \"" + teklif.EndorsNo + "\",\"RenewalNo\": \"" + teklif.RenewalNo + "\",\"ProductType\": \"1\",\"ProductNo\": \"" + teklif.ProductNo + "\",\"PolicyNo\": \"" + teklif.PolicyNo + "\",\"StatementType\": \"0\"}";
 
-            byte[] arr = System.Text.Encoding.UTF8.GetBytes(cod);
-            HttpWebRequest rst = (HttpWebRequest)WebRequest.Create("https://api.alviza.example/WsAlviza/Policy/RetrieveProposal");
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(istek);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://api.alviza.example/WsAlviza/Policy/RetrieveProposal");
             if (isProxy || Degiskenler.isProxySifreKullan)
             {
-                WebProxy volosokProxy = new WebProxy(proxy, true);
+                WebProxy webProxy = new WebProxy(proxy, true);
                 if (Degiskenler.isProxySifreKullan)
                 {
-                    volosokProxy.Credentials = new NetworkCredential(Degiskenler.proxyKullaniciAdi, Degiskenler.proxySifre);
+                    webProxy.Credentials = new NetworkCredential(Degiskenler.proxyKullaniciAdi, Degiskenler.proxySifre);
                 }
-                rst.Proxy = volosokProxy;
+                request.Proxy = webProxy;
             }
-            rst.Method = "POST";
-            rst.ContentLength = arr.Length;
-            rst.Accept = "application/json";
-            rst.UserAgent = "Chrome 35";
-            rst.ContentType = "application/json";
-            rst.Host = "api.alviza.example";
-            rst.Headers.Add("WsUsername:WS_USERNAME_PLACEHOLDER");
-            rst.Headers.Add("Authorization: Bearer " + ekAlan5);
+            request.Method = "POST";
+            request.ContentLength = bytes.Length;
+            request.Accept = "application/json";
+            request.UserAgent = "Chrome 35";
+            request.ContentType = "application/json";
+            request.Host = "api.alviza.example";
+            request.Headers.Add("WsUsername:WS_USERNAME_PLACEHOLDER");
+            request.Headers.Add("Authorization: Bearer " + wsOturumAnahtari);
             try
             {
-                Stream plt = rst.GetRequestStream();
-                plt.Write(arr, 0, arr.Length);
-                plt.Close();
-                WebResponse rustem = rst.GetResponse();
-                StreamReader vrd = new StreamReader(rustem.GetResponseStream());
-                WsTeklif js = JsonConvert.DeserializeObject<WsTeklif>(vrd.ReadToEnd());
-                rustem.Close();
-                if (js.Success)
+                Stream requestStream = request.GetRequestStream();
+                requestStream.Write(bytes, 0, bytes.Length);
+                requestStream.Close();
+                WebResponse response = request.GetResponse();
+                StreamReader reader = new StreamReader(response.GetResponseStream());
+                WsTeklif yanit = JsonConvert.DeserializeObject<WsTeklif>(reader.ReadToEnd());
+                response.Close();
+                if (yanit.Success)
                 {
                     try
                     {
-                        var h = js.Data.Policy;
+                        var h = yanit.Data.Policy;
                         var police = new PoliceSurrogate();
                         police.SirketAdi = "Alviza";
                         police.SirketKodu = "22";
@@ -184,7 +183,7 @@ namespace TransferLibrary
                             }
                             if (h.Risk.RiskType.Vehicle != null && h.Risk.RiskType.Vehicle.Plate != null)
                             {
-                                police.Plaka = nog(h.Risk.RiskType.Vehicle.Plate.Replace(" ", String.Empty));
+                                police.Plaka = PlakaDuzenle(h.Risk.RiskType.Vehicle.Plate.Replace(" ", String.Empty));
                             }
                             foreach (var s in h.QuestionList)
                             {
@@ -380,72 +379,71 @@ namespace TransferLibrary
             }
         }
 
-        private string nof(string c, char e)
+        private string TarihCevir(string tarih, char ayrac)
         {
-            string[] tst = new string[3];
-            tst = c.Split(e);
-            if (tst[1].Length == 1)
+            string[] parca = tarih.Split(ayrac);
+            if (parca[1].Length == 1)
             {
-                tst[1] = "0" + tst[1];
+                parca[1] = "0" + parca[1];
             }
-            if (tst[0].Length == 1)
+            if (parca[0].Length == 1)
             {
-                tst[0] = "0" + tst[0];
+                parca[0] = "0" + parca[0];
             }
-            return tst[2] + "-" + tst[1] + "-" + tst[0];
+            return parca[2] + "-" + parca[1] + "-" + parca[0];
         }
-        private string nog(string c)
+        private string PlakaDuzenle(string plaka)
         {
             try
             {
-                string snc = String.Empty;
-                string uzn = String.Empty;
-                if (c.Contains(" "))
+                string birlesik = String.Empty;
+                string rakamlar = String.Empty;
+                if (plaka.Contains(" "))
                 {
-                    List<String> pls = new List<String>();
-                    foreach (var item in c.Split(' '))
+                    List<String> parcalar = new List<String>();
+                    foreach (var item in plaka.Split(' '))
                     {
-                        pls.Add(item);
+                        parcalar.Add(item);
                     }
-                    foreach (var item in pls)
+                    foreach (var item in parcalar)
                     {
-                        snc += item;
+                        birlesik += item;
                     }
-                    c = snc;
+                    plaka = birlesik;
                 }
-                bool rkm = false;
-                foreach (var item in c.Substring(0, 3))
+                bool harfVar = false;
+                foreach (var item in plaka.Substring(0, 3))
                 {
                     if (Char.IsDigit(item))
                     {
-                        uzn += item.ToString();
+                        rakamlar += item.ToString();
                     }
                     else
                     {
-                        rkm = true;
+                        harfVar = true;
                     }
                 }
 
-                switch (uzn.Length)
+                switch (rakamlar.Length)
                 {
                     case 1:
-                        c = "0" + c;
+                        plaka = "0" + plaka;
                         break;
                     case 2:
-                        if (!rkm && !uzn.StartsWith("0"))
+                        if (!harfVar && !rakamlar.StartsWith("0"))
                         {
-                            c = "0" + c;
+                            plaka = "0" + plaka;
                         }
                         break;
                     case 3:
-                        c = c.Remove(0, 1);
+                        plaka = plaka.Remove(0, 1);
                         break;
                     default:
                         break;
                 }
             }
             catch { }
-            return c.ToUpper();
+            return plaka.ToUpper();
         }
     }
 }

@@ -71,7 +71,7 @@ namespace TransferLibrary
         public int PerID;
         private string sonAdres = string.Empty;
         private string ekAlan4 = string.Empty;
-        private string ekAlan5 = string.Empty;
+        private string wsOturumAnahtari = string.Empty;
         /// <summary>
         /// Shared by every portal request in this class. It holds at most 8 names.
         /// </summary>
@@ -84,7 +84,6 @@ namespace TransferLibrary
         private string dogrulamaAnahtari = string.Empty;
         public bool isKosullu;
 
-        // Methods
         public tAlviza()
         {
         }
@@ -201,10 +200,10 @@ namespace TransferLibrary
                             act14();
 
                             
-                            // excelDonustur2 runs only when sonucKontrol returns true.
+                            // excelDonustur runs only when sonucKontrol returns true.
                             if (sonucKontrol())
                             {
-                                excelDonustur2();
+                                excelDonustur();
                             }
                             
                         }
@@ -354,9 +353,9 @@ namespace TransferLibrary
                     CerezEkle(c, httpWebRequest.Host);
                 }
                
-                string @string = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8).ReadToEnd();
+                string sayfa = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8).ReadToEnd();
                 HtmlDocument htmlDocument = new HtmlDocument();
-                htmlDocument.LoadHtml(@string);
+                htmlDocument.LoadHtml(sayfa);
                 // If the node is missing, dogrulamaAnahtari stays empty and Giris posts an empty
                 // key.
                 if (htmlDocument.DocumentNode.SelectSingleNode(bl.bcz(-1304453340)) != null)
@@ -397,7 +396,7 @@ namespace TransferLibrary
             httpWebRequest.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             httpWebRequest.AllowAutoRedirect = false;
             httpWebRequest.Method = bl.bcz(-1304669568);
-            httpWebRequest.ContentLength = (long)bytes.Length;
+            httpWebRequest.ContentLength = bytes.Length;
             httpWebRequest.CookieContainer = cookieContainer;
             httpWebRequest.Referer = bl.bcz(-1304879659);
             httpWebRequest.Accept = bl.bcz(-1304689355);
@@ -413,7 +412,7 @@ namespace TransferLibrary
             // There is no local try here, so a failed request goes up to Transfer's catch and
             // stops the whole portal walk.
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            string @string = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8).ReadToEnd();
+            string sayfa = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8).ReadToEnd();
             string s = httpWebResponse.Headers.ToString() + Environment.NewLine + Environment.NewLine;
             Regex regex = new Regex(bl.bcz(-1304668757), RegexOptions.IgnoreCase);
             Match match = regex.Match(s);
@@ -426,7 +425,7 @@ namespace TransferLibrary
 
             httpWebResponse.Close();
             // This is true when the response holds a given marker text. Transfer does not read it.
-            return @string.Contains(bl.bcz(-1304880442));
+            return sayfa.Contains(bl.bcz(-1304880442));
         }
 
         public bool AnaSayfa()
@@ -459,7 +458,7 @@ namespace TransferLibrary
             {
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 WebHeaderCollection headers = httpWebResponse.Headers;
-                string @string = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+                string sayfa = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
                 string s = headers.ToString() + Environment.NewLine + Environment.NewLine;
                 Regex regex = new Regex(bl.bcz(-1304668757), RegexOptions.IgnoreCase);
                 Match match = regex.Match(s);
@@ -469,9 +468,9 @@ namespace TransferLibrary
                     CerezEkle(c, httpWebRequest.Host);
                 }
                 HtmlDocument htmlDocument = new HtmlDocument();
-                htmlDocument.LoadHtml(@string);
+                htmlDocument.LoadHtml(sayfa);
                 // Login counts as done only when the returned page contains kullaniciAdi.
-                result = @string.Contains(kullaniciAdi);
+                result = sayfa.Contains(kullaniciAdi);
                 httpWebResponse.Close();
             }
             catch (Exception)
@@ -587,16 +586,16 @@ namespace TransferLibrary
             int day = now.Day;
             // A day below 10 gets a prefix. For example, 5 becomes the prefix followed by "5",
             // while 10 to 31 stay as they are.
-            string arg = (now.Day >= 10) ? now.Day.ToString() : (bl.bcz(-1304614530) + now.Day.ToString());
+            string gun = (now.Day >= 10) ? now.Day.ToString() : (bl.bcz(-1304614530) + now.Day.ToString());
             // ToLongTimeString follows the current culture, unlike the two formatted dates, so
             // this part differs between machine locales.
-            string arg2 = now.ToLongTimeString();
+            string saat = now.ToLongTimeString();
             // The time of day is dropped so both formats see midnight of today.
             DateTime dateTime = new DateTime(year, month, day);
             string arg3 = dateTime.ToString(bl.bcz(-1304454211), CultureInfo.InvariantCulture);
             dateTime = new DateTime(year, month, day);
             string arg4 = dateTime.ToString(bl.bcz(-1304454217), CultureInfo.InvariantCulture);
-            link2 = HttpUtility.UrlEncode(arg4 + bl.bcz(-1304614632) + arg3 + bl.bcz(-1304614632) + arg + bl.bcz(-1304614632) + arg2 + bl.bcz(-1304614632) + year.ToString());
+            link2 = HttpUtility.UrlEncode(arg4 + bl.bcz(-1304614632) + arg3 + bl.bcz(-1304614632) + gun + bl.bcz(-1304614632) + saat + bl.bcz(-1304614632) + year.ToString());
             string requestUriString = bl.bcz(-1304880153) + link2;
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUriString);
             CookieContainer cookieContainer = new CookieContainer();
@@ -633,24 +632,24 @@ namespace TransferLibrary
                 string c = match.Value.Substring(12);
                 CerezEkle(c, httpWebRequest.Host);
             }
-            string ipx = new StreamReader(webResponse.GetResponseStream()).ReadToEnd();
+            string sayfa = new StreamReader(webResponse.GetResponseStream()).ReadToEnd();
             webResponse.Close();
             // The session number counts only when the marker is found past index 1, so a match at
             // 0 or 1 is ignored. It starts 13 characters after the marker and ends at the next end
             // marker. For example, a marker at 100 and an end marker at 125 give the 12 characters
             // at 113..124. If nothing is found, oturumNo keeps its initial value.
-            if (ipx.IndexOf(bl.bcz(-1304455844)) > 1)
+            if (sayfa.IndexOf(bl.bcz(-1304455844)) > 1)
             {
-                int num3 = ipx.IndexOf(bl.bcz(-1304455844)) + 13;
-                int length = ipx.IndexOf(bl.bcz(-1304633008), num3);
-                oturumNo = ipx.Substring(num3, length - num3);
+                int baslangic = sayfa.IndexOf(bl.bcz(-1304455844)) + 13;
+                int bitis = sayfa.IndexOf(bl.bcz(-1304633008), baslangic);
+                oturumNo = sayfa.Substring(baslangic, bitis - baslangic);
             }
             // AraSayfa4 uses this as its Referer and then replaces it with its own address.
             // AraSayfa5 does not update it, so AraSayfa5 and AraSayfa6 both send AraSayfa4's
             // address.
             sonAdres = requestUriString;
 
-            return ipx;
+            return sayfa;
         }
 
         private string AraSayfa4()
@@ -682,10 +681,10 @@ namespace TransferLibrary
             httpWebRequest.Headers.Add(bl.bcz(-1304668786));
             httpWebRequest.Headers.Add(bl.bcz(-1304675894));
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            string @string = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
+            string sayfa = new StreamReader(httpWebResponse.GetResponseStream()).ReadToEnd();
             httpWebResponse.Close();
             sonAdres = a;
-            return @string;
+            return sayfa;
         }
 
         private string AraSayfa5()
