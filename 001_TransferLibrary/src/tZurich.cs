@@ -30,7 +30,7 @@ namespace TransferLibrary
 
         public tbar.BarDurum barDurum = new tbar.BarDurum();
         public List<TransferLibrary.ServicePolice.HavuzKontrol> kontrol = new List<TransferLibrary.ServicePolice.HavuzKontrol>();
-        List<TransferLibrary.ServicePolice.PoliceSurrogate> teo = new List<TransferLibrary.ServicePolice.PoliceSurrogate>();
+        List<TransferLibrary.ServicePolice.PoliceSurrogate> havuzListesi = new List<TransferLibrary.ServicePolice.PoliceSurrogate>();
         public string Dosya = string.Empty;
         public string log = string.Empty;
         public string perKullanici = string.Empty;
@@ -53,23 +53,23 @@ namespace TransferLibrary
         {
             log = Durum.Log(0);
             barDurum.Durum++;
-            tzl(@"Transfer işlemine başlandı...");
+            LogYaz(@"Transfer işlemine başlandı...");
             try
             {
                 if (Dosya != string.Empty)
-                    teo = xmlOku();
+                    havuzListesi = xmlOku();
                 else
                     Police();
 
                 log = Durum.Log(10);
                 barDurum.Durum++;
 
-                if (teo.Count > 0) PoliceGonder();
-                else if (IsOkunan > 0) tzl(IsOkunan + " kayıt okundu.");
+                if (havuzListesi.Count > 0) PoliceGonder();
+                else if (IsOkunan > 0) LogYaz(IsOkunan + " kayıt okundu.");
             }
             catch { log = Durum.Log(5); barDurum.Durum++; }
 
-            return teo;
+            return havuzListesi;
         }
 
         private void Police()
@@ -78,8 +78,8 @@ namespace TransferLibrary
             System.Net.ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback((sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; });
 
             ///////////////// POLICE NUMARALARI //////////////////
-            String tca;
-            String tcb;
+            String policeNo;
+            String zeyilNo;
 
             ///////////////// POLİÇE BİLGİLERİNİ ÇEK //////////////////
             string[] BasTarihi = baslangicTarihi.Split('.');
@@ -128,29 +128,28 @@ namespace TransferLibrary
                 postStreamPolicy.Close();
 
                 WebResponse responsePolicy = requestPolicy.GetResponse();
-                var x = responsePolicy.Headers;
                 var rawresponsePolicy = new StreamReader(responsePolicy.GetResponseStream()).ReadToEnd();
                
                 XmlDocument xmlPolicy = new XmlDocument();
                 xmlPolicy.LoadXml(rawresponsePolicy);
 
-                tca = string.Empty;
-                tcb = string.Empty;
+                policeNo = string.Empty;
+                zeyilNo = string.Empty;
 
                 IsOkunan = xmlPolicy.ChildNodes[0].ChildNodes[0].ChildNodes[0].ChildNodes[0].ChildNodes.Count;
                 barDurum.Durum++;
                 foreach (XmlElement item in xmlPolicy.ChildNodes[0].ChildNodes[0].ChildNodes[0].ChildNodes[0].ChildNodes)
                 {
-                    tca = item.ChildNodes[0].InnerText;
-                    tcb = item.ChildNodes[2].InnerText;
+                    policeNo = item.ChildNodes[0].InnerText;
+                    zeyilNo = item.ChildNodes[2].InnerText;
 
                     if (!kontrol.Exists(delegate (TransferLibrary.ServicePolice.HavuzKontrol k) 
                     {
-                        return k.PoliceNo == tca && k.ZeyilNo == tcb && (k.TaksitNo == null || k.TaksitNo == "0" || k.TaksitNo == string.Empty);
+                        return k.PoliceNo == policeNo && k.ZeyilNo == zeyilNo && (k.TaksitNo == null || k.TaksitNo == "0" || k.TaksitNo == string.Empty);
                     }))
                     {
                      
-                        Police(tca, tcb);
+                        Police(policeNo, zeyilNo);
                     }
                     else
                     {
@@ -164,7 +163,7 @@ namespace TransferLibrary
                 try
                 {
                     string response1 = ex1.Message;
-                    tzl(response1, @"Servis hatası.");
+                    LogYaz(response1, @"Servis hatası.");
                     if (ex1.Response != null)
                     {
                         using (var errorResponse = new StreamReader(ex1.Response.GetResponseStream()))
@@ -231,7 +230,6 @@ namespace TransferLibrary
                 postPolicyDetailStream.Close();
 
                 WebResponse responsePolicyDetail = requestPolicyDetail.GetResponse();
-                var xq = responsePolicyDetail.Headers;
                 string rawPolicyDetailResponse = new StreamReader(responsePolicyDetail.GetResponseStream()).ReadToEnd();
                
                 XmlDocument xmlPolicyDetail = new XmlDocument();
@@ -306,27 +304,27 @@ namespace TransferLibrary
                                 policesurro.Durum = policeItem.InnerText == "K" ? 1 : 0;
                                 break;
                             case "AracBilgileri":
-                                foreach (XmlElement aa in policeItem.ChildNodes)
+                                foreach (XmlElement alan in policeItem.ChildNodes)
                                 {
                                     try
                                     {
-                                        XA = aa.ChildNodes[1].InnerText;
+                                        XA = alan.ChildNodes[1].InnerText;
                                         switch (XA)
                                         {
-                                            case "VehicleModel": policesurro.AracMarkaTipi = aa.ChildNodes[0].InnerText; break;
-                                            case "VehicleYear": policesurro.AracModelYili = aa.ChildNodes[0].InnerText; break;
-                                            case "MotorNo": policesurro.AracMotorNo = aa.ChildNodes[0].InnerText; break;
-                                            case "ChassisNo": policesurro.AracSasiNo = aa.ChildNodes[0].InnerText; break;
-                                            case "VehiclePlaka": policesurro.Plaka = aa.ChildNodes[0].InnerText; break;
-                                            case "UseStyle": policesurro.AracKullanimTarzi = aa.ChildNodes[0].InnerText; break;
+                                            case "VehicleModel": policesurro.AracMarkaTipi = alan.ChildNodes[0].InnerText; break;
+                                            case "VehicleYear": policesurro.AracModelYili = alan.ChildNodes[0].InnerText; break;
+                                            case "MotorNo": policesurro.AracMotorNo = alan.ChildNodes[0].InnerText; break;
+                                            case "ChassisNo": policesurro.AracSasiNo = alan.ChildNodes[0].InnerText; break;
+                                            case "VehiclePlaka": policesurro.Plaka = alan.ChildNodes[0].InnerText; break;
+                                            case "UseStyle": policesurro.AracKullanimTarzi = alan.ChildNodes[0].InnerText; break;
                                             default:
-                                                if (XA.Contains("PreviousCompanyId")) { policesurro.OncekiSirketKodu = aa.ChildNodes[0].InnerText; }
-                                                else if (XA.Contains("PreviousAgancyId")) { policesurro.OncekiAcenteKodu = aa.ChildNodes[0].InnerText; }
-                                                else if (XA.Contains("PreviousPolicyNo")) { policesurro.OncekiPoliceNo = aa.ChildNodes[0].InnerText; }
-                                                else if (XA.Contains("PreviousEndorsementNo")) { policesurro.OncekiYenilemeNo = aa.ChildNodes[0].InnerText; }
-                                                else if (XA.Contains("PlakaTescilTarihi")) { policesurro.TrafikTescilTarihi = aa.ChildNodes[0].InnerText; }
-                                                else if (XA.Contains("TescilKod")) { policesurro.tescilKod = aa.ChildNodes[0].InnerText; }
-                                                else if (XA.Contains("TescilNo")) { policesurro.tescilNo = aa.ChildNodes[0].InnerText; }
+                                                if (XA.Contains("PreviousCompanyId")) { policesurro.OncekiSirketKodu = alan.ChildNodes[0].InnerText; }
+                                                else if (XA.Contains("PreviousAgancyId")) { policesurro.OncekiAcenteKodu = alan.ChildNodes[0].InnerText; }
+                                                else if (XA.Contains("PreviousPolicyNo")) { policesurro.OncekiPoliceNo = alan.ChildNodes[0].InnerText; }
+                                                else if (XA.Contains("PreviousEndorsementNo")) { policesurro.OncekiYenilemeNo = alan.ChildNodes[0].InnerText; }
+                                                else if (XA.Contains("PlakaTescilTarihi")) { policesurro.TrafikTescilTarihi = alan.ChildNodes[0].InnerText; }
+                                                else if (XA.Contains("TescilKod")) { policesurro.tescilKod = alan.ChildNodes[0].InnerText; }
+                                                else if (XA.Contains("TescilNo")) { policesurro.tescilNo = alan.ChildNodes[0].InnerText; }
                                                 break;
                                         }
                                     }
@@ -457,17 +455,17 @@ namespace TransferLibrary
                                 int sira = 1;
                                 foreach (XmlElement item in policeItem.ChildNodes)
                                 {
-                                    TransferLibrary.ServicePolice.TaksitlerSurregate psb = new TransferLibrary.ServicePolice.TaksitlerSurregate();
-                                    psb.TaksitNo = sira;
+                                    TransferLibrary.ServicePolice.TaksitlerSurregate taksit = new TransferLibrary.ServicePolice.TaksitlerSurregate();
+                                    taksit.TaksitNo = sira;
                                     var XAT123 = item.ChildNodes[1].InnerText.Substring(0, 10).Split('-');
-                                    psb.Tarih = DateTime.Parse(XAT123[0] + "." + XAT123[1] + "." + XAT123[2]);
-                                    psb.Tutar = RakamDuzenle(item.ChildNodes[0].InnerText);
-                                    if (policesurro.NetPrim < 0 && psb.Tutar > 0)
-                                        psb.Tutar = psb.Tutar * -1;
-                                    psb.OdenenTutar = 0;
-                                    psb.SanalPos = policesurro.SanalPos;
-                                    psb.isSirket = true;
-                                    policesurro.Taksit.Add(psb); sira++;
+                                    taksit.Tarih = DateTime.Parse(XAT123[0] + "." + XAT123[1] + "." + XAT123[2]);
+                                    taksit.Tutar = RakamDuzenle(item.ChildNodes[0].InnerText);
+                                    if (policesurro.NetPrim < 0 && taksit.Tutar > 0)
+                                        taksit.Tutar = taksit.Tutar * -1;
+                                    taksit.OdenenTutar = 0;
+                                    taksit.SanalPos = policesurro.SanalPos;
+                                    taksit.isSirket = true;
+                                    policesurro.Taksit.Add(taksit); sira++;
                                 }
                                 break;
 
@@ -646,7 +644,7 @@ namespace TransferLibrary
 
                 if (!string.IsNullOrEmpty(policesurro.PoliceNo))
                 {
-                    teo.Add(policesurro);
+                    havuzListesi.Add(policesurro);
                     IsTransfer++;
                     barDurum.Durum++;
                 }
@@ -656,7 +654,7 @@ namespace TransferLibrary
                 try
                 {
                     string response = ex.Message;
-                    tzl(PoliceNo + " " + response, @"Servis hatası.");
+                    LogYaz(PoliceNo + " " + response, @"Servis hatası.");
                     if (ex.Response != null)
                     {
                         using (var errorResponse = new StreamReader(ex.Response.GetResponseStream()))
@@ -695,80 +693,80 @@ namespace TransferLibrary
 
             var result = from c in xdoc.Descendants(ns0 + "Array") select new
             {
-                data = from x in c.Descendants("GetPoliceListResult") select new
+                Policeler = from x in c.Descendants("GetPoliceListResult") select new
                 {
-                    x0 = x.Element("TanzimTarihi").Value,
-                    x1 = x.Element("AcenteNo").Value,
-                    x2 = x.Element("BaslangicTarihi").Value,
-                    x3 = x.Element("BitisTarihi").Value,
-                    x4 = x.Element("PoliceNo").Value,
-                    x5 = x.Element("Unvan").Value,
-                    x6 = x.Element("UrunKod").Value,
-                    x7 = x.Element("AracKodu").Value,
-                    x8 = x.Element("YenilemeNo").Value,
-                    x9 = x.Element("ZeyilNo").Value,
-                    x10 = x.Element("IptalDurum").Value,
-                    x11 = Convert.ToDecimal(x.Element("NetPrim").Value),
-                    x12 = Convert.ToDecimal(x.Element("GiderVergisi").Value),
-                    x13 = Convert.ToDecimal(x.Element("TrafikGelistirmeFonu").Value),
-                    x14 = Convert.ToDecimal(x.Element("YSV").Value),
-                    x15 = Convert.ToDecimal(x.Element("GuvenceHesapPayi").Value),
-                    x16 = Convert.ToDecimal(x.Element("Komisyon").Value),
-                    x17 = Convert.ToDecimal(x.Element("NetPrimTL").Value)
+                    TanzimTarihi = x.Element("TanzimTarihi").Value,
+                    AcenteNo = x.Element("AcenteNo").Value,
+                    BaslangicTarihi = x.Element("BaslangicTarihi").Value,
+                    BitisTarihi = x.Element("BitisTarihi").Value,
+                    PoliceNo = x.Element("PoliceNo").Value,
+                    Unvan = x.Element("Unvan").Value,
+                    UrunKod = x.Element("UrunKod").Value,
+                    AracKodu = x.Element("AracKodu").Value,
+                    YenilemeNo = x.Element("YenilemeNo").Value,
+                    ZeyilNo = x.Element("ZeyilNo").Value,
+                    IptalDurum = x.Element("IptalDurum").Value,
+                    NetPrim = Convert.ToDecimal(x.Element("NetPrim").Value),
+                    GiderVergisi = Convert.ToDecimal(x.Element("GiderVergisi").Value),
+                    TrafikGelistirmeFonu = Convert.ToDecimal(x.Element("TrafikGelistirmeFonu").Value),
+                    YSV = Convert.ToDecimal(x.Element("YSV").Value),
+                    GuvenceHesapPayi = Convert.ToDecimal(x.Element("GuvenceHesapPayi").Value),
+                    Komisyon = Convert.ToDecimal(x.Element("Komisyon").Value),
+                    NetPrimTL = Convert.ToDecimal(x.Element("NetPrimTL").Value)
                 },
 
-                data1 = from x2 in c.Descendants("OdemeBilgileri") select new
+                OdemeBilgileri = from x2 in c.Descendants("OdemeBilgileri") select new
                 {
-                    xx1 = from x3 in x2.Descendants("OdemeBilgisi") select new
+                    Odemeler = from x3 in x2.Descendants("OdemeBilgisi") select new
                     {
-                        xs1 = Convert.ToDecimal(x3.Element("DovizKur").Value),
-                        xs2 = x3.Element("DovizTipi").Value
+                        DovizKur = Convert.ToDecimal(x3.Element("DovizKur").Value),
+                        DovizTipi = x3.Element("DovizTipi").Value
                     }
                 },
 
-                data2 = from x4 in c.Descendants("AracBilgileri") select new
+                AracBilgileri = from x4 in c.Descendants("AracBilgileri") select new
                 {
-                    xx2 = from x5 in x4.Descendants("AracTanimlama") select new
+                    Tanimlar = from x5 in x4.Descendants("AracTanimlama") select new
                     {
-                        xs3 = x5.Element("Deger").Value,
-                        xs4 = x5.Element("Etiket").Value
+                        Deger = x5.Element("Deger").Value,
+                        Etiket = x5.Element("Etiket").Value
                     }
                 },
 
-                data3 = from x6 in c.Descendants("SigortaEtiren") select new
+                SigortaEttirenler = from x6 in c.Descendants("SigortaEtiren") select new
                 {
-                    xs5 = x6.Element("Ad").Value,
-                    xs6 = x6.Element("Soyad").Value,
-                    xs7 = x6.Element("VergiTckn").Value,
-                    xs20 = x6.Element("Tckn").Value,
-                    xs8 = from x7 in x6.Descendants("Adres") select new
+                    Ad = x6.Element("Ad").Value,
+                    Soyad = x6.Element("Soyad").Value,
+                    VergiTckn = x6.Element("VergiTckn").Value,
+                    Tckn = x6.Element("Tckn").Value,
+                    Adresler = from x7 in x6.Descendants("Adres") select new
                     {
-                        xs9 = x7.Element("adres").Value,
-                        xs10 = x7.Element("ilAdi").Value,
-                        xs11 = x7.Element("ilceAdi").Value
+                        Adres = x7.Element("adres").Value,
+                        IlAdi = x7.Element("ilAdi").Value,
+                        IlceAdi = x7.Element("ilceAdi").Value
                     }
                 },
 
-                data4 = from x8 in c.Descendants("Sigortali") select new
+                Sigortalilar = from x8 in c.Descendants("Sigortali") select new
                 {
-                    xs11 = x8.Element("Ad").Value,
-                    xs12 = x8.Element("Soyad").Value,
-                    xs13 = x8.Element("VergiTckn").Value,
-                    xs21 = x8.Element("Tckn").Value,
-                    xs14 = from x9 in x8.Descendants("Adres") select new
+                    Ad = x8.Element("Ad").Value,
+                    Soyad = x8.Element("Soyad").Value,
+                    VergiTckn = x8.Element("VergiTckn").Value,
+                    Tckn = x8.Element("Tckn").Value,
+                    Adresler = from x9 in x8.Descendants("Adres") select new
                     {
-                        xs15 = x9.Element("adres").Value,
-                        xs16 = x9.Element("ilAdi").Value,
-                        xs17 = x9.Element("ilceAdi").Value
+                        Adres = x9.Element("adres").Value,
+                        IlAdi = x9.Element("ilAdi").Value,
+                        IlceAdi = x9.Element("ilceAdi").Value
                     }
                 },
 
-                data5 = from x10 in c.Descendants("TaksitBilgileri") select new
+                TaksitBilgileri = from x10 in c.Descendants("TaksitBilgileri") select new
                 {
-                    xx18 = from x11 in x10.Descendants("Taksit") select new
+                    Taksitler = from x11 in x10.Descendants("Taksit") select new
                     {
-                        xs18 = Convert.ToDecimal(x11.Element("TaksitTutar").Value),
-                        xs19 = x11.Element("TaksitVadeTarih").Value
+                        TaksitTutar = Convert.ToDecimal(x11.Element("TaksitTutar").Value),
+                        TaksitVadeTarih = x11.Element("TaksitVadeTarih").Value
                     }
                 }
             };
@@ -776,59 +774,59 @@ namespace TransferLibrary
             IsOkunan += result.Count();
 
             barDurum.Durum++;
-            foreach (var rr in result)
+            foreach (var kayit in result)
             {
                 try
                 {
-                    foreach (var rr2 in rr.data)
+                    foreach (var police in kayit.Policeler)
                     {
                         var policesurro = new TransferLibrary.ServicePolice.PoliceSurrogate();
 
-                        if (kontrol.Where(p => p.PoliceNo == rr2.x4 && p.ZeyilNo == rr2.x9).Count() <= 0 && isKosullu == false || kontrol.Where(p => p.PoliceNo == rr2.x4 && p.ZeyilNo == rr2.x9).Count() > 0 && isKosullu == true)
+                        if (kontrol.Where(p => p.PoliceNo == police.PoliceNo && p.ZeyilNo == police.ZeyilNo).Count() <= 0 && isKosullu == false || kontrol.Where(p => p.PoliceNo == police.PoliceNo && p.ZeyilNo == police.ZeyilNo).Count() > 0 && isKosullu == true)
                         {
-                            policesurro.TanzimTarihi = DateTime.Parse(rr2.x0);
-                            policesurro.BaslangicTarihi = DateTime.Parse(rr2.x2);
-                            policesurro.BitisTarihi = DateTime.Parse(rr2.x3);
-                            policesurro.UrunKodu = rr2.x6;
-                            policesurro.PoliceNo = rr2.x4;
-                            policesurro.ZeyilNo = rr2.x9;
-                            policesurro.YenilemeNo = rr2.x8;
+                            policesurro.TanzimTarihi = DateTime.Parse(police.TanzimTarihi);
+                            policesurro.BaslangicTarihi = DateTime.Parse(police.BaslangicTarihi);
+                            policesurro.BitisTarihi = DateTime.Parse(police.BitisTarihi);
+                            policesurro.UrunKodu = police.UrunKod;
+                            policesurro.PoliceNo = police.PoliceNo;
+                            policesurro.ZeyilNo = police.ZeyilNo;
+                            policesurro.YenilemeNo = police.YenilemeNo;
                             policesurro.SirketAdi = @"ZURİTCH Sigorta";
                             policesurro.SirketKodu = @"0046";
-                            policesurro.isAktif = rr2.x10 == "H";
+                            policesurro.isAktif = police.IptalDurum == "H";
                             policesurro.DKomisyon = 0;
                             policesurro.SirketID = SirketSifre;
-                            policesurro.AcenteNo = rr2.x1;
+                            policesurro.AcenteNo = police.AcenteNo;
                             policesurro.Ay = policesurro.TanzimTarihi.Month;
                             policesurro.Yil = policesurro.TanzimTarihi.Year;
                             policesurro.SanalPos = SanalPos;
-                            policesurro.AracKodu = rr2.x7;
+                            policesurro.AracKodu = police.AracKodu;
 
                             if (policesurro.isAktif == true)
                             {
-                                policesurro.NetPrim = rr2.x11;
-                                policesurro.GuvenceHesapPayi = rr2.x15;
-                                policesurro.GiderVergisi = rr2.x12;
-                                policesurro.YSV = rr2.x14;
-                                policesurro.TrafikGelistirmeFonu = rr2.x13;
-                                policesurro.Komisyon = rr2.x16;
+                                policesurro.NetPrim = police.NetPrim;
+                                policesurro.GuvenceHesapPayi = police.GuvenceHesapPayi;
+                                policesurro.GiderVergisi = police.GiderVergisi;
+                                policesurro.YSV = police.YSV;
+                                policesurro.TrafikGelistirmeFonu = police.TrafikGelistirmeFonu;
+                                policesurro.Komisyon = police.Komisyon;
                             }
                             else
                             {
-                                policesurro.NetPrim = rr2.x11 * -1;
-                                policesurro.GuvenceHesapPayi = rr2.x15 * -1;
-                                policesurro.GiderVergisi = rr2.x12 * -1;
-                                policesurro.YSV = rr2.x14 * -1;
-                                policesurro.TrafikGelistirmeFonu = rr2.x13 * -1;
-                                policesurro.Komisyon = rr2.x16 * -1;
+                                policesurro.NetPrim = police.NetPrim * -1;
+                                policesurro.GuvenceHesapPayi = police.GuvenceHesapPayi * -1;
+                                policesurro.GiderVergisi = police.GiderVergisi * -1;
+                                policesurro.YSV = police.YSV * -1;
+                                policesurro.TrafikGelistirmeFonu = police.TrafikGelistirmeFonu * -1;
+                                policesurro.Komisyon = police.Komisyon * -1;
                             }
 
-                            foreach (var rr33 in rr.data1)
+                            foreach (var odemeBilgileri in kayit.OdemeBilgileri)
                             {
-                                foreach (var rr30 in rr33.xx1)
+                                foreach (var odeme in odemeBilgileri.Odemeler)
                                 {
-                                    policesurro.DovizTipi = rr30.xs2;
-                                    policesurro.Kur = (float)rr30.xs1;
+                                    policesurro.DovizTipi = odeme.DovizTipi;
+                                    policesurro.Kur = (float)odeme.DovizKur;
                                     break;
                                 }
                             }
@@ -848,7 +846,7 @@ namespace TransferLibrary
                                 }
                                 else
                                 {
-                                    policesurro.NetPrimTL = policesurro.isAktif ? rr2.x17 : rr2.x17 * -1;
+                                    policesurro.NetPrimTL = policesurro.isAktif ? police.NetPrimTL : police.NetPrimTL * -1;
                                     policesurro.KomisyonTL = Math.Round(Convert.ToDecimal((float)policesurro.Komisyon * policesurro.Kur), 2);
                                     policesurro.GiderVergisiTL = Math.Round(Convert.ToDecimal((float)policesurro.GiderVergisi * policesurro.Kur), 2);
                                     policesurro.YSVTL = Math.Round(Convert.ToDecimal((float)policesurro.YSV * policesurro.Kur), 2);
@@ -861,28 +859,28 @@ namespace TransferLibrary
 
                             policesurro.Plaka = string.Empty;
 
-                            foreach (var rr31 in rr.data2)
+                            foreach (var aracBilgileri in kayit.AracBilgileri)
                             {
-                                foreach (var rr32 in rr31.xx2)
+                                foreach (var tanim in aracBilgileri.Tanimlar)
                                 {
-                                    if (rr32.xs4.Contains("VehiclePlaka")) { policesurro.Plaka = rr32.xs3; }
-                                    if (rr32.xs4.Contains("VehicleModel"))
+                                    if (tanim.Etiket.Contains("VehiclePlaka")) { policesurro.Plaka = tanim.Deger; }
+                                    if (tanim.Etiket.Contains("VehicleModel"))
                                     {
-                                        var tt = rr32.xs3.IndexOf(@" ");
+                                        var tt = tanim.Deger.IndexOf(@" ");
                                         if (tt > -1)
                                         {
-                                            policesurro.AracMarkasi = rr32.xs3.Substring(0, tt);
-                                            policesurro.AracMarkaTipi = rr32.xs3.Substring(tt + 1);
+                                            policesurro.AracMarkasi = tanim.Deger.Substring(0, tt);
+                                            policesurro.AracMarkaTipi = tanim.Deger.Substring(tt + 1);
                                         }
                                     }
-                                    if (rr32.xs4.Contains("MotorNo")) { policesurro.AracMotorNo = rr32.xs3; }
-                                    if (rr32.xs4.Contains("ChassisNo")) { policesurro.AracSasiNo = rr32.xs3; }
-                                    if (rr32.xs4.Contains("TrafikCikisTarihi")) { policesurro.AracTrafikCikis = rr32.xs3; }
-                                    if (rr32.xs4.Contains("PlakaTescilTarihi")) { policesurro.TrafikTescilTarihi = rr32.xs3; }
-                                    if (rr32.xs4.Contains("UseStyle")) { policesurro.AracKullanimTarzi = rr32.xs3; }
-                                    if (rr32.xs4.Contains("TescilKod")) { policesurro.tescilKod = rr32.xs3; }
-                                    if (rr32.xs4.Contains("TescilNo")) { policesurro.tescilNo = rr32.xs3; }
-                                    if (rr32.xs4 == "VehicleYear") { policesurro.AracModelYili = rr32.xs3; }
+                                    if (tanim.Etiket.Contains("MotorNo")) { policesurro.AracMotorNo = tanim.Deger; }
+                                    if (tanim.Etiket.Contains("ChassisNo")) { policesurro.AracSasiNo = tanim.Deger; }
+                                    if (tanim.Etiket.Contains("TrafikCikisTarihi")) { policesurro.AracTrafikCikis = tanim.Deger; }
+                                    if (tanim.Etiket.Contains("PlakaTescilTarihi")) { policesurro.TrafikTescilTarihi = tanim.Deger; }
+                                    if (tanim.Etiket.Contains("UseStyle")) { policesurro.AracKullanimTarzi = tanim.Deger; }
+                                    if (tanim.Etiket.Contains("TescilKod")) { policesurro.tescilKod = tanim.Deger; }
+                                    if (tanim.Etiket.Contains("TescilNo")) { policesurro.tescilNo = tanim.Deger; }
+                                    if (tanim.Etiket == "VehicleYear") { policesurro.AracModelYili = tanim.Deger; }
                                 }
                             }
 
@@ -913,53 +911,53 @@ namespace TransferLibrary
                                     catch { }
                                 }
 
-                                foreach (var rr34 in rr.data3)
+                                foreach (var sigortaEttiren in kayit.SigortaEttirenler)
                                 {
-                                    policesurro.SigortaliAdi = rr34.xs5;
-                                    policesurro.SigortaliSoyadi = rr34.xs6;
+                                    policesurro.SigortaliAdi = sigortaEttiren.Ad;
+                                    policesurro.SigortaliSoyadi = sigortaEttiren.Soyad;
 
-                                    foreach (var rr35 in rr34.xs8)
+                                    foreach (var adres in sigortaEttiren.Adresler)
                                     {
-                                        policesurro.SigortaliAdres = rr35.xs9;
-                                        policesurro.SigortaliIlAdi = rr35.xs10;
-                                        policesurro.SigortaliIlceAdi = rr35.xs11;
+                                        policesurro.SigortaliAdres = adres.Adres;
+                                        policesurro.SigortaliIlAdi = adres.IlAdi;
+                                        policesurro.SigortaliIlceAdi = adres.IlceAdi;
                                     }
 
-                                    if (rr34.xs7 != string.Empty)
+                                    if (sigortaEttiren.VergiTckn != string.Empty)
                                     {
-                                        policesurro.TCVergiNo = rr34.xs7;
-                                        policesurro.isTC = rr34.xs7.Length == 11 ? true : false;
+                                        policesurro.TCVergiNo = sigortaEttiren.VergiTckn;
+                                        policesurro.isTC = sigortaEttiren.VergiTckn.Length == 11 ? true : false;
                                         policesurro.SKimlikTipi = policesurro.TCVergiNo.Length == 11 ? 0 : 1;
                                     }
                                     else
                                     {
-                                        policesurro.TCVergiNo = rr34.xs20;
+                                        policesurro.TCVergiNo = sigortaEttiren.Tckn;
                                         policesurro.isTC = false;
                                         policesurro.SKimlikTipi = policesurro.TCVergiNo.Length == 11 ? 0 : 1;
                                     }
                                 }
 
-                                foreach (var rr36 in rr.data4)
+                                foreach (var sigortali in kayit.Sigortalilar)
                                 {
-                                    policesurro.SigortaEttirenAdi = rr36.xs11;
-                                    policesurro.SigortaEttirenSoyadi = rr36.xs12;
+                                    policesurro.SigortaEttirenAdi = sigortali.Ad;
+                                    policesurro.SigortaEttirenSoyadi = sigortali.Soyad;
 
-                                    foreach (var rr37 in rr36.xs14)
+                                    foreach (var adres in sigortali.Adresler)
                                     {
-                                        policesurro.SigortaEttirenAdresi = rr37.xs15;
-                                        policesurro.SigortaEttirenIlAdi = rr37.xs16;
-                                        policesurro.SigortaEttirenIlceAdi = rr37.xs17;
+                                        policesurro.SigortaEttirenAdresi = adres.Adres;
+                                        policesurro.SigortaEttirenIlAdi = adres.IlAdi;
+                                        policesurro.SigortaEttirenIlceAdi = adres.IlceAdi;
                                     }
 
-                                    if (rr36.xs13 != string.Empty)
+                                    if (sigortali.VergiTckn != string.Empty)
                                     {
-                                        policesurro.SigortaEttirenTCVergi = rr36.xs13;
-                                        policesurro.SigortaEttirenisTC = rr36.xs13.Length == 11 ? true : false;
+                                        policesurro.SigortaEttirenTCVergi = sigortali.VergiTckn;
+                                        policesurro.SigortaEttirenisTC = sigortali.VergiTckn.Length == 11 ? true : false;
                                         policesurro.SEKimlikTipi = policesurro.SigortaEttirenTCVergi.Length == 11 ? 0 : 1;
                                     }
                                     else
                                     {
-                                        policesurro.SigortaEttirenTCVergi = rr36.xs21;
+                                        policesurro.SigortaEttirenTCVergi = sigortali.Tckn;
                                         policesurro.SigortaEttirenisTC = false;
                                         policesurro.SEKimlikTipi = policesurro.SigortaEttirenTCVergi.Length == 11 ? 0 : 1;
                                     }
@@ -970,24 +968,24 @@ namespace TransferLibrary
 
 
                                 int sira = 1;
-                                foreach (var rr38 in rr.data5)
+                                foreach (var taksitBilgileri in kayit.TaksitBilgileri)
                                 {
-                                    foreach (var rr39 in rr38.xx18)
+                                    foreach (var vade in taksitBilgileri.Taksitler)
                                     {
-                                        TransferLibrary.ServicePolice.TaksitlerSurregate psb = new TransferLibrary.ServicePolice.TaksitlerSurregate();
-                                        psb.TaksitNo = sira;
-                                        psb.Tarih = DateTime.Parse(rr39.xs19);
+                                        TransferLibrary.ServicePolice.TaksitlerSurregate taksit = new TransferLibrary.ServicePolice.TaksitlerSurregate();
+                                        taksit.TaksitNo = sira;
+                                        taksit.Tarih = DateTime.Parse(vade.TaksitVadeTarih);
 
-                                        psb.Tutar = rr39.xs18;
-                                        if (policesurro.NetPrim < 0 && psb.Tutar > 0)
-                                            psb.Tutar = psb.Tutar * -1;
+                                        taksit.Tutar = vade.TaksitTutar;
+                                        if (policesurro.NetPrim < 0 && taksit.Tutar > 0)
+                                            taksit.Tutar = taksit.Tutar * -1;
 
-                                        psb.OdenenTutar = 0;
-                                        psb.AlinanTutar = 0;
-                                        psb.SanalPos = policesurro.SanalPos;
-                                        psb.isPolice = false;
-                                        psb.isSirket = true;
-                                        policesurro.Taksit.Add(psb); sira++;
+                                        taksit.OdenenTutar = 0;
+                                        taksit.AlinanTutar = 0;
+                                        taksit.SanalPos = policesurro.SanalPos;
+                                        taksit.isPolice = false;
+                                        taksit.isSirket = true;
+                                        policesurro.Taksit.Add(taksit); sira++;
                                     }
                                 }
 
@@ -1027,7 +1025,7 @@ namespace TransferLibrary
 
                                 policesurro.SigortaliUnvan = policesurro.SigortaliAdi + " " + policesurro.SigortaliSoyadi;
 
-                                teo.Add(policesurro); IsTransfer++;
+                                havuzListesi.Add(policesurro); IsTransfer++;
                                 barDurum.Durum++;
                             }
                         }
@@ -1045,16 +1043,16 @@ namespace TransferLibrary
                 }
             }
 
-            return teo;
+            return havuzListesi;
         }
 
         private void PoliceGonder()
         {
-            tzl(IsOkunan + " kayıt okundu. " + IsTransfer + " kaydı transfer tablolarına gönderiyor...");
+            LogYaz(IsOkunan + " kayıt okundu. " + IsTransfer + " kaydı transfer tablolarına gönderiyor...");
 
             TransferLibrary.ServicePolice.PoliceServiceClient svcClient = new TransferLibrary.ServicePolice.PoliceServiceClient(@"basicHttpBinding_IPoliceService", epPolice);
             svcClient.HavuzEkleSPCompleted += new EventHandler<TransferLibrary.ServicePolice.HavuzEkleSPCompletedEventArgs>(HavuzEkleSPCompleted);
-            svcClient.HavuzEkleSPAsync(perKullanici, perSifre, teo);
+            svcClient.HavuzEkleSPAsync(perKullanici, perSifre, havuzListesi);
         }
 
         private void HavuzEkleSPCompleted(object sender, TransferLibrary.ServicePolice.HavuzEkleSPCompletedEventArgs e)
@@ -1069,12 +1067,12 @@ namespace TransferLibrary
                     {
                         IsKaydedilen = IsKaydedilen + sonuc.Where(p => p.isKayit == true).Count();
                         barDurum.Durum++;
-                        tzl(IsOkunan + " kayıt okundu. " + IsKaydedilen + " kaydı transfer tablolarına kaydetti...");
+                        LogYaz(IsOkunan + " kayıt okundu. " + IsKaydedilen + " kaydı transfer tablolarına kaydetti...");
                        
                     }
                     else if (sonuc.Where(p => p.isKayit == false).Count() > 0)
                     {
-                        tzl(IsKaydedilen + " kayıt okundu. " + sonuc.Where(p => p.isKayit == false).Count() + " kaydı transfer tablolarına kaydedemedi...", @"Poliçe bilgilerinde hata var.");
+                        LogYaz(IsKaydedilen + " kayıt okundu. " + sonuc.Where(p => p.isKayit == false).Count() + " kaydı transfer tablolarına kaydedemedi...", @"Poliçe bilgilerinde hata var.");
                     }
                 }
             }
@@ -1082,11 +1080,11 @@ namespace TransferLibrary
             {
                 log = Durum.Log(5);
                 barDurum.Durum++;
-                tzl(ex.Message, @"Servis hatası.");
+                LogYaz(ex.Message, @"Servis hatası.");
             }
         }
         
-        private void tzl(string Aciklama, string Tablo = "")
+        private void LogYaz(string Aciklama, string Tanim = "")
         {
             TransferLibrary.ServicePolice.PoliceLogSurregate plg = new TransferLibrary.ServicePolice.PoliceLogSurregate();
             plg.TabloAdi = @"3";
@@ -1094,7 +1092,7 @@ namespace TransferLibrary
             plg.IslemTarihi = DateTime.Now;
             plg.LogIslemTipiNo = TransferLibrary.ServicePolice.PoliceLogIslemTipi.Transfer;
             plg.LogAciklama = Aciklama;
-            plg.LogTanim = Tablo;
+            plg.LogTanim = Tanim;
             plg.PerID = PerID;
             TransferLibrary.ServicePolice.PoliceServiceClient svcClient = new TransferLibrary.ServicePolice.PoliceServiceClient(@"basicHttpBinding_IPoliceService", epPolice);
             svcClient.PoliceLogEkleAsync(perKullanici, perSifre, plg);
