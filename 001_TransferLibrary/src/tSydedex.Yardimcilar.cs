@@ -54,10 +54,9 @@ namespace TransferLibrary
                     if (result.Where<PoliceSurrogate>(policeSurrogate => policeSurrogate.DepoDurum == HavuzEkleDurum.Kaydedildi).Count<PoliceSurrogate>() > 0)
                     {
                         this.IsKaydedilen += result.Where<PoliceSurrogate>(policeSurrogate => policeSurrogate.DepoDurum == HavuzEkleDurum.Kaydedildi).Count<PoliceSurrogate>();
-                        tbar.BarDurum durum = this.barDurum;
                         // The progress counter advances once per batch that has saved records, not
                         // once per record.
-                        durum.Durum++;
+                        this.barDurum.Durum++;
                         this.WriteLog(this.IsOkunan.ToString() + bl.bcz(-1304686143) + this.IsKaydedilen.ToString() + bl.bcz(-1304686155), string.Empty);
                     }
                     else if (result.Where<PoliceSurrogate>(policeSurrogate => policeSurrogate.DepoDurum == HavuzEkleDurum.Guncellendi).Count<PoliceSurrogate>() > 0)
@@ -76,66 +75,65 @@ namespace TransferLibrary
 
         private void WriteLog(string aciklama, string tanim)
         {
-            PoliceLogSurregate g = new PoliceLogSurregate();
-            g.TabloAdi = bl.bcz(-1304612606);
-            g.FormAdi = this.SirketAdi;
-            g.IslemTarihi = DateTime.Now;
-            g.LogIslemTipiNo = PoliceLogIslemTipi.Transfer;
-            g.LogAciklama = aciklama;
-            g.LogTanim = tanim;
-            g.PerID = this.PerID;
+            PoliceLogSurregate policeLog = new PoliceLogSurregate();
+            policeLog.TabloAdi = bl.bcz(-1304612606);
+            policeLog.FormAdi = this.SirketAdi;
+            policeLog.IslemTarihi = DateTime.Now;
+            policeLog.LogIslemTipiNo = PoliceLogIslemTipi.Transfer;
+            policeLog.LogAciklama = aciklama;
+            policeLog.LogTanim = tanim;
+            policeLog.PerID = this.PerID;
             PoliceServiceClient client = new PoliceServiceClient(bl.bcz(-1304615196), this.epPolice);
             // No completion handler is attached, so a failed log write goes unnoticed.
-            client.PoliceLogEkleAsync(this.perKullanici, this.perSifre, g);
+            client.PoliceLogEkleAsync(this.perKullanici, this.perSifre, policeLog);
         }
 
         public string Plaka(string _plaka)
         {
             try
             {
-                string str2;
-                var str = string.Empty;
-                str2 = string.Empty;
+                var birlesik = string.Empty;
+                var rakamlar = string.Empty;
                 // Splitting on spaces and rejoining removes every space.
                 if (_plaka.Contains(bl.bcz(-1304614632)))
                 {
-                    List<string> list = new List<string>();
-                    foreach (string str3 in _plaka.Split(new char[] { ' ' }))
+                    List<string> parcalar = new List<string>();
+                    foreach (string parca in _plaka.Split(new char[] { ' ' }))
                     {
-                        list.Add(str3);
+                        parcalar.Add(parca);
                     }
-                    foreach (string str3 in list)
+                    foreach (string parca in parcalar)
                     {
-                        str = str + str3;
+                        birlesik = birlesik + parca;
                     }
-                    _plaka = str;
+                    _plaka = birlesik;
                 }
-                bool flag = false;
+                bool harfVar = false;
                 // Throws for plates shorter than three characters; the catch then returns the
                 // plate as processed so far, upper-cased.
                 foreach (char ch in _plaka.Substring(0, 3))
                 {
                     if (char.IsDigit(ch))
                     {
-                        str2 = str2 + ch.ToString();
+                        rakamlar = rakamlar + ch.ToString();
                     }
                     else
                     {
-                        flag = true;
+                        harfVar = true;
                     }
                 }
                 // Only digits among the first three characters count here. One digit always gets
                 // the prefix. Two digits get it only when no other character sits among the first
                 // three and they don't already start with it. Three digits lose the first
                 // character.
-                switch (str2.Length)
+                switch (rakamlar.Length)
                 {
                     case 1:
                         _plaka = bl.bcz(-1304614530) + _plaka;
                         break;
 
                     case 2:
-                        if (!flag & !str2.StartsWith(bl.bcz(-1304614530)))
+                        if (!harfVar & !rakamlar.StartsWith(bl.bcz(-1304614530)))
                         {
                             _plaka = bl.bcz(-1304614530) + _plaka;
                         }

@@ -78,19 +78,19 @@ namespace TransferLibrary
 
             return false;
         }
-        string xlsDosyaYolu = string.Empty;
+        string jsonDosyaYolu = string.Empty;
 
         public List<PoliceSurrogate> TransferAl()
         {
             if (!string.IsNullOrWhiteSpace(dosyaYolu))
             {
-                xlsDosyaYolu = Path.ChangeExtension(dosyaYolu, ".json");
+                jsonDosyaYolu = Path.ChangeExtension(dosyaYolu, ".json");
                 Aspose.Cells.Workbook excel = new Aspose.Cells.Workbook(dosyaYolu);
-                excel.Save(xlsDosyaYolu);
-                StreamReader sr = new StreamReader(new FileStream(xlsDosyaYolu, FileMode.Open, FileAccess.Read), Encoding.UTF8);
-                string findPageWorkTimeResponse1 = sr.ReadToEnd();
+                excel.Save(jsonDosyaYolu);
+                StreamReader sr = new StreamReader(new FileStream(jsonDosyaYolu, FileMode.Open, FileAccess.Read), Encoding.UTF8);
+                string jsonMetni = sr.ReadToEnd();
                 sr.Close();
-                jsonOku(findPageWorkTimeResponse1);
+                jsonOku(jsonMetni);
             }
             if (policeler.Count() > 0)
             {
@@ -104,15 +104,15 @@ namespace TransferLibrary
             {
 
 
-                List<Transfer> v = JsonConvert.DeserializeObject<List<Transfer>>(json);
-                IsOkunan = v.Where(p => p.ZEYL_TIP_KODU == "" || p.ZEYL_TIP_KODU == null).Count();
+                List<Transfer> satirlar = JsonConvert.DeserializeObject<List<Transfer>>(json);
+                IsOkunan = satirlar.Where(p => p.ZEYL_TIP_KODU == "" || p.ZEYL_TIP_KODU == null).Count();
 
                 barDurum.Durum++;
                 string policeno = string.Empty;
                 string zeyilno = string.Empty;
                 string yenilemeno = string.Empty;
                 bool kontrol = false;
-                foreach (var item in v)
+                foreach (var item in satirlar)
                 {
                     PoliceSurrogate police = new PoliceSurrogate();
                     try
