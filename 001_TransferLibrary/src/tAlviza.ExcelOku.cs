@@ -471,11 +471,11 @@ namespace TransferLibrary
 
                                         if (police.TCVergiNo.Length == 11)
                                         {
-                                            police.SKimlikTipi = 0;
+                                            police.SKimlikTipi = (int)BelgeTip.T;
                                         }
                                         else
                                         {
-                                            police.SKimlikTipi = 1;
+                                            police.SKimlikTipi = (int)BelgeTip.V;
                                         }
 
                                         police.SigortaliUnvan = dr[baslik.SigortaliUnvan].ToString();
@@ -527,11 +527,11 @@ namespace TransferLibrary
 
                                         if (police.SigortaEttirenTCVergi.Length == 11)
                                         {
-                                            police.SEKimlikTipi = 0;
+                                            police.SEKimlikTipi = (int)BelgeTip.T;
                                         }
                                         else
                                         {
-                                            police.SEKimlikTipi = 1;
+                                            police.SEKimlikTipi = (int)BelgeTip.V;
                                         }
 
                                         police.SigortaEttirenUnvan = dr[baslik.SigortaEttirenAdi].ToString();

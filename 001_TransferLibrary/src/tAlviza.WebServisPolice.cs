@@ -104,11 +104,11 @@ namespace TransferLibrary
                                                 police.TCVergiNo = (item.Identity.Context == 2 ? "0" : "25") + police.TCVergiNo;
                                             }
                                         }
-                                        police.SKimlikTipi = police.TCVergiNo.Length == 11 ? 0 : 1;
+                                        police.SKimlikTipi = police.TCVergiNo.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
                                         police.SigortaliAdi = item.Identity.NameTitle;
                                         police.SigortaliSoyadi = item.Identity.Surname;
                                         police.SigortaliDogumTarihi = item.Identity.BirthDate.ToShortDateString();
-                                        police.SigortaliUnvan = police.SKimlikTipi == 1 ? police.SigortaliAdi : police.SigortaliAdi + " " + police.SigortaliSoyadi;
+                                        police.SigortaliUnvan = police.SKimlikTipi == (int)BelgeTip.V ? police.SigortaliAdi : police.SigortaliAdi + " " + police.SigortaliSoyadi;
                                         police.SigortaliIlKodu = item.Identity.RegisterProvinceCode;
                                         police.SigortaliIlceKodu = item.Identity.RegisterDistrictCode;
                                         police.SigortaliIlAdi = item.Address.ProvinceDescription;
@@ -132,11 +132,11 @@ namespace TransferLibrary
                                                 police.SigortaEttirenTCVergi = (item.Identity.Context == 2 ? "0" : "25") + police.SigortaEttirenTCVergi;
                                             }
                                         }
-                                        police.SEKimlikTipi = police.SigortaEttirenTCVergi.Length == 11 ? 0 : 1;
+                                        police.SEKimlikTipi = police.SigortaEttirenTCVergi.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
                                         police.SigortaEttirenAdi = item.Identity.NameTitle;
                                         police.SigortaEttirenSoyadi = item.Identity.Surname;
                                         police.DogumTarihi = item.Identity.BirthDate;
-                                        police.SigortaEttirenUnvan = police.SEKimlikTipi == 1 ? police.SigortaEttirenAdi : police.SigortaEttirenAdi + " " + police.SigortaEttirenSoyadi;
+                                        police.SigortaEttirenUnvan = police.SEKimlikTipi == (int)BelgeTip.V ? police.SigortaEttirenAdi : police.SigortaEttirenAdi + " " + police.SigortaEttirenSoyadi;
                                         police.SigortaEttirenIlKodu = item.Identity.RegisterProvinceCode;
                                         police.SigortaEttirenIlceKodu = item.Identity.RegisterDistrictCode;
                                         police.SigortaEttirenIlAdi = item.Address.ProvinceDescription;

@@ -104,7 +104,7 @@ namespace TransferLibrary
 
             police.TCVergiNo = Deger(x, "KimlikNo");
             police.SigortaEttirenTCVergi = police.TCVergiNo;
-            police.SKimlikTipi = police.TCVergiNo.Length == 11 ? 0 : 1;
+            police.SKimlikTipi = police.TCVergiNo.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
             police.SEKimlikTipi = police.SKimlikTipi;
             police.SigortaliAdi = Deger(x, "Adi");
             police.SigortaEttirenAdi = police.SigortaliAdi;

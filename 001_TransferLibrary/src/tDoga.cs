@@ -78,7 +78,7 @@ namespace TransferLibrary
                 police.SigortaliUnvan = d.Sigortali.Adi + " " + d.Sigortali.Soyadi;
                 police.TCVergiNo = d.Sigortali.TcVergiNo;
                 police.isTC = d.Sigortali.TcVergiNo != null && d.Sigortali.TcVergiNo.Length == 11;
-                police.SKimlikTipi = police.isTC ? 0 : 1;
+                police.SKimlikTipi = police.isTC ? (int)BelgeTip.T : (int)BelgeTip.V;
                 police.SigortaliAdres = d.Sigortali.Adres;
                 police.SigortaliIlAdi = d.Sigortali.IlAdi;
                 police.SigortaliIlceAdi = d.Sigortali.IlceAdi;
@@ -90,7 +90,7 @@ namespace TransferLibrary
                 police.SigortaEttirenUnvan = d.SigortaEttiren.Adi + " " + d.SigortaEttiren.Soyadi;
                 police.SigortaEttirenTCVergi = d.SigortaEttiren.TcVergiNo;
                 police.SigortaEttirenisTC = d.SigortaEttiren.TcVergiNo != null && d.SigortaEttiren.TcVergiNo.Length == 11;
-                police.SEKimlikTipi = police.SigortaEttirenisTC ? 0 : 1;
+                police.SEKimlikTipi = police.SigortaEttirenisTC ? (int)BelgeTip.T : (int)BelgeTip.V;
                 police.SigortaEttirenAdresi = d.SigortaEttiren.Adres;
                 police.SigortaEttirenIlAdi = d.SigortaEttiren.IlAdi;
                 police.SigortaEttirenIlceAdi = d.SigortaEttiren.IlceAdi;

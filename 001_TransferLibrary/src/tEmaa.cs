@@ -766,12 +766,12 @@ namespace TransferLibrary
                                                 string s2 = p.SigortaliAdi ?? string.Empty;
                                                 p.SigortaliSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
                                                 p.SigortaliAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
-                                                p.SKimlikTipi = 0;
+                                                p.SKimlikTipi = (int)BelgeTip.T;
                                             }
                                             else
                                             {
                                                 p.SigortaliSoyadi = string.Empty;
-                                                p.SKimlikTipi = 1;
+                                                p.SKimlikTipi = (int)BelgeTip.V;
                                             }
                                         }
                                         if (p.TCVergiNo == null)
@@ -790,12 +790,12 @@ namespace TransferLibrary
                                                 string s2 = p.SigortaEttirenAdi ?? string.Empty;
                                                 p.SigortaEttirenSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
                                                 p.SigortaEttirenAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
-                                                p.SEKimlikTipi = 0;
+                                                p.SEKimlikTipi = (int)BelgeTip.T;
                                             }
                                             else
                                             {
                                                 p.SigortaEttirenSoyadi = string.Empty;
-                                                p.SEKimlikTipi = 1;
+                                                p.SEKimlikTipi = (int)BelgeTip.V;
                                             }
                                         }
                                         if (p.SigortaEttirenTCVergi == null)
@@ -1654,12 +1654,12 @@ namespace TransferLibrary
                                                 string s2 = p.SigortaliAdi ?? string.Empty;
                                                 p.SigortaliSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
                                                 p.SigortaliAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
-                                                p.SKimlikTipi = 0;
+                                                p.SKimlikTipi = (int)BelgeTip.T;
                                             }
                                             else
                                             {
                                                 p.SigortaliSoyadi = string.Empty;
-                                                p.SKimlikTipi = 1;
+                                                p.SKimlikTipi = (int)BelgeTip.V;
                                             }
                                         }
                                         if (p.TCVergiNo == null)
@@ -1678,12 +1678,12 @@ namespace TransferLibrary
                                                 string s2 = p.SigortaEttirenAdi ?? string.Empty;
                                                 p.SigortaEttirenSoyadi = s2.Contains(" ") ? s2.Substring(s2.LastIndexOf(' '), s2.Length - s2.LastIndexOf(' ')).Trim() : string.Empty;
                                                 p.SigortaEttirenAdi = s2.Contains(" ") ? s2.Substring(0, s2.LastIndexOf(' ')) : s2;
-                                                p.SEKimlikTipi = 0;
+                                                p.SEKimlikTipi = (int)BelgeTip.T;
                                             }
                                             else
                                             {
                                                 p.SigortaEttirenSoyadi = string.Empty;
-                                                p.SEKimlikTipi = 1;
+                                                p.SEKimlikTipi = (int)BelgeTip.V;
                                             }
                                         }
                                         if (p.SigortaEttirenTCVergi == null)

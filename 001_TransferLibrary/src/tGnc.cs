@@ -177,7 +177,7 @@ namespace TransferLibrary
 
                                         police.SigortaEttirenTCVergi = row[h.TCKimlikNo].ToString();
                                         police.SigortaEttirenUnvan = row[h.SigortaEttirenUnvan].ToString();
-                                        police.SEKimlikTipi = police.SigortaEttirenTCVergi.Length == 11 ? 0 : 1;
+                                        police.SEKimlikTipi = police.SigortaEttirenTCVergi.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
 
                                         //Sigorta Ettiren
                                         police.SigortaEttirenSoyadi = police.SigortaEttirenUnvan.Contains(" ") ? police.SigortaEttirenUnvan.Substring(police.SigortaEttirenUnvan.LastIndexOf(' '), police.SigortaEttirenUnvan.Length - police.SigortaEttirenUnvan.LastIndexOf(' ')).Trim() : string.Empty;

@@ -239,7 +239,7 @@ namespace TransferLibrary
                                         }
                                         if (!string.IsNullOrEmpty(police.TCVergiNo))
                                         {
-                                            police.SKimlikTipi = police.TCVergiNo.Length == 11 ? BelgeTip.T.GetHashCode() : BelgeTip.V.GetHashCode();
+                                            police.SKimlikTipi = police.TCVergiNo.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
                                         }
                                     police.SigortaliUnvan = item.SIGORTALI_UNVANI;
                                     police.SigortaEttirenTCVergi = police.TCVergiNo;
@@ -247,7 +247,7 @@ namespace TransferLibrary
                                     police.SigortaEttirenSoyadi = police.SigortaliSoyadi;
                                     if (!string.IsNullOrEmpty(police.SigortaEttirenTCVergi))
                                     {
-                                        police.SEKimlikTipi = police.SigortaEttirenTCVergi.Length == 11 ? BelgeTip.T.GetHashCode() : BelgeTip.V.GetHashCode();
+                                        police.SEKimlikTipi = police.SigortaEttirenTCVergi.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
                                     }
                                     police.AracKodu = item.MARKA_KODU;
                                     police.AracMarkasi = item.MARKA;

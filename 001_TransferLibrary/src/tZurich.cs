@@ -927,13 +927,13 @@ namespace TransferLibrary
                                     {
                                         policesurro.TCVergiNo = sigortaEttiren.VergiTckn;
                                         policesurro.isTC = sigortaEttiren.VergiTckn.Length == 11 ? true : false;
-                                        policesurro.SKimlikTipi = policesurro.TCVergiNo.Length == 11 ? 0 : 1;
+                                        policesurro.SKimlikTipi = policesurro.TCVergiNo.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
                                     }
                                     else
                                     {
                                         policesurro.TCVergiNo = sigortaEttiren.Tckn;
                                         policesurro.isTC = false;
-                                        policesurro.SKimlikTipi = policesurro.TCVergiNo.Length == 11 ? 0 : 1;
+                                        policesurro.SKimlikTipi = policesurro.TCVergiNo.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
                                     }
                                 }
 
@@ -953,13 +953,13 @@ namespace TransferLibrary
                                     {
                                         policesurro.SigortaEttirenTCVergi = sigortali.VergiTckn;
                                         policesurro.SigortaEttirenisTC = sigortali.VergiTckn.Length == 11 ? true : false;
-                                        policesurro.SEKimlikTipi = policesurro.SigortaEttirenTCVergi.Length == 11 ? 0 : 1;
+                                        policesurro.SEKimlikTipi = policesurro.SigortaEttirenTCVergi.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
                                     }
                                     else
                                     {
                                         policesurro.SigortaEttirenTCVergi = sigortali.Tckn;
                                         policesurro.SigortaEttirenisTC = false;
-                                        policesurro.SEKimlikTipi = policesurro.SigortaEttirenTCVergi.Length == 11 ? 0 : 1;
+                                        policesurro.SEKimlikTipi = policesurro.SigortaEttirenTCVergi.Length == 11 ? (int)BelgeTip.T : (int)BelgeTip.V;
                                     }
                                 }
 
