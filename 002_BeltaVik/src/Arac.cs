@@ -19,7 +19,7 @@ namespace BeltaVik
         private string _kullanimsekli;
         private string _markakodu;
         private string _tipkodu;
-        private string _aractarzikodu;
+        private string _arackodu;
         private string _modelyili;
         private string _marka;
         private string _marktip;
@@ -222,11 +222,11 @@ namespace BeltaVik
         {
             get
             {
-                return _aractarzikodu;
+                return _arackodu;
             }
             set
             {
-                _aractarzikodu = value;
+                _arackodu = value;
             }
         }
         public string ModelYili

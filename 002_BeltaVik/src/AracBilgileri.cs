@@ -9,7 +9,7 @@ namespace BeltaVik
         private int _aracid;
         private string _arackodu;
         private string _markakodu;
-        private string _tiptodu;
+        private string _tipkodu;
         private string _marka;
         private string _markatip;
         private string _modelyili;
@@ -30,7 +30,7 @@ namespace BeltaVik
         private DateTime _trafikcikistarihi;
         private DateTime _tescilTarihi;
         private string _tescilkod;
-        private string _tesciNo;
+        private string _tescilNo;
         private string _tescilbelge;
         private string _plaka;
         private string _plakailkod;
@@ -94,11 +94,11 @@ namespace BeltaVik
         {
             get
             {
-                return _tiptodu;
+                return _tipkodu;
             }
             set
             {
-                _tiptodu = value;
+                _tipkodu = value;
             }
         }
         [DataMember()]
@@ -367,11 +367,11 @@ namespace BeltaVik
         {
             get
             {
-                return _tesciNo;
+                return _tescilNo;
             }
             set
             {
-                _tesciNo = value;
+                _tescilNo = value;
             }
         }
 

@@ -119,28 +119,28 @@ namespace BeltaVik
         {
             get
             {
-                string tmp = "";
+                string durumAdi = "";
                 switch (Durum)
                 {
-                    case 0: tmp = "Açıldı"; break;
-                    case 1: tmp = "Eksik Evrak"; break;
-                    case 2: tmp = "Tamamlandı"; break;
-                    case 3: tmp = "Ödeme Yapıldı"; break;
-                    case 4: tmp = "Reddedildi"; break;
-                    case 5: tmp = "Yedek (İkame) Araç Var"; break;
-                    case 6: tmp = "Yedek (İkame) Araç Bildirildi"; break;
-                    case 7: tmp = "Hasarlı Araç Tamirhanede"; break;
-                    case 8: tmp = "Galeride"; break;
-                    case 9: tmp = "Galeriden Servise Gönderildi"; break;
-                    case 10: tmp = "Galeri Gelecek"; break;
-                    case 11: tmp = "Satıldı"; break;
-                    case 12: tmp = "Fatura Kesildi"; break;
-                    case 13: tmp = "Ödeme Kontrolü Yapıldı"; break;
-                    case 14: tmp = "Apız Ödeme Emri Gönderildi"; break;
-                    case 15: tmp = "Apız Ödendi"; break;
+                    case 0: durumAdi = "Açıldı"; break;
+                    case 1: durumAdi = "Eksik Evrak"; break;
+                    case 2: durumAdi = "Tamamlandı"; break;
+                    case 3: durumAdi = "Ödeme Yapıldı"; break;
+                    case 4: durumAdi = "Reddedildi"; break;
+                    case 5: durumAdi = "Yedek (İkame) Araç Var"; break;
+                    case 6: durumAdi = "Yedek (İkame) Araç Bildirildi"; break;
+                    case 7: durumAdi = "Hasarlı Araç Tamirhanede"; break;
+                    case 8: durumAdi = "Galeride"; break;
+                    case 9: durumAdi = "Galeriden Servise Gönderildi"; break;
+                    case 10: durumAdi = "Galeri Gelecek"; break;
+                    case 11: durumAdi = "Satıldı"; break;
+                    case 12: durumAdi = "Fatura Kesildi"; break;
+                    case 13: durumAdi = "Ödeme Kontrolü Yapıldı"; break;
+                    case 14: durumAdi = "Apız Ödeme Emri Gönderildi"; break;
+                    case 15: durumAdi = "Apız Ödendi"; break;
                 }
 
-                return tmp;
+                return durumAdi;
             }
             set { }
         }

@@ -107,11 +107,11 @@ namespace BeltaVik
             set { sigortalilar = value; }
         }
 
-        private TeklifPrim oncekiPrim;
+        private TeklifPrim teklifDetay;
         public TeklifPrim TeklifDetay
         {
-            get { return oncekiPrim; }
-            set { oncekiPrim = value; }
+            get { return teklifDetay; }
+            set { teklifDetay = value; }
         }
 
         private List<TeklifPrim> primKiyaslama;
