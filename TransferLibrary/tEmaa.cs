@@ -834,13 +834,13 @@ namespace TransferLibrary
 
                                             if (!string.IsNullOrEmpty(p.ZeyilAdi))
                                             {
-                                                object[] kk = ZeyilTipi.Zeyil(p.ZeyilAdi.Trim(), "AB");
-                                                if (kk[0] != null)
+                                                object[] zeyil = ZeyilTipi.Zeyil(p.ZeyilAdi.Trim(), "AB");
+                                                if (zeyil[0] != null)
                                                 {
-                                                    p.ZeyilKodu = kk[0] == null ? "00" : kk[0].ToString();
-                                                    if (baslik.isAktif == 0 && kk[1] != null)
+                                                    p.ZeyilKodu = zeyil[0] == null ? "00" : zeyil[0].ToString();
+                                                    if (baslik.isAktif == 0 && zeyil[1] != null)
                                                     {
-                                                        p.isAktif = bool.Parse(kk[1].ToString());
+                                                        p.isAktif = bool.Parse(zeyil[1].ToString());
                                                     }
                                                 }
                                             }
@@ -1718,13 +1718,13 @@ namespace TransferLibrary
 
                                             if (!string.IsNullOrEmpty(p.ZeyilKodu))
                                             {
-                                                object[] kk = ZeyilTipi.Zeyil(p.ZeyilKodu.Trim(), "AB");
-                                                if (kk[0] != null)
+                                                object[] zeyil = ZeyilTipi.Zeyil(p.ZeyilKodu.Trim(), "AB");
+                                                if (zeyil[0] != null)
                                                 {
-                                                    p.ZeyilKodu = kk[0] == null ? "00" : kk[0].ToString();
-                                                    if (baslik.isAktif == 0 && kk[1] != null)
+                                                    p.ZeyilKodu = zeyil[0] == null ? "00" : zeyil[0].ToString();
+                                                    if (baslik.isAktif == 0 && zeyil[1] != null)
                                                     {
-                                                        p.isAktif = bool.Parse(kk[1].ToString());
+                                                        p.isAktif = bool.Parse(zeyil[1].ToString());
                                                     }
                                                 }
                                             }
